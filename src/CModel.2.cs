@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using static TelbeVan.CConstants;
+using static TelbeVan.CStaticRumen;
+using static TelbeVan.CInputs;
+using static TelbeVan.CEquations;
+using MathNet.Numerics.LinearAlgebra;
+namespace TelbeVan
+{
+    public partial class CModel
+    {
+
+        /// <summary>
+        /// Takes a list and a label for it; the body is empty, so a call prints nothing and changes
+        /// no state.
+        /// </summary>
+        private void PrintList_Boro_Baba(List<double> list, string listName)
+        {
+        }
+
+    }
+}
