@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static TelbeVan.CConstants;
-using static TelbeVan.CStaticRumen;
-using static TelbeVan.CInputs;
-using static TelbeVan.CEquations;
+using static TelbeVan.Constants;
 using MathNet.Numerics.LinearAlgebra;
 namespace TelbeVan
 {

@@ -2,11 +2,7 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using static TelbeVan.Constants.GeneralConstants;
-using static TelbeVan.Constants.FormConstants;
 using System.IO;
-using TelbeVan.Properties;
-using static TelbeVan.Constants.DataGridViewColumnIndex;
 using static System.Double;
 using MathNet.Numerics.LinearAlgebra;
 using MathNet.Numerics.LinearAlgebra.Double;
@@ -16,10 +12,6 @@ using MathNet.Numerics.LinearAlgebra.Factorization;
 using MathNet.Numerics.LinearAlgebra.Double.Solvers;
 using System.Diagnostics;
 using System.Threading;
-using static TelbeVan.Constants.QueueConstants;
-using static TelbeVan.Constants.FormatConstants;
-using static TelbeVan.CTile;
-using static TelbeVan.CFormat;
 
 namespace TelbeVan
 {

@@ -1,4 +1,4 @@
-using static TelbeVan.CConstants;
+using static TelbeVan.Constants;
 using MathNet.Numerics.LinearAlgebra;
 using MathNet.Numerics.IntegralTransforms;
 using CommandLine;

@@ -1,4 +1,3 @@
-using static TelbeVan.CropParameters;
 
 namespace TelbeVan
 {

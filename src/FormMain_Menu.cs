@@ -8,16 +8,8 @@ namespace TelbeVan
 {
     public partial class FormMain : Form
     {
-        private ComboBox CboAnimal_Type;
-        private RadioButton RdoNoGrazing;
-        private RadioButton RdoGrazing;
         private Label LblChoosePotential;
-        private ComboBox CboTopography;
-        private TextBox TxtDistance_Pasture_Milking_Center;
-        private TextBox TxtOne_Way_Trips;
 
-        private RadioButton RdoMetric;
-        private ComboBox CboMonensin;
 
 
         //--------------------------

@@ -1,8 +1,4 @@
 using System.Linq;
-using static MIBENIX_Public.Constants;
-using static TelbeVan.ResourceStringLocal;
-using static MIBENIX_Public.ResourceString;
-using static MIBENIX_Public.ResourceMessage;
 
 namespace TelbeVan
 {

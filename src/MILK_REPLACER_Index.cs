@@ -1,4 +1,3 @@
-using static MIBENIX_Public.ResourceString;
 
 namespace TelbeVan
 {

@@ -1,5 +1,3 @@
-using static MIBENIX_Public.Constants;
-using static TelbeVan.ResourceStringLocal;
 
 namespace TelbeVan
 {

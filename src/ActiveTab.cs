@@ -1,0 +1,10 @@
+namespace TelbeVan
+{
+    public enum ActiveTab
+    {
+        UNKNOWN,
+        PROGRAM_SETTINGS,
+        ANIMAL_DESCRIPTION,
+        PRODUCTION
+    } // ActiveTab
+}
