@@ -215,7 +215,7 @@ namespace TelbeVan
                         if (dgvNUT.Rows[i].Cells[(int)Headings_Index.FD_CATEGORY].Value.ToString().Contains(strFilter_FD_CATEGORY) ||
                             strFilter_FD_CATEGORY.Contains("All"))
                         {
-                            dblQTY = CPackage.ConvertToDouble(dgvQTY.Rows[i].Cells[(int)Headings_Dynamic_Para_On_Load.QTY].Value.ToString());
+                            dblQTY = CPackage.ConvertToDouble(dgvQTY.Rows[i].Cells[(int)DataGridView_Ration_Index.FD_QTY].Value.ToString());
                             dblDM = CPackage.ConvertToDouble(dgvNUT.Rows[i].Cells[(int)Headings_Index.FD_DM].Value.ToString());
 
                             if (RdoDry_Matter != "true")
@@ -350,7 +350,7 @@ namespace TelbeVan
 
             // Only nutrient columns from FD_IS through FD_AFAT are concentrations; any other
             // heading index yields zero rather than reading a non-numeric column.
-            if (NutIndex < Headings_Index.FD_IS || NutIndex > Headings_Index.FD_AFAT)
+            if (NutIndex < Headings_Index.FD_NUT_BEGIN || NutIndex > Headings_Index.FD_NUT_END)
                 return 0.0;
 
             if (!dgvNUT.Rows[row].Cells[(int)Headings_Index.FD_TYPE].Value.ToString().Contains(strFilter_FD_TYPE) &&

@@ -724,7 +724,7 @@ namespace TelbeVan
         public static double CalcNutAmountInRation(DataGridView dgvQTY, DataGridView dgvNUT, Headings_Index NutIndex, string strFilter_FD_TYPE, string strFilter_FD_CATEGORY)
         {
             // only allow standard item names:
-            if (NutIndex <= CPackage.Headings_Index.FD_Forage && NutIndex >= CPackage.Headings_Index.FD_A_Acid)
+            if (NutIndex <= Headings_Index.FD_NUT_END && NutIndex >= Headings_Index.FD_NUT_BEGIN)
             {
             }
             else if (NutIndex == Headings_Index.FD_DM)
@@ -848,7 +848,7 @@ namespace TelbeVan
           
 
             // only allow standard item names:
-            if (NutIndex <= CPackage.Headings_Index.FD_Forage && NutIndex >= CPackage.Headings_Index.FD_A_Acid)
+            if (NutIndex <= Headings_Index.FD_NUT_END && NutIndex >= Headings_Index.FD_NUT_BEGIN)
             {
             }
             else if (NutIndex == Headings_Index.FD_DM)
@@ -958,7 +958,7 @@ namespace TelbeVan
         public static double CalcNutConcentrationInRation(DataGridView dgvQTY, DataGridView dgvNUT, Headings_Index NutIndex, string strFilter_FD_TYPE, string strFilter_FD_CATEGORY)
         {
             // only allow standard item names:
-            if (NutIndex <= CPackage.Headings_Index.FD_Forage && NutIndex >= CPackage.Headings_Index.FD_A_Acid)
+            if (NutIndex <= Headings_Index.FD_NUT_END && NutIndex >= Headings_Index.FD_NUT_BEGIN)
             {
             }
             else if (NutIndex == Headings_Index.FD_DM)
@@ -1047,7 +1047,7 @@ namespace TelbeVan
                 } //for
 
                 // check if we want just the amount of the selected nutrient:
-                if (NutIndex == CPackage.Headings_Index.FD_DM)
+                if (NutIndex == Headings_Index.FD_DM)
                 {
                     // For FD_DM the caller gets the total dry-matter amount itself rather than a
                     // ratio.
@@ -1081,7 +1081,7 @@ namespace TelbeVan
         {
             // check the bounds on the NutIndex value:
             // only allow standard item names:
-            if (NutIndex <= CPackage.Headings_Index.FD_Forage && NutIndex >= CPackage.Headings_Index.FD_A_Acid)
+            if (NutIndex <= Headings_Index.FD_NUT_END && NutIndex >= Headings_Index.FD_NUT_BEGIN)
             {
             }
             else if (NutIndex == Headings_Index.FD_DM)
@@ -1166,7 +1166,7 @@ namespace TelbeVan
                 }// for
 
                 // check if we want just the amount of the selected nutrient:
-                if (NutIndex == CPackage.Headings_Index.FD_DM)
+                if (NutIndex == Headings_Index.FD_DM)
                 {
                     // For FD_DM the caller gets the total dry-matter amount itself rather than a
                     // ratio.

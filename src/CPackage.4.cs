@@ -18,7 +18,7 @@ namespace TelbeVan
                 string MyUnit = "% DM";
                 // Indexes past FD_FIBER_BASE have no heading entry to read, so they are treated as
                 // % DM and map to FD_UNKNOWN.
-                if(NutIndex <= Headings_Index.FD_FIBER_BASE)
+                if(NutIndex <= Headings_Index.FD_NUT_END)
                     MyUnit = ArrFdHeadings[(int)NutIndex].Fld_Unit;
                 else
                     MyUnit = "% DM";
@@ -162,7 +162,7 @@ namespace TelbeVan
                 {
                     // Any category containing this text counts as liquid. A null cell throws,
                     // which is shown as an error, and 0 is returned.
-                    if (dgvNUT.Rows[Iter].Cells[(int)(Main2.FDGrid.CATEGORY)].Value.ToString().Contains(myStr))
+                    if (dgvNUT.Rows[Iter].Cells[(int)(Headings_Index.FD_CATEGORY)].Value.ToString().Contains(myStr))
                     {
                         // The quantity in column 2 is summed as is.
                         MyQTY = CPackage.ConvertToDouble(dgvQTY.Rows[Iter].Cells[2].Value.ToString());
@@ -198,7 +198,7 @@ namespace TelbeVan
                 {
                     // This is the exact complement of the liquid test, so the liquid and
                     // non-liquid totals together cover every row counted.
-                    if (!(dgvNUT.Rows[Iter].Cells[(int)(Main2.FDGrid.CATEGORY)].Value.ToString().Contains(myStr)))
+                    if (!(dgvNUT.Rows[Iter].Cells[(int)(Headings_Index.FD_CATEGORY)].Value.ToString().Contains(myStr)))
                     {
                         MyQTY = CPackage.ConvertToDouble(dgvQTY.Rows[Iter].Cells[2].Value.ToString());
                         double MyDMP = CPackage.ConvertToDouble(dgvNUT.Rows[Iter].Cells[6].Value.ToString());
@@ -915,8 +915,8 @@ namespace TelbeVan
                         // name, the last one read supplies the values.
                         for (int Iter = 0; myReader.Read() && Iter < CPackage.ArrFdHeadings_Size; ++Iter)
                         {
-                            FD_DNDF48_NDF = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_NDF_48h].Fld_Name.ToString()].ToString());
-                            strCategory = myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_FOR_TYPE].Fld_Name.ToString()].ToString();
+                            FD_DNDF48_NDF = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_DNDF48_NDF].Fld_Name.ToString()].ToString());
+                            strCategory = myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_TYPE].Fld_Name.ToString()].ToString();
                         }
                     }
                 };
@@ -948,7 +948,7 @@ namespace TelbeVan
             CPackage.SQLUpdate_Field(CPackage.ArrFdHeadings[(int)Headings_Index.FD_RUP_BASE].Fld_Name.ToString(), CPackage.RoundTo3Decimals(Fd_RUP), StrFd_Name, StrDstTable);
 
             double Fd_DE = SQLExtrcat_and_Esimate_Feed_DE(StrFd_Name, StrDstTable);
-            CPackage.SQLUpdate_Field(CPackage.ArrFdHeadings[(int)Headings_Index.FD_DE_Mcal_kg].Fld_Name.ToString(), CPackage.RoundTo3Decimals(Fd_DE), StrFd_Name, StrDstTable);
+            CPackage.SQLUpdate_Field(CPackage.ArrFdHeadings[(int)Headings_Index.FD_DE_BASE].Fld_Name.ToString(), CPackage.RoundTo3Decimals(Fd_DE), StrFd_Name, StrDstTable);
         }
         public static double SQLExtrcat_and_Esimate_Feed_DE(string StrFd_Name, string StrDstTable)
         {
@@ -984,20 +984,20 @@ namespace TelbeVan
                     {
                         for (int Iter = 0; myReader.Read() && Iter < CPackage.ArrFdHeadings_Size; ++Iter)
                         {
-                            Fd_TDN_1x = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_TDN_1x_pct].Fld_Name.ToString()].ToString());
-                            Fd_Conc = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CNCP].Fld_Name.ToString()].ToString());
-                            Fd_DE = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_DE_Mcal_kg].Fld_Name.ToString()].ToString());
-                            Fd_Fat = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_FAT].Fld_Name.ToString()].ToString());
-                            Fd_u = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_PREF_u].Fld_Name.ToString()].ToString());
-                            Fd_d = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_PREF_d].Fld_Name.ToString()].ToString());
-                            Fd_l = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_PREF_d].Fld_Name.ToString()].ToString());
-                            Fd_pctNDIP = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_NDIP].Fld_Name.ToString()].ToString());
+                            Fd_TDN_1x = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_ASH].Fld_Name.ToString()].ToString());
+                            Fd_Conc = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CP].Fld_Name.ToString()].ToString());
+                            Fd_DE = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_DE_BASE].Fld_Name.ToString()].ToString());
+                            Fd_Fat = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_FA].Fld_Name.ToString()].ToString());
+                            Fd_u = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_DCRUP].Fld_Name.ToString()].ToString());
+                            Fd_d = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_DCFA].Fld_Name.ToString()].ToString());
+                            Fd_l = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_DCFA].Fld_Name.ToString()].ToString());
+                            Fd_pctNDIP = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_LG].Fld_Name.ToString()].ToString());
                             Fd_aNDFom = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_NDF].Fld_Name.ToString()].ToString());
-                            Fd_DNDF48 = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_NDF_48h].Fld_Name.ToString()].ToString());
+                            Fd_DNDF48 = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_DNDF48_NDF].Fld_Name.ToString()].ToString());
                             Fd_pctUIP = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_RUP_BASE].Fld_Name.ToString()].ToString());
-                            Fd_pctFor = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_FORAGE_PCT].Fld_Name.ToString()].ToString());
-                            Fd_pctConc = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CONC_PCT].Fld_Name.ToString()].ToString());
-                            Fd_CrudeFat = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_FAT].Fld_Name.ToString()].ToString());
+                            Fd_pctFor = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_ST].Fld_Name.ToString()].ToString());
+                            Fd_pctConc = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_DCST].Fld_Name.ToString()].ToString());
+                            Fd_CrudeFat = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_FA].Fld_Name.ToString()].ToString());
 
                             // Derived from the RUP column, not read from the table. For example, a
                             // UIP of 35 gives 100 - 35 = 65.
@@ -1005,7 +1005,7 @@ namespace TelbeVan
 
                             strName = myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_NAME].Fld_Name.ToString()].ToString();
                             strCategory = myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CATEGORY].Fld_Name.ToString()].ToString();
-                            strForageType = myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_FOR_TYPE].Fld_Name.ToString()].ToString();
+                            strForageType = myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_TYPE].Fld_Name.ToString()].ToString();
                         }
                     }
                 };
@@ -1047,14 +1047,14 @@ namespace TelbeVan
                     {
                         for (int Iter = 0; myReader.Read() && Iter < CPackage.ArrFdHeadings_Size; ++Iter)
                         {
-                            strForageType = myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_FOR_TYPE].Fld_Name.ToString()].ToString();
+                            strForageType = myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_TYPE].Fld_Name.ToString()].ToString();
                             strCategory = myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CATEGORY].Fld_Name.ToString()].ToString();
-                            Fd_Conc = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CNCP].Fld_Name.ToString()].ToString());
-                            Fd_aNDFom_WMW = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_NDF_TYLER_2016].Fld_Name.ToString()].ToString());
-                            Fd_Lignin = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_LIGNIN_base].Fld_Name.ToString()].ToString());
-                            Fd_Fat = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_FA].Fld_Name.ToString()].ToString());
-                            Fd_KD = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_KD].Fld_Name.ToString()].ToString());
-                            Fd_Starch = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_ST].Fld_Name.ToString()].ToString());
+                            Fd_Conc = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CP].Fld_Name.ToString()].ToString());
+                            Fd_aNDFom_WMW = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_NPN_CP].Fld_Name.ToString()].ToString());
+                            Fd_Lignin = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CPARU].Fld_Name.ToString()].ToString());
+                            Fd_Fat = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CPBRU].Fld_Name.ToString()].ToString());
+                            Fd_KD = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CPCRU].Fld_Name.ToString()].ToString());
+                            Fd_Starch = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_KDRUP].Fld_Name.ToString()].ToString());
                             FdRUP = ConvertToDouble((myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_RUP_BASE].Fld_Name.ToString()].ToString()));
                         }
                     }

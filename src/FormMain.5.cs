@@ -24,13 +24,13 @@ namespace TelbeVan
 
             // A factor meaning the same unit in both systems keeps 280 days as the maximum
             // whichever system is active.
-            if (IsTextBox_Max_Validating(sender, e, strField, CPackage.intNoDigits_0, 280, "days", "days"
+            if (IsTextBox_Max_Validating(sender, e, strField, (int)Decimals.ZERO, 280, "days", "days"
                 , CPackage.dblConversion_Factor_Same_Same))
             {
                 return;
             }
 
-            CPackage.TxtDays_Pregnant = IsTextBox_Text_Validating(sender, e, CPackage.intNoDigits_0);
+            CPackage.TxtDays_Pregnant = IsTextBox_Text_Validating(sender, e, (int)Decimals.ZERO);
         }
 
         /// <summary>
@@ -274,15 +274,15 @@ namespace TelbeVan
 
             switch (intDigitals)
             {
-                case CPackage.intNoDigits_0:
+                case (int)Decimals.ZERO:
                     strText = CPackage.ToStringNoDecimals(strText);
                     break;
 
-                case CPackage.intNoDigits_1:
+                case (int)Decimals.ONE:
                     strText = CPackage.ToString1Decimals(strText);
                     break;
 
-                case CPackage.intNoDigits_2:
+                case (int)Decimals.TWO:
                     strText = CPackage.ToString2Decimals(strText);
                     break;
 
@@ -303,7 +303,7 @@ namespace TelbeVan
         /// </summary>
         private void MyChkCompute_Milk_Components_CheckedChanged()
         {
-            if (CPackage.CboAnimal_Type == CPackage.strAnimal_Type_Lactating_Cow ||
+            if (CPackage.CboAnimal_Type == Constants.ANIMAL_TYPE_LACTATING_COW ||
                CPackage.CboAnimal_Type_Index == 0)
             {
                 ChkCompute_Milk_Components.AutoCheck = true;
@@ -461,7 +461,7 @@ namespace TelbeVan
 
             // The message choice tests index 4, but the branch below tests index 3. The two checks
             // are therefore not the same when the type text does not match.
-            if (CPackage.CboAnimal_Type == CPackage.strAnimal_Type_Young_Calf ||
+            if (CPackage.CboAnimal_Type == Constants.ANIMAL_TYPE_YOUNG_CALF ||
                 CPackage.CboAnimal_Type_Index == 4)
             {
                 strMsg = string.Format("This function locks liquid feeds, but changes the amount of non-liquid feeds "
@@ -476,7 +476,7 @@ namespace TelbeVan
                 // Percentages are normalised to 100 before the total changes, so the rescale that
                 // follows distributes the new total by those percentages.
                 DataGridView_Ration_SetTo100Pct();
-                if (CPackage.CboAnimal_Type == CPackage.strAnimal_Type_Young_Calf ||
+                if (CPackage.CboAnimal_Type == Constants.ANIMAL_TYPE_YOUNG_CALF ||
                     CPackage.CboAnimal_Type_Index == 3)
                 {
                     // For a young calf the animal estimate becomes the non-liquid intake. The
@@ -507,8 +507,8 @@ namespace TelbeVan
             }
 
             string strHeading = "";
-            if (CPackage.CboAnimal_Type == CPackage.strAnimal_Type_Lactating_Cow
-                || CPackage.CboAnimal_Type == CPackage.strAnimal_Type_Dry_Cow)
+            if (CPackage.CboAnimal_Type == Constants.ANIMAL_TYPE_LACTATING_COW
+                || CPackage.CboAnimal_Type == Constants.ANIMAL_TYPE_DRY_COW)
             {
                 int nDays = 60;
                 // Days in Milk is read as an integer. Cows below 60 days are refused before any
@@ -869,7 +869,7 @@ namespace TelbeVan
                 return;
             }
 
-            CPackage.TxtGrowth_Rate = IsTextBox_Text_Validating(sender, e, CPackage.intNoDigits_3);
+            CPackage.TxtGrowth_Rate = IsTextBox_Text_Validating(sender, e, (int)Decimals.THREE);
         }
 
         private void TxtCalf_Birth_Weight_Validating(object sender, CancelEventArgs e)
@@ -886,7 +886,7 @@ namespace TelbeVan
                 return;
             }
 
-            CPackage.TxtCalf_Birth_Weight = IsTextBox_Text_Validating(sender, e, CPackage.intNoDigits_3);
+            CPackage.TxtCalf_Birth_Weight = IsTextBox_Text_Validating(sender, e, (int)Decimals.THREE);
         }
 
         private void TxtBody_Reserve_Replenishment_Rate_Validating(object sender, CancelEventArgs e)
@@ -898,7 +898,7 @@ namespace TelbeVan
                 return;
             }
 
-            CPackage.TxtBody_Reserve_Replenishment_Rate = IsTextBox_Text_Validating(sender, e, CPackage.intNoDigits_3);
+            CPackage.TxtBody_Reserve_Replenishment_Rate = IsTextBox_Text_Validating(sender, e, (int)Decimals.THREE);
         }
 
         private bool IsNumeric(string strVal, string strFieldName)
@@ -992,7 +992,7 @@ namespace TelbeVan
             MyChkCompute_Calf_Birth_Weight_CheckedChanged();
 
             // A young calf has no calf birth weight, so the field shows N/A and cannot be edited.
-            if (CboAnimal_Type.Text == CPackage.strAnimal_Type_Young_Calf)
+            if (CboAnimal_Type.Text == Constants.ANIMAL_TYPE_YOUNG_CALF)
             {
                 TxtCalf_Birth_Weight.Text = @"N/A";
                 TxtCalf_Birth_Weight.ReadOnly = true;
@@ -1020,7 +1020,7 @@ namespace TelbeVan
                 return;
             }
 
-            CPackage.TxtMature_Weight = IsTextBox_Text_Validating(sender, e, CPackage.intNoDigits_3);
+            CPackage.TxtMature_Weight = IsTextBox_Text_Validating(sender, e, (int)Decimals.THREE);
         }
 
         private void TxtAge_Validating(object sender, CancelEventArgs e)
@@ -1037,7 +1037,7 @@ namespace TelbeVan
                 return;
             }
 
-            CPackage.TxtAge = IsTextBox_Text_Validating(sender, e, CPackage.intNoDigits_3);
+            CPackage.TxtAge = IsTextBox_Text_Validating(sender, e, (int)Decimals.THREE);
         }
 
         private void TxtAge_At_First_Calving_Validating(object sender, CancelEventArgs e)
@@ -1054,7 +1054,7 @@ namespace TelbeVan
                 return;
             }
 
-            CPackage.TxtAge_At_First_Calving = IsTextBox_Text_Validating(sender, e, CPackage.intNoDigits_3);
+            CPackage.TxtAge_At_First_Calving = IsTextBox_Text_Validating(sender, e, (int)Decimals.THREE);
         }
 
         private void TxtDistance_Pasture_Milking_Center_Validating(object sender, CancelEventArgs e)
@@ -1071,7 +1071,7 @@ namespace TelbeVan
                 return;
             }
 
-            CPackage.TxtDistance_Pasture_Milking_Center = IsTextBox_Text_Validating(sender, e, CPackage.intNoDigits_3);
+            CPackage.TxtDistance_Pasture_Milking_Center = IsTextBox_Text_Validating(sender, e, (int)Decimals.THREE);
         }
 
         private void TxtOne_Way_Trips_Validating(object sender, CancelEventArgs e)
@@ -1087,7 +1087,7 @@ namespace TelbeVan
                 return;
             }
 
-            CPackage.TxtOne_Way_Trips = IsTextBox_Text_Validating(sender, e, CPackage.intNoDigits_0);
+            CPackage.TxtOne_Way_Trips = IsTextBox_Text_Validating(sender, e, (int)Decimals.ZERO);
         }
 
         private void InitReportsTab_Invoked()
@@ -1099,7 +1099,7 @@ namespace TelbeVan
             FormMain frmMain = this;
 
             // Report 08 is disabled and unchecked for young calves.
-            if (CPackage.CboAnimal_Type == CPackage.strAnimal_Type_Young_Calf)
+            if (CPackage.CboAnimal_Type == Constants.ANIMAL_TYPE_YOUNG_CALF)
             {
                 frmMain.Chk_08_Report.Enabled = false;
                 frmMain.Chk_08_Report.Checked = false;

@@ -1033,10 +1033,10 @@ namespace TelbeVan
                 strText = CPackage.ArrFdHeadings[(int)NutIndex].Fld_Label.ToString();
                 switch ((int)NutIndex)
                 {
-                    case (int)Headings_Index.DIG_RUP:
+                    case (int)Headings_Index.FD_DCRUP:
                         strText = "Dig. RUP";
                         break;
-                    case (int)Headings_Index.TOTAL_FA:
+                    case (int)Headings_Index.FD_FA:
                         strText = "Total FA";
                         break;
                     default:
@@ -1071,7 +1071,7 @@ namespace TelbeVan
                 for (int i = 0; i < CPackage.DataTable_Ration.Rows.Count; i++)
                 {
                     //First, get % DM %
-                    dblVal_P_DM = CPackage.ConvertToDouble(CPackage.GridFeeds_Con.Rows[i].Cells[(int)Headings_Index.DM].Value.ToString());
+                    dblVal_P_DM = CPackage.ConvertToDouble(CPackage.GridFeeds_Con.Rows[i].Cells[(int)Headings_Index.FD_DM].Value.ToString());
 
                     //Second, get amount of DataGridView_Ration in the  first column - Dry Matter or As-fed columns
                     dblVal_New_DM = CPackage.ConvertToDouble(DataGridView_Ration.Rows[i].Cells[2].Value.ToString());
@@ -1092,7 +1092,7 @@ namespace TelbeVan
                         dblVal_New_DM = dblVal_New_AF * (dblVal_P_DM / 100.0);
                     }
 
-                    String F = CPackage.GridFeeds_Con.Rows[i].Cells[(int)Headings_Index.NAME].Value.ToString();
+                    String F = CPackage.GridFeeds_Con.Rows[i].Cells[(int)Headings_Index.FD_NAME].Value.ToString();
 
                     CPackage.DataTable_Ration.Rows[i][3] = dblVal_New_DM;
                     CPackage.DataTable_Ration.Rows[i][5] = dblVal_New_AF;

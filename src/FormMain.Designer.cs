@@ -1,4 +1,7 @@
 namespace TelbeVan {
     partial class FormMain {
+        private void InitializeComponent()
+        {
+        }
     }
 }
