@@ -73,7 +73,7 @@ namespace TelbeVan
         private GroupBox GrpGrazing;
         private RadioButton RdoNoGrazing;
         private RadioButton RdoGrazing;
-        private Label g;
+        private Label UnitDistance_Pasture_Milking_Center;
         private ComboBox CboTopography;
         private TextBox TxtDistance_Pasture_Milking_Center;
         private Label UnitOne_Way_Trips;
@@ -558,7 +558,7 @@ namespace TelbeVan
             CPackage.ComboBoxSetText(CboTopography, CPackage.CboTopography);
 
             TxtDistance_Pasture_Milking_Center.Text = CPackage.TxtDistance_Pasture_Milking_Center;
-            g.Text = CPackage.UnitDistance_Pasture_Milking_Center;
+            UnitDistance_Pasture_Milking_Center.Text = CPackage.UnitDistance_Pasture_Milking_Center;
 
             TxtOne_Way_Trips.Text = CPackage.TxtOne_Way_Trips;
             UnitOne_Way_Trips.Text = CPackage.UnitOne_Way_Trips;
