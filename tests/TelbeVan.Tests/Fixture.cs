@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace TelbeVan.Tests
+{
+    /// <summary>
+    /// Runs a test's body on its own STA thread as the program's UI thread, and answers the program's modal dialogs and
+    /// message boxes from a timer: a message box gets the next queued answer (else Yes, or OK where that is its only button)
+    /// and its text is kept in Messages; another dialog goes to the handler registered for its type, else it is cancelled.
+    /// </summary>
+    internal static class Ui
+    {
+        public static readonly List<string> Messages = new List<string>();
+        public static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+        private static readonly List<KeyValuePair<Type, Action<Form>>> Handlers = new List<KeyValuePair<Type, Action<Form>>>();
+        private static readonly HashSet<Form> Handled = new HashSet<Form>();
+
+        public static void Run(Action body)
+        {
+            Exception failure = null;
+            Thread thread = new Thread(() =>
+            {
+                Messages.Clear(); Answers.Clear(); Handlers.Clear(); Handled.Clear();
+                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    timer.Tick += (s, e) => AnswerDialogs();
+                    timer.Start();
+                    try { body(); }
+                    catch (Exception ex) { failure = ex; }
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (failure != null) throw new Exception(failure.Message, failure);
+        }
+
+        public static void OnDialog<T>(Action<T> handler) where T : Form
+        {
+            Handlers.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), form => handler((T)form)));
+        }
+
+        private static void AnswerDialogs()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!form.Modal || !form.Visible || Handled.Contains(form)) continue;
+                Handled.Add(form);
+                if (form.GetType().Name == "MessageBoxForm")
+                {
+                    Messages.Add(Get<string>(form, "msgbox_text"));
+                    MessageBoxButtons buttons = Get<MessageBoxButtons>(form, "msgbox_buttons");
+                    form.DialogResult = buttons == MessageBoxButtons.OK ? DialogResult.OK : Answers.Count > 0 ? Answers.Dequeue() : DialogResult.Yes;
+                    continue;
+                }
+                int i = Handlers.FindIndex(h => h.Key.IsInstanceOfType(form));
+                if (i < 0) { form.DialogResult = DialogResult.Cancel; continue; }
+                Action<Form> handler = Handlers[i].Value;
+                Handlers.RemoveAt(i);
+                handler(form);
+            }
+        }
+
+        public static T Get<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null) return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        public static void Click(object owner, string button)
+        {
+            Get<Control>(owner, button).Focus();
+            Get<Button>(owner, button).PerformClick();
+            Application.DoEvents();
+        }
+
+        public static void Menu(object owner, string item)
+        {
+            Get<ToolStripMenuItem>(owner, item).PerformClick();
+            Application.DoEvents();
+        }
+    }
+
+    /// <summary>
+    /// Starts the program as Main does, on the shipped feed library as the build made it (a fresh copy for each start).
+    /// </summary>
+    internal static class Fixture
+    {
+        public static readonly string Dir = Application.StartupPath;
+        private static readonly string Library = Path.Combine(Dir, "lib", "EvtaDex.mdb");
+        private static readonly string Shipped = Path.Combine(Path.GetTempPath(), "TelbeVan.Tests.EvtaDex.mdb");
+
+        static Fixture()
+        {
+            File.Copy(Library, Shipped, true);
+        }
+
+        public static FormMain Start(params string[] args)
+        {
+            File.Copy(Shipped, Library, true);
+            CPackage.SimulationBatch_Mode = "false";
+            Program.Prepare(args);
+            FormMain form = new FormMain();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Feeds > Add feeds: picks the named feeds in FormGetFeeds (all categories) and adds them.</summary>
+        public static void AddFeeds(FormMain form, params string[] names)
+        {
+            Ui.OnDialog<FormGetFeeds>(dialog =>
+            {
+                ListBox list = Ui.Get<ListBox>(dialog, "LstFd_Names");
+                foreach (string name in names)
+                    list.SelectedIndex = list.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf(name);
+                Ui.Click(dialog, "BtnAdd_Feeds_to_Ration");
+            });
+            Ui.Click(form, "BtnAdd_Feeds_to_Ration");
+        }
+    }
+}
