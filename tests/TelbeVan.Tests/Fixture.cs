@@ -109,6 +109,8 @@ namespace TelbeVan.Tests
         {
             File.Copy(Shipped, Library, true);
             CPackage.SimulationBatch_Mode = "false";
+            CPackage.ProgramModuleEnum = Module.INPUTS;
+            CPackage.ProgramActiveTabEnum = ActiveTab.PROGRAM_SETTINGS;
             Program.Prepare(args);
             FormMain form = new FormMain();
             form.Show();
