@@ -1,0 +1,386 @@
+-- EvtaDex.sql: the feed library of TelbeVan as a plain SQLite script.
+-- Build: sqlite3 lib/EvtaDex.mdb < EvtaDex.sql  (an SQLite file under the .mdb name the code opens).
+--
+-- Tables and who reads them:
+--   Headings          87 rows; row k (Fld_No = k) describes Headings_Index value k (CPackage.SQLReadHeadings).
+--   Library, FeedList the 87 feed columns, in Headings order and with the same names (SELECT * copies by position).
+--   Categories        the 13 feed categories in the order of enum Fd_Category_Index.
+--   Tooltips          "Form:Internal_Name" -> tooltip text.
+--   Sidebar           one row per sidebar key of Constants.cs (sb_*), found by MAPPED_VARIABLE.
+--   Sidebar_Defaults  14 rows, read without ORDER BY, so they are inserted in the order they are shown.
+--
+-- Units of the feed columns are those in Headings.Fld_Unit: "% DM" of dry matter, "% AsFed" (DM itself),
+-- "% CP" of crude protein, "% FA" of total fatty acids, "% NDF", "% P", "% RUP", "% Starch",
+-- "%/h", "Mcal/kg" DM, "mg/kg" DM, "IU/kg" DM, "g/g" (absorption coefficients, 0-1).
+-- Library composition values are typical feed-table values (NRC 2001 / NASEM 2021 style tables).
+-- Fd_RUP_Base and Fd_DE_Base are the program's own estimates (CPackage.Esimate_Feed_RUP and
+-- Esimate_Feed_DE as the edit form calls them; lactating-cow settings, in vitro NDF option off;
+-- calf liquid feeds with the young-calf equation).
+-- Numeric columns are declared DOUBLE, not REAL: both get SQLite's REAL affinity, but Mono.Data.Sqlite
+-- hands REAL columns back as System.Single (7 digits) and DOUBLE columns as System.Double.
+
+PRAGMA foreign_keys = OFF;
+BEGIN TRANSACTION;
+
+DROP TABLE IF EXISTS Headings;
+DROP TABLE IF EXISTS Library;
+DROP TABLE IF EXISTS FeedList;
+DROP TABLE IF EXISTS Categories;
+DROP TABLE IF EXISTS Tooltips;
+DROP TABLE IF EXISTS Sidebar;
+DROP TABLE IF EXISTS Sidebar_Defaults;
+
+-- ---------------------------------------------------------------------------------------------
+-- Headings: the column dictionary. Fld_Type "int"/"double" marks numeric columns; text columns
+-- contain "string" or "cbo" (the SQL writers quote those). Fld_Name_Unit is the display text.
+CREATE TABLE Headings (
+    Fld_No        INTEGER NOT NULL,
+    Fld_Name      TEXT    NOT NULL,
+    Fld_Label     TEXT,
+    Fld_Unit      TEXT,
+    Fld_Type      TEXT,
+    Fld_Length    INTEGER,
+    Fld_Decimals  INTEGER,
+    Fld_Name_Unit TEXT
+);
+
+INSERT INTO Headings VALUES (0, 'Fd_Libr', 'Feed Library', 'N/A', 'string', 50, 0, 'Feed Library');
+INSERT INTO Headings VALUES (1, 'Fd_UID', 'Unique Identifier', 'N/A', 'string', 50, 0, 'UID');
+INSERT INTO Headings VALUES (2, 'Fd_Index', 'Feed Index', 'N/A', 'int', 4, 0, 'Index');
+INSERT INTO Headings VALUES (3, 'Fd_Name', 'Feed Name', 'N/A', 'string', 255, 0, 'Name');
+INSERT INTO Headings VALUES (4, 'Fd_Category', 'Feed Category', 'N/A', 'cbo', 50, 0, 'Category');
+INSERT INTO Headings VALUES (5, 'Fd_Type', 'Feed Type', 'N/A', 'string', 20, 0, 'Type');
+INSERT INTO Headings VALUES (6, 'Fd_DM', 'Dry Matter', '% AsFed', 'double', 10, 2, 'DM (% AsFed)');
+INSERT INTO Headings VALUES (7, 'Fd_Conc', 'Concentrate', '%', 'double', 10, 0, 'Concentrate (%)');
+INSERT INTO Headings VALUES (8, 'Fd_Locked', 'Locked', 'N/A', 'int', 1, 0, 'Locked');
+INSERT INTO Headings VALUES (9, 'Fd_DE_Base', 'Digestible Energy', 'Mcal/kg', 'double', 10, 3, 'DE (Mcal/kg)');
+INSERT INTO Headings VALUES (10, 'Fd_ADF', 'Acid Detergent Fiber', '% DM', 'double', 10, 2, 'ADF (% DM)');
+INSERT INTO Headings VALUES (11, 'Fd_NDF', 'Neutral Detergent Fiber', '% DM', 'double', 10, 2, 'NDF (% DM)');
+INSERT INTO Headings VALUES (12, 'Fd_DNDF48_NDF', 'NDF Digestibility, 48 h in vitro', '% NDF', 'double', 10, 2, 'dNDF48 (% NDF)');
+INSERT INTO Headings VALUES (13, 'Fd_Lg', 'Lignin', '% DM', 'double', 10, 2, 'Lignin (% DM)');
+INSERT INTO Headings VALUES (14, 'Fd_CP', 'Crude Protein', '% DM', 'double', 10, 2, 'CP (% DM)');
+INSERT INTO Headings VALUES (15, 'Fd_St', 'Starch', '% DM', 'double', 10, 2, 'Starch (% DM)');
+INSERT INTO Headings VALUES (16, 'Fd_dcSt', 'Starch Digestibility', '% Starch', 'double', 10, 2, 'dcStarch (% Starch)');
+INSERT INTO Headings VALUES (17, 'Fd_WSC', 'Water-Soluble Carbohydrates', '% DM', 'double', 10, 2, 'WSC (% DM)');
+INSERT INTO Headings VALUES (18, 'Fd_CPARU', 'Protein A Fraction', '% CP', 'double', 10, 2, 'CP A (% CP)');
+INSERT INTO Headings VALUES (19, 'Fd_CPBRU', 'Protein B Fraction', '% CP', 'double', 10, 2, 'CP B (% CP)');
+INSERT INTO Headings VALUES (20, 'Fd_CPCRU', 'Protein C Fraction', '% CP', 'double', 10, 2, 'CP C (% CP)');
+INSERT INTO Headings VALUES (21, 'Fd_dcRUP', 'RUP Digestibility', '% RUP', 'double', 10, 2, 'dRUP (% RUP)');
+INSERT INTO Headings VALUES (22, 'Fd_CPs_CP', 'Soluble Protein', '% CP', 'double', 10, 2, 'Sol. CP (% CP)');
+INSERT INTO Headings VALUES (23, 'Fd_KdRUP', 'B Fraction Degradation Rate', '%/h', 'double', 10, 2, 'Kd (%/h)');
+INSERT INTO Headings VALUES (24, 'Fd_RUP_Base', 'Rumen-Undegradable Protein', '% CP', 'double', 10, 3, 'RUP (% CP)');
+INSERT INTO Headings VALUES (25, 'Fd_NPN_CP', 'Non-Protein Nitrogen', '% CP', 'double', 10, 2, 'NPN (% CP)');
+INSERT INTO Headings VALUES (26, 'Fd_NDFIP', 'Neutral Detergent Insoluble Protein', '% CP', 'double', 10, 2, 'NDICP (% CP)');
+INSERT INTO Headings VALUES (27, 'Fd_ADFIP', 'Acid Detergent Insoluble Protein', '% CP', 'double', 10, 2, 'ADICP (% CP)');
+INSERT INTO Headings VALUES (28, 'Fd_Arg_CP', 'Arginine', '% CP', 'double', 10, 2, 'Arg (% CP)');
+INSERT INTO Headings VALUES (29, 'Fd_His_CP', 'Histidine', '% CP', 'double', 10, 2, 'His (% CP)');
+INSERT INTO Headings VALUES (30, 'Fd_Ile_CP', 'Isoleucine', '% CP', 'double', 10, 2, 'Ile (% CP)');
+INSERT INTO Headings VALUES (31, 'Fd_Leu_CP', 'Leucine', '% CP', 'double', 10, 2, 'Leu (% CP)');
+INSERT INTO Headings VALUES (32, 'Fd_Lys_CP', 'Lysine', '% CP', 'double', 10, 2, 'Lys (% CP)');
+INSERT INTO Headings VALUES (33, 'Fd_Met_CP', 'Methionine', '% CP', 'double', 10, 2, 'Met (% CP)');
+INSERT INTO Headings VALUES (34, 'Fd_Phe_CP', 'Phenylalanine', '% CP', 'double', 10, 2, 'Phe (% CP)');
+INSERT INTO Headings VALUES (35, 'Fd_Thr_CP', 'Threonine', '% CP', 'double', 10, 2, 'Thr (% CP)');
+INSERT INTO Headings VALUES (36, 'Fd_Trp_CP', 'Tryptophan', '% CP', 'double', 10, 2, 'Trp (% CP)');
+INSERT INTO Headings VALUES (37, 'Fd_Val_CP', 'Valine', '% CP', 'double', 10, 2, 'Val (% CP)');
+INSERT INTO Headings VALUES (38, 'Fd_CFat', 'Crude Fat (Ether Extract)', '% DM', 'double', 10, 2, 'EE (% DM)');
+INSERT INTO Headings VALUES (39, 'Fd_dcFA', 'Fatty Acid Digestibility', '% FA', 'double', 10, 2, 'dcFA (% FA)');
+INSERT INTO Headings VALUES (40, 'Fd_FA', 'Total Fatty Acids', '% DM', 'double', 10, 2, 'FA (% DM)');
+INSERT INTO Headings VALUES (41, 'Fd_Ash', 'Ash', '% DM', 'double', 10, 2, 'Ash (% DM)');
+INSERT INTO Headings VALUES (42, 'Fd_C120_FA', 'Lauric Acid (C12:0)', '% FA', 'double', 10, 2, 'C12:0 (% FA)');
+INSERT INTO Headings VALUES (43, 'Fd_C140_FA', 'Myristic Acid (C14:0)', '% FA', 'double', 10, 2, 'C14:0 (% FA)');
+INSERT INTO Headings VALUES (44, 'Fd_C160_FA', 'Palmitic Acid (C16:0)', '% FA', 'double', 10, 2, 'C16:0 (% FA)');
+INSERT INTO Headings VALUES (45, 'Fd_C161_FA', 'Palmitoleic Acid (C16:1)', '% FA', 'double', 10, 2, 'C16:1 (% FA)');
+INSERT INTO Headings VALUES (46, 'Fd_C180_FA', 'Stearic Acid (C18:0)', '% FA', 'double', 10, 2, 'C18:0 (% FA)');
+INSERT INTO Headings VALUES (47, 'Fd_C181t_FA', 'Trans C18:1 Fatty Acids', '% FA', 'double', 10, 2, 'C18:1 trans (% FA)');
+INSERT INTO Headings VALUES (48, 'Fd_C181c_FA', 'Oleic Acid (C18:1 cis)', '% FA', 'double', 10, 2, 'C18:1 cis (% FA)');
+INSERT INTO Headings VALUES (49, 'Fd_C182_FA', 'Linoleic Acid (C18:2)', '% FA', 'double', 10, 2, 'C18:2 (% FA)');
+INSERT INTO Headings VALUES (50, 'Fd_C183_FA', 'Linolenic Acid (C18:3)', '% FA', 'double', 10, 2, 'C18:3 (% FA)');
+INSERT INTO Headings VALUES (51, 'Fd_OtherFA_FA', 'Other Fatty Acids', '% FA', 'double', 10, 2, 'Other FA (% FA)');
+INSERT INTO Headings VALUES (52, 'Fd_Ca', 'Calcium', '% DM', 'double', 10, 3, 'Ca (% DM)');
+INSERT INTO Headings VALUES (53, 'Fd_P', 'Phosphorus', '% DM', 'double', 10, 3, 'P (% DM)');
+INSERT INTO Headings VALUES (54, 'Fd_Pinorg_P', 'Inorganic Phosphorus', '% P', 'double', 10, 2, 'Inorganic P (% P)');
+INSERT INTO Headings VALUES (55, 'Fd_Porg_P', 'Organic Phosphorus', '% P', 'double', 10, 2, 'Organic P (% P)');
+INSERT INTO Headings VALUES (56, 'Fd_Na', 'Sodium', '% DM', 'double', 10, 3, 'Na (% DM)');
+INSERT INTO Headings VALUES (57, 'Fd_Cl', 'Chlorine', '% DM', 'double', 10, 3, 'Cl (% DM)');
+INSERT INTO Headings VALUES (58, 'Fd_K', 'Potassium', '% DM', 'double', 10, 3, 'K (% DM)');
+INSERT INTO Headings VALUES (59, 'Fd_Mg', 'Magnesium', '% DM', 'double', 10, 3, 'Mg (% DM)');
+INSERT INTO Headings VALUES (60, 'Fd_S', 'Sulfur', '% DM', 'double', 10, 3, 'S (% DM)');
+INSERT INTO Headings VALUES (61, 'Fd_Cr', 'Chromium', 'mg/kg', 'double', 10, 2, 'Cr (mg/kg)');
+INSERT INTO Headings VALUES (62, 'Fd_Co', 'Cobalt', 'mg/kg', 'double', 10, 2, 'Co (mg/kg)');
+INSERT INTO Headings VALUES (63, 'Fd_Cu', 'Copper', 'mg/kg', 'double', 10, 2, 'Cu (mg/kg)');
+INSERT INTO Headings VALUES (64, 'Fd_Fe', 'Iron', 'mg/kg', 'double', 10, 2, 'Fe (mg/kg)');
+INSERT INTO Headings VALUES (65, 'Fd_I', 'Iodine', 'mg/kg', 'double', 10, 2, 'I (mg/kg)');
+INSERT INTO Headings VALUES (66, 'Fd_Mn', 'Manganese', 'mg/kg', 'double', 10, 2, 'Mn (mg/kg)');
+INSERT INTO Headings VALUES (67, 'Fd_Mo', 'Molybdenum', 'mg/kg', 'double', 10, 2, 'Mo (mg/kg)');
+INSERT INTO Headings VALUES (68, 'Fd_Se', 'Selenium', 'mg/kg', 'double', 10, 2, 'Se (mg/kg)');
+INSERT INTO Headings VALUES (69, 'Fd_Zn', 'Zinc', 'mg/kg', 'double', 10, 2, 'Zn (mg/kg)');
+INSERT INTO Headings VALUES (70, 'Fd_B_Carotene', 'Beta-Carotene', 'mg/kg', 'double', 10, 2, 'B-Carotene (mg/kg)');
+INSERT INTO Headings VALUES (71, 'Fd_Biotin', 'Biotin', 'mg/kg', 'double', 10, 2, 'Biotin (mg/kg)');
+INSERT INTO Headings VALUES (72, 'Fd_Choline', 'Choline', 'mg/kg', 'double', 10, 1, 'Choline (mg/kg)');
+INSERT INTO Headings VALUES (73, 'Fd_Niacin', 'Niacin', 'mg/kg', 'double', 10, 1, 'Niacin (mg/kg)');
+INSERT INTO Headings VALUES (74, 'Fd_VitA', 'Vitamin A', 'IU/kg', 'double', 10, 0, 'Vit A (IU/kg)');
+INSERT INTO Headings VALUES (75, 'Fd_VitD', 'Vitamin D', 'IU/kg', 'double', 10, 0, 'Vit D (IU/kg)');
+INSERT INTO Headings VALUES (76, 'Fd_VitE', 'Vitamin E', 'IU/kg', 'double', 10, 0, 'Vit E (IU/kg)');
+INSERT INTO Headings VALUES (77, 'Fd_acCa', 'Calcium Absorption Coefficient', 'g/g', 'double', 10, 4, 'Abs. Coef. Ca (g/g)');
+INSERT INTO Headings VALUES (78, 'Fd_acPtot', 'Phosphorus Absorption Coefficient', 'g/g', 'double', 10, 4, 'Abs. Coef. P (g/g)');
+INSERT INTO Headings VALUES (79, 'Fd_acNa', 'Sodium Absorption Coefficient', 'g/g', 'double', 10, 4, 'Abs. Coef. Na (g/g)');
+INSERT INTO Headings VALUES (80, 'Fd_acCl', 'Chlorine Absorption Coefficient', 'g/g', 'double', 10, 4, 'Abs. Coef. Cl (g/g)');
+INSERT INTO Headings VALUES (81, 'Fd_acK', 'Potassium Absorption Coefficient', 'g/g', 'double', 10, 4, 'Abs. Coef. K (g/g)');
+INSERT INTO Headings VALUES (82, 'Fd_acCu', 'Copper Absorption Coefficient', 'g/g', 'double', 10, 4, 'Abs. Coef. Cu (g/g)');
+INSERT INTO Headings VALUES (83, 'Fd_acFe', 'Iron Absorption Coefficient', 'g/g', 'double', 10, 4, 'Abs. Coef. Fe (g/g)');
+INSERT INTO Headings VALUES (84, 'Fd_acMg', 'Magnesium Absorption Coefficient', 'g/g', 'double', 10, 4, 'Abs. Coef. Mg (g/g)');
+INSERT INTO Headings VALUES (85, 'Fd_acMn', 'Manganese Absorption Coefficient', 'g/g', 'double', 10, 4, 'Abs. Coef. Mn (g/g)');
+INSERT INTO Headings VALUES (86, 'Fd_acZn', 'Zinc Absorption Coefficient', 'g/g', 'double', 10, 4, 'Abs. Coef. Zn (g/g)');
+
+-- ---------------------------------------------------------------------------------------------
+-- Library: the feed library (system feeds have Fd_Locked = 1; feeds users save have 0).
+CREATE TABLE Library (
+    Fd_Libr        TEXT,                    --  0
+    Fd_UID         TEXT,                    --  1
+    Fd_Index       INTEGER,                 --  2
+    Fd_Name        TEXT COLLATE NOCASE,     --  3
+    Fd_Category    TEXT COLLATE NOCASE,     --  4
+    Fd_Type        TEXT,                    --  5
+    Fd_DM          DOUBLE,                  --  6 % AsFed
+    Fd_Conc        DOUBLE,                  --  7 %
+    Fd_Locked      INTEGER,                 --  8
+    Fd_DE_Base     DOUBLE,                  --  9 Mcal/kg
+    Fd_ADF         DOUBLE,                  -- 10 % DM
+    Fd_NDF         DOUBLE,                  -- 11 % DM
+    Fd_DNDF48_NDF  DOUBLE,                  -- 12 % NDF
+    Fd_Lg          DOUBLE,                  -- 13 % DM
+    Fd_CP          DOUBLE,                  -- 14 % DM
+    Fd_St          DOUBLE,                  -- 15 % DM
+    Fd_dcSt        DOUBLE,                  -- 16 % Starch
+    Fd_WSC         DOUBLE,                  -- 17 % DM
+    Fd_CPARU       DOUBLE,                  -- 18 % CP
+    Fd_CPBRU       DOUBLE,                  -- 19 % CP
+    Fd_CPCRU       DOUBLE,                  -- 20 % CP
+    Fd_dcRUP       DOUBLE,                  -- 21 % RUP
+    Fd_CPs_CP      DOUBLE,                  -- 22 % CP
+    Fd_KdRUP       DOUBLE,                  -- 23 %/h
+    Fd_RUP_Base    DOUBLE,                  -- 24 % CP
+    Fd_NPN_CP      DOUBLE,                  -- 25 % CP
+    Fd_NDFIP       DOUBLE,                  -- 26 % CP
+    Fd_ADFIP       DOUBLE,                  -- 27 % CP
+    Fd_Arg_CP      DOUBLE,                  -- 28 % CP
+    Fd_His_CP      DOUBLE,                  -- 29 % CP
+    Fd_Ile_CP      DOUBLE,                  -- 30 % CP
+    Fd_Leu_CP      DOUBLE,                  -- 31 % CP
+    Fd_Lys_CP      DOUBLE,                  -- 32 % CP
+    Fd_Met_CP      DOUBLE,                  -- 33 % CP
+    Fd_Phe_CP      DOUBLE,                  -- 34 % CP
+    Fd_Thr_CP      DOUBLE,                  -- 35 % CP
+    Fd_Trp_CP      DOUBLE,                  -- 36 % CP
+    Fd_Val_CP      DOUBLE,                  -- 37 % CP
+    Fd_CFat        DOUBLE,                  -- 38 % DM
+    Fd_dcFA        DOUBLE,                  -- 39 % FA
+    Fd_FA          DOUBLE,                  -- 40 % DM
+    Fd_Ash         DOUBLE,                  -- 41 % DM
+    Fd_C120_FA     DOUBLE,                  -- 42 % FA
+    Fd_C140_FA     DOUBLE,                  -- 43 % FA
+    Fd_C160_FA     DOUBLE,                  -- 44 % FA
+    Fd_C161_FA     DOUBLE,                  -- 45 % FA
+    Fd_C180_FA     DOUBLE,                  -- 46 % FA
+    Fd_C181t_FA    DOUBLE,                  -- 47 % FA
+    Fd_C181c_FA    DOUBLE,                  -- 48 % FA
+    Fd_C182_FA     DOUBLE,                  -- 49 % FA
+    Fd_C183_FA     DOUBLE,                  -- 50 % FA
+    Fd_OtherFA_FA  DOUBLE,                  -- 51 % FA
+    Fd_Ca          DOUBLE,                  -- 52 % DM
+    Fd_P           DOUBLE,                  -- 53 % DM
+    Fd_Pinorg_P    DOUBLE,                  -- 54 % P
+    Fd_Porg_P      DOUBLE,                  -- 55 % P
+    Fd_Na          DOUBLE,                  -- 56 % DM
+    Fd_Cl          DOUBLE,                  -- 57 % DM
+    Fd_K           DOUBLE,                  -- 58 % DM
+    Fd_Mg          DOUBLE,                  -- 59 % DM
+    Fd_S           DOUBLE,                  -- 60 % DM
+    Fd_Cr          DOUBLE,                  -- 61 mg/kg
+    Fd_Co          DOUBLE,                  -- 62 mg/kg
+    Fd_Cu          DOUBLE,                  -- 63 mg/kg
+    Fd_Fe          DOUBLE,                  -- 64 mg/kg
+    Fd_I           DOUBLE,                  -- 65 mg/kg
+    Fd_Mn          DOUBLE,                  -- 66 mg/kg
+    Fd_Mo          DOUBLE,                  -- 67 mg/kg
+    Fd_Se          DOUBLE,                  -- 68 mg/kg
+    Fd_Zn          DOUBLE,                  -- 69 mg/kg
+    Fd_B_Carotene  DOUBLE,                  -- 70 mg/kg
+    Fd_Biotin      DOUBLE,                  -- 71 mg/kg
+    Fd_Choline     DOUBLE,                  -- 72 mg/kg
+    Fd_Niacin      DOUBLE,                  -- 73 mg/kg
+    Fd_VitA        DOUBLE,                  -- 74 IU/kg
+    Fd_VitD        DOUBLE,                  -- 75 IU/kg
+    Fd_VitE        DOUBLE,                  -- 76 IU/kg
+    Fd_acCa        DOUBLE,                  -- 77 g/g
+    Fd_acPtot      DOUBLE,                  -- 78 g/g
+    Fd_acNa        DOUBLE,                  -- 79 g/g
+    Fd_acCl        DOUBLE,                  -- 80 g/g
+    Fd_acK         DOUBLE,                  -- 81 g/g
+    Fd_acCu        DOUBLE,                  -- 82 g/g
+    Fd_acFe        DOUBLE,                  -- 83 g/g
+    Fd_acMg        DOUBLE,                  -- 84 g/g
+    Fd_acMn        DOUBLE,                  -- 85 g/g
+    Fd_acZn        DOUBLE                   -- 86 g/g
+);
+
+-- ---------------------------------------------------------------------------------------------
+-- FeedList: the feeds of the current ration; same columns in the same order as Library.
+-- The program empties it at every start.
+CREATE TABLE FeedList (
+    Fd_Libr        TEXT,                    --  0
+    Fd_UID         TEXT,                    --  1
+    Fd_Index       INTEGER,                 --  2
+    Fd_Name        TEXT COLLATE NOCASE,     --  3
+    Fd_Category    TEXT COLLATE NOCASE,     --  4
+    Fd_Type        TEXT,                    --  5
+    Fd_DM          DOUBLE,                  --  6 % AsFed
+    Fd_Conc        DOUBLE,                  --  7 %
+    Fd_Locked      INTEGER,                 --  8
+    Fd_DE_Base     DOUBLE,                  --  9 Mcal/kg
+    Fd_ADF         DOUBLE,                  -- 10 % DM
+    Fd_NDF         DOUBLE,                  -- 11 % DM
+    Fd_DNDF48_NDF  DOUBLE,                  -- 12 % NDF
+    Fd_Lg          DOUBLE,                  -- 13 % DM
+    Fd_CP          DOUBLE,                  -- 14 % DM
+    Fd_St          DOUBLE,                  -- 15 % DM
+    Fd_dcSt        DOUBLE,                  -- 16 % Starch
+    Fd_WSC         DOUBLE,                  -- 17 % DM
+    Fd_CPARU       DOUBLE,                  -- 18 % CP
+    Fd_CPBRU       DOUBLE,                  -- 19 % CP
+    Fd_CPCRU       DOUBLE,                  -- 20 % CP
+    Fd_dcRUP       DOUBLE,                  -- 21 % RUP
+    Fd_CPs_CP      DOUBLE,                  -- 22 % CP
+    Fd_KdRUP       DOUBLE,                  -- 23 %/h
+    Fd_RUP_Base    DOUBLE,                  -- 24 % CP
+    Fd_NPN_CP      DOUBLE,                  -- 25 % CP
+    Fd_NDFIP       DOUBLE,                  -- 26 % CP
+    Fd_ADFIP       DOUBLE,                  -- 27 % CP
+    Fd_Arg_CP      DOUBLE,                  -- 28 % CP
+    Fd_His_CP      DOUBLE,                  -- 29 % CP
+    Fd_Ile_CP      DOUBLE,                  -- 30 % CP
+    Fd_Leu_CP      DOUBLE,                  -- 31 % CP
+    Fd_Lys_CP      DOUBLE,                  -- 32 % CP
+    Fd_Met_CP      DOUBLE,                  -- 33 % CP
+    Fd_Phe_CP      DOUBLE,                  -- 34 % CP
+    Fd_Thr_CP      DOUBLE,                  -- 35 % CP
+    Fd_Trp_CP      DOUBLE,                  -- 36 % CP
+    Fd_Val_CP      DOUBLE,                  -- 37 % CP
+    Fd_CFat        DOUBLE,                  -- 38 % DM
+    Fd_dcFA        DOUBLE,                  -- 39 % FA
+    Fd_FA          DOUBLE,                  -- 40 % DM
+    Fd_Ash         DOUBLE,                  -- 41 % DM
+    Fd_C120_FA     DOUBLE,                  -- 42 % FA
+    Fd_C140_FA     DOUBLE,                  -- 43 % FA
+    Fd_C160_FA     DOUBLE,                  -- 44 % FA
+    Fd_C161_FA     DOUBLE,                  -- 45 % FA
+    Fd_C180_FA     DOUBLE,                  -- 46 % FA
+    Fd_C181t_FA    DOUBLE,                  -- 47 % FA
+    Fd_C181c_FA    DOUBLE,                  -- 48 % FA
+    Fd_C182_FA     DOUBLE,                  -- 49 % FA
+    Fd_C183_FA     DOUBLE,                  -- 50 % FA
+    Fd_OtherFA_FA  DOUBLE,                  -- 51 % FA
+    Fd_Ca          DOUBLE,                  -- 52 % DM
+    Fd_P           DOUBLE,                  -- 53 % DM
+    Fd_Pinorg_P    DOUBLE,                  -- 54 % P
+    Fd_Porg_P      DOUBLE,                  -- 55 % P
+    Fd_Na          DOUBLE,                  -- 56 % DM
+    Fd_Cl          DOUBLE,                  -- 57 % DM
+    Fd_K           DOUBLE,                  -- 58 % DM
+    Fd_Mg          DOUBLE,                  -- 59 % DM
+    Fd_S           DOUBLE,                  -- 60 % DM
+    Fd_Cr          DOUBLE,                  -- 61 mg/kg
+    Fd_Co          DOUBLE,                  -- 62 mg/kg
+    Fd_Cu          DOUBLE,                  -- 63 mg/kg
+    Fd_Fe          DOUBLE,                  -- 64 mg/kg
+    Fd_I           DOUBLE,                  -- 65 mg/kg
+    Fd_Mn          DOUBLE,                  -- 66 mg/kg
+    Fd_Mo          DOUBLE,                  -- 67 mg/kg
+    Fd_Se          DOUBLE,                  -- 68 mg/kg
+    Fd_Zn          DOUBLE,                  -- 69 mg/kg
+    Fd_B_Carotene  DOUBLE,                  -- 70 mg/kg
+    Fd_Biotin      DOUBLE,                  -- 71 mg/kg
+    Fd_Choline     DOUBLE,                  -- 72 mg/kg
+    Fd_Niacin      DOUBLE,                  -- 73 mg/kg
+    Fd_VitA        DOUBLE,                  -- 74 IU/kg
+    Fd_VitD        DOUBLE,                  -- 75 IU/kg
+    Fd_VitE        DOUBLE,                  -- 76 IU/kg
+    Fd_acCa        DOUBLE,                  -- 77 g/g
+    Fd_acPtot      DOUBLE,                  -- 78 g/g
+    Fd_acNa        DOUBLE,                  -- 79 g/g
+    Fd_acCl        DOUBLE,                  -- 80 g/g
+    Fd_acK         DOUBLE,                  -- 81 g/g
+    Fd_acCu        DOUBLE,                  -- 82 g/g
+    Fd_acFe        DOUBLE,                  -- 83 g/g
+    Fd_acMg        DOUBLE,                  -- 84 g/g
+    Fd_acMn        DOUBLE,                  -- 85 g/g
+    Fd_acZn        DOUBLE                   -- 86 g/g
+);
+
+-- Library rows, one INSERT per feed; values in column order, DM basis unless the unit says otherwise.
+
+-- ---------------------------------------------------------------------------------------------
+-- Categories: the 13 names the code compares (Constants.cs FD_CATEGORY_*), in enum Fd_Category_Index order.
+CREATE TABLE Categories (
+    Fd_Category_Index INTEGER NOT NULL,
+    Fd_Category       TEXT    NOT NULL COLLATE NOCASE
+);
+INSERT INTO Categories VALUES (0, 'Additive');
+INSERT INTO Categories VALUES (1, 'Animal Protein');
+INSERT INTO Categories VALUES (2, 'Calf Liquid Feed');
+INSERT INTO Categories VALUES (3, 'Energy Source');
+INSERT INTO Categories VALUES (4, 'Fat Supplement');
+INSERT INTO Categories VALUES (5, 'Fatty Acid Supplement');
+INSERT INTO Categories VALUES (6, 'Grain Crop Forage');
+INSERT INTO Categories VALUES (7, 'Grass/Legume Forage');
+INSERT INTO Categories VALUES (8, 'Pasture');
+INSERT INTO Categories VALUES (9, 'By-Product/Other');
+INSERT INTO Categories VALUES (10, 'Plant Protein');
+INSERT INTO Categories VALUES (11, 'Sugar/Sugar Alcohol');
+INSERT INTO Categories VALUES (12, 'Vitamin/Mineral');
+
+-- ---------------------------------------------------------------------------------------------
+-- Tooltips: looked up as Form + ":" + control Name (CPackage.SetToolip). A control without a row gets none.
+CREATE TABLE Tooltips (
+    Form          TEXT NOT NULL,
+    Internal_Name TEXT NOT NULL,
+    Tooltip       TEXT
+);
+INSERT INTO Tooltips VALUES ('FormGetFeeds', 'BtnAdd_Feeds_to_Ration', 'Adds the feeds listed in the grid to the ration.');
+INSERT INTO Tooltips VALUES ('FormGetFeeds', 'BtnCancel', 'Closes this window without adding feeds to the ration.');
+INSERT INTO Tooltips VALUES ('FormGetFeeds', 'CboFd_Categories', 'Shows only the library feeds of the chosen category.');
+INSERT INTO Tooltips VALUES ('FormEditFeedComponents', 'BtnSave', 'Saves the changes to this feed in the ration.');
+INSERT INTO Tooltips VALUES ('FormEditFeedComponents', 'BtnCancel', 'Closes this window and discards the changes.');
+INSERT INTO Tooltips VALUES ('FormEditFeedComponents', 'Txt9', 'Digestible energy, calculated from the composition. Read only.');
+INSERT INTO Tooltips VALUES ('FormEditFeedComponents', 'Txt24', 'Rumen-undegradable protein, calculated from the protein fractions and Kd. Read only.');
+
+-- ---------------------------------------------------------------------------------------------
+-- Sidebar: one row per sidebar key (Constants.cs sb_*). MAPPED_VARIABLE is the key, i.e. the model's name
+-- for the value. Metric value = model value x SCALING; English value = metric value x CONVERSION_FACTOR.
+-- VALUE_METRIC/VALUE_ENGLISH start at 0 and are meant to be filled after a model run.
+CREATE TABLE Sidebar (
+    NO                INTEGER NOT NULL,
+    DISPLAY_NAME      TEXT    NOT NULL,
+    MAPPED_VARIABLE   TEXT    NOT NULL,
+    UNIT_METRIC       TEXT,
+    UNIT_ENGLISH      TEXT,
+    CONVERSION_FACTOR DOUBLE,
+    SCALING           DOUBLE,
+    VALUE_METRIC      DOUBLE,
+    VALUE_ENGLISH     DOUBLE,
+    DECIMALS          INTEGER,
+    COMMENTS          TEXT
+);
+
+-- ---------------------------------------------------------------------------------------------
+-- Sidebar_Defaults: the 14 results shown by default for each animal type (values are Sidebar.DISPLAY_NAME).
+-- The code reads these rows without ORDER BY and uses them by position, so keep the insert order.
+CREATE TABLE Sidebar_Defaults (
+    NO                 INTEGER NOT NULL,
+    LACTATING_COW      TEXT,
+    DRY_COW            TEXT,
+    REPLACEMENT_HEIFER TEXT,
+    YOUNG_CLAF         TEXT
+);
+
+COMMIT;
