@@ -371,6 +371,81 @@ CREATE TABLE Sidebar (
     DECIMALS          INTEGER,
     COMMENTS          TEXT
 );
+INSERT INTO Sidebar VALUES (1, 'Absorbed Arg', 'Abs_Arg_g', 'g/d', 'g/d', 1, 1, 0, 0, 0, 'Absorbed arginine, grams per day in both systems');
+INSERT INTO Sidebar VALUES (2, 'Absorbed EAA', 'Abs_EAA_g', 'g/d', 'g/d', 1, 1, 0, 0, 0, 'Absorbed essential amino acids, grams per day in both systems');
+INSERT INTO Sidebar VALUES (3, 'Absorbed His', 'Abs_His_g', 'g/d', 'g/d', 1, 1, 0, 0, 0, 'Absorbed histidine, grams per day in both systems');
+INSERT INTO Sidebar VALUES (4, 'Absorbed Ile', 'Abs_Ile_g', 'g/d', 'g/d', 1, 1, 0, 0, 0, 'Absorbed isoleucine, grams per day in both systems');
+INSERT INTO Sidebar VALUES (5, 'Absorbed Leu', 'Abs_Leu_g', 'g/d', 'g/d', 1, 1, 0, 0, 0, 'Absorbed leucine, grams per day in both systems');
+INSERT INTO Sidebar VALUES (6, 'Absorbed Lys', 'Abs_Lys_g', 'g/d', 'g/d', 1, 1, 0, 0, 0, 'Absorbed lysine, grams per day in both systems');
+INSERT INTO Sidebar VALUES (7, 'Absorbed Met', 'Abs_Met_g', 'g/d', 'g/d', 1, 1, 0, 0, 0, 'Absorbed methionine, grams per day in both systems');
+INSERT INTO Sidebar VALUES (8, 'Absorbed Phe', 'Abs_Phe_g', 'g/d', 'g/d', 1, 1, 0, 0, 0, 'Absorbed phenylalanine, grams per day in both systems');
+INSERT INTO Sidebar VALUES (9, 'Absorbed Thr', 'Abs_Thr_g', 'g/d', 'g/d', 1, 1, 0, 0, 0, 'Absorbed threonine, grams per day in both systems');
+INSERT INTO Sidebar VALUES (10, 'Absorbed Trp', 'Abs_Trp_g', 'g/d', 'g/d', 1, 1, 0, 0, 0, 'Absorbed tryptophan, grams per day in both systems');
+INSERT INTO Sidebar VALUES (11, 'Absorbed Val', 'Abs_Val_g', 'g/d', 'g/d', 1, 1, 0, 0, 0, 'Absorbed valine, grams per day in both systems');
+INSERT INTO Sidebar VALUES (12, 'MP:ME Ratio', 'An_MP_ME', 'g/Mcal', 'g/Mcal', 1, 1, 0, 0, 1, 'Metabolizable protein per Mcal metabolizable energy');
+INSERT INTO Sidebar VALUES (13, 'Diet DCAD', 'An_DCADmeq', 'mEq/kg', 'mEq/lb', 0.45359237, 1, 0, 0, 0, 'Dietary cation-anion difference, mEq per kg diet DM (per lb = per kg x 0.4536)');
+INSERT INTO Sidebar VALUES (14, 'Diet Calcium', 'Dt_Ca', '% DM', '% DM', 1, 1, 0, 0, 2, 'Calcium, percent of diet dry matter');
+INSERT INTO Sidebar VALUES (15, 'Diet Chlorine', 'Dt_Cl', '% DM', '% DM', 1, 1, 0, 0, 2, 'Chlorine, percent of diet dry matter');
+INSERT INTO Sidebar VALUES (16, 'Diet CP', 'An_CP', '% DM', '% DM', 1, 1, 0, 0, 2, 'Crude protein, percent of diet dry matter');
+INSERT INTO Sidebar VALUES (17, 'Diet DE', 'An_DE', 'Mcal/kg', 'Mcal/lb', 0.45359237, 1, 0, 0, 2, 'Digestible energy, Mcal per kg diet DM (per lb = per kg x 0.4536)');
+INSERT INTO Sidebar VALUES (18, 'Diet Non-Protein DE', 'An_DEnp', 'Mcal/kg', 'Mcal/lb', 0.45359237, 1, 0, 0, 2, 'Digestible energy from non-protein sources, Mcal per kg diet DM (per lb = per kg x 0.4536)');
+INSERT INTO Sidebar VALUES (19, 'Diet Fatty Acids', 'An_FA', '% DM', '% DM', 1, 1, 0, 0, 2, 'Total fatty acids, percent of diet dry matter');
+INSERT INTO Sidebar VALUES (20, 'Diet Forage NDF', 'Dt_ForNDF', '% DM', '% DM', 1, 1, 0, 0, 2, 'NDF from forages, percent of diet dry matter');
+INSERT INTO Sidebar VALUES (21, 'Diet Potassium', 'Dt_K', '% DM', '% DM', 1, 1, 0, 0, 2, 'Potassium, percent of diet dry matter');
+INSERT INTO Sidebar VALUES (22, 'Diet Lignin', 'Dt_Lg', '% DM', '% DM', 1, 1, 0, 0, 2, 'Lignin, percent of diet dry matter');
+INSERT INTO Sidebar VALUES (23, 'Diet ME', 'An_ME', 'Mcal/kg', 'Mcal/lb', 0.45359237, 1, 0, 0, 2, 'Metabolizable energy, Mcal per kg diet DM (per lb = per kg x 0.4536)');
+INSERT INTO Sidebar VALUES (24, 'Diet Magnesium', 'Dt_Mg', '% DM', '% DM', 1, 1, 0, 0, 2, 'Magnesium, percent of diet dry matter');
+INSERT INTO Sidebar VALUES (25, 'Diet MP', 'An_MP', '% DM', '% DM', 1, 1, 0, 0, 2, 'Metabolizable protein, percent of diet dry matter');
+INSERT INTO Sidebar VALUES (26, 'Diet Sodium', 'Dt_Na', '% DM', '% DM', 1, 1, 0, 0, 2, 'Sodium, percent of diet dry matter');
+INSERT INTO Sidebar VALUES (27, 'Diet NDF', 'An_NDF', '% DM', '% DM', 1, 1, 0, 0, 2, 'Neutral detergent fiber, percent of diet dry matter');
+INSERT INTO Sidebar VALUES (28, 'Diet NEL', 'An_NE', 'Mcal/kg', 'Mcal/lb', 0.45359237, 1, 0, 0, 2, 'Net energy for lactation, Mcal per kg diet DM (per lb = per kg x 0.4536)');
+INSERT INTO Sidebar VALUES (29, 'Diet Phosphorus', 'Dt_P', '% DM', '% DM', 1, 1, 0, 0, 2, 'Phosphorus, percent of diet dry matter');
+INSERT INTO Sidebar VALUES (30, 'Diet Polyunsaturated FA', 'Dt_PUFA', '% DM', '% DM', 1, 1, 0, 0, 2, 'Polyunsaturated fatty acids, percent of diet dry matter');
+INSERT INTO Sidebar VALUES (31, 'Diet RDP', 'An_RDP', '% DM', '% DM', 1, 1, 0, 0, 2, 'Rumen-degradable protein, percent of diet dry matter');
+INSERT INTO Sidebar VALUES (32, 'Diet Residual OM', 'An_rOM', '% DM', '% DM', 1, 1, 0, 0, 2, 'Residual organic matter, percent of diet dry matter');
+INSERT INTO Sidebar VALUES (33, 'Diet RUP', 'An_RUP', '% DM', '% DM', 1, 1, 0, 0, 2, 'Rumen-undegradable protein, percent of diet dry matter');
+INSERT INTO Sidebar VALUES (34, 'Diet Sulfur', 'Dt_S', '% DM', '% DM', 1, 1, 0, 0, 2, 'Sulfur, percent of diet dry matter');
+INSERT INTO Sidebar VALUES (35, 'Diet Starch', 'An_St', '% DM', '% DM', 1, 1, 0, 0, 2, 'Starch, percent of diet dry matter');
+INSERT INTO Sidebar VALUES (36, 'Diet Unsaturated FA', 'Dt_UFA', '% DM', '% DM', 1, 1, 0, 0, 2, 'Unsaturated fatty acids, percent of diet dry matter');
+INSERT INTO Sidebar VALUES (37, 'NE-Allowable Body Gain', 'Body_Gain_NEalow', 'kg/d', 'lb/d', 2.2046226218487757, 1, 0, 0, 2, 'Body weight gain allowed by net energy, kg/d (lb/d = kg/d x 2.2046)');
+INSERT INTO Sidebar VALUES (38, 'NE-Allowable Body + Conceptus Gain', 'An_BodConcgain_NEalow', 'kg/d', 'lb/d', 2.2046226218487757, 1, 0, 0, 2, 'Body plus conceptus gain allowed by net energy, kg/d (lb/d = kg/d x 2.2046)');
+INSERT INTO Sidebar VALUES (39, 'ME Available for Production', 'An_MEprod_Avail', 'Mcal/d', 'Mcal/d', 1, 1, 0, 0, 2, 'Metabolizable energy left for production, Mcal per day in both systems');
+INSERT INTO Sidebar VALUES (40, 'NE:GE Ratio', 'An_NE_GE', '% GE', '% GE', 1, 100, 0, 0, 1, 'Net energy as percent of gross energy; the model gives a fraction, SCALING 100 makes it percent');
+INSERT INTO Sidebar VALUES (41, '305-d RHA Milk True Protein', 'An_305RHA_MlkTP', 'kg', 'lb', 2.2046226218487757, 1, 0, 0, 0, 'Rolling herd average milk true protein per 305-d lactation, kg (lb = kg x 2.2046)');
+INSERT INTO Sidebar VALUES (42, 'Manure Output', 'Man_out', 'kg/d', 'lb/d', 2.2046226218487757, 1, 0, 0, 1, 'Wet manure output, kg/d (lb/d = kg/d x 2.2046)');
+INSERT INTO Sidebar VALUES (43, 'ME Balance', 'An_MEbal', 'Mcal/d', 'Mcal/d', 1, 1, 0, 0, 2, 'Metabolizable energy supply minus requirement, Mcal per day in both systems');
+INSERT INTO Sidebar VALUES (44, 'Methane per kg Milk', 'CH4g_Milk', 'g/kg milk', 'g/kg milk', 1, 1, 0, 0, 0, 'Enteric methane, grams per kg milk in both systems');
+INSERT INTO Sidebar VALUES (45, 'MP Supply', 'An_MPIn_g', 'g/d', 'g/d', 1, 1, 0, 0, 0, 'Metabolizable protein supply, grams per day in both systems');
+INSERT INTO Sidebar VALUES (46, 'Microbial N Flow', 'Du_MiN_g', 'g/d', 'g/d', 1, 1, 0, 0, 0, 'Duodenal microbial nitrogen flow, grams per day in both systems');
+INSERT INTO Sidebar VALUES (47, 'MP-Allowable Milk', 'Mlk_Prod_MPalow', 'kg/d', 'lb/d', 2.2046226218487757, 1, 0, 0, 1, 'Milk allowed by metabolizable protein, kg/d (lb/d = kg/d x 2.2046)');
+INSERT INTO Sidebar VALUES (48, 'MP to NP Efficiency', 'K_MP_NP', 'g/g', 'g/g', 1, 1, 0, 0, 2, 'Efficiency of metabolizable protein use for net protein, ratio (g/g)');
+INSERT INTO Sidebar VALUES (49, 'Arg Efficiency', 'AnNPxArgUser_AbsArg', 'g/g', 'g/g', 1, 1, 0, 0, 2, 'Net protein Arg over absorbed Arg, ratio (g/g)');
+INSERT INTO Sidebar VALUES (50, 'His Efficiency', 'AnNPxHisUser_AbsHis', 'g/g', 'g/g', 1, 1, 0, 0, 2, 'Net protein His over absorbed His, ratio (g/g)');
+INSERT INTO Sidebar VALUES (51, 'Ile Efficiency', 'AnNPxIleUser_AbsIle', 'g/g', 'g/g', 1, 1, 0, 0, 2, 'Net protein Ile over absorbed Ile, ratio (g/g)');
+INSERT INTO Sidebar VALUES (52, 'Leu Efficiency', 'AnNPxLeuUser_AbsLeu', 'g/g', 'g/g', 1, 1, 0, 0, 2, 'Net protein Leu over absorbed Leu, ratio (g/g)');
+INSERT INTO Sidebar VALUES (53, 'Lys Efficiency', 'AnNPxLysUser_AbsLys', 'g/g', 'g/g', 1, 1, 0, 0, 2, 'Net protein Lys over absorbed Lys, ratio (g/g)');
+INSERT INTO Sidebar VALUES (54, 'Met Efficiency', 'AnNPxMetUser_AbsMet', 'g/g', 'g/g', 1, 1, 0, 0, 2, 'Net protein Met over absorbed Met, ratio (g/g)');
+INSERT INTO Sidebar VALUES (55, 'Phe Efficiency', 'AnNPxPheUser_AbsPhe', 'g/g', 'g/g', 1, 1, 0, 0, 2, 'Net protein Phe over absorbed Phe, ratio (g/g)');
+INSERT INTO Sidebar VALUES (56, 'Thr Efficiency', 'AnNPxThrUser_AbsThr', 'g/g', 'g/g', 1, 1, 0, 0, 2, 'Net protein Thr over absorbed Thr, ratio (g/g)');
+INSERT INTO Sidebar VALUES (57, 'Trp Efficiency', 'AnNPxTrpUser_AbsTrp', 'g/g', 'g/g', 1, 1, 0, 0, 2, 'Net protein Trp over absorbed Trp, ratio (g/g)');
+INSERT INTO Sidebar VALUES (58, 'Val Efficiency', 'AnNPxValUser_AbsVal', 'g/g', 'g/g', 1, 1, 0, 0, 2, 'Net protein Val over absorbed Val, ratio (g/g)');
+INSERT INTO Sidebar VALUES (59, 'Minimum MP Supply', 'Minimum_An_MPIn_g_Trg', 'g/d', 'g/d', 1, 1, 0, 0, 0, 'Minimum metabolizable protein supply for the target, grams per day in both systems');
+INSERT INTO Sidebar VALUES (60, 'NEL Balance', 'An_NELbal', 'Mcal/d', 'Mcal/d', 1, 1, 0, 0, 2, 'Net energy for lactation supply minus requirement, Mcal per day in both systems');
+INSERT INTO Sidebar VALUES (61, 'MP Balance', 'An_MPBal_g_Trg', 'g/d', 'g/d', 1, 1, 0, 0, 0, 'Metabolizable protein supply minus target requirement, grams per day in both systems');
+INSERT INTO Sidebar VALUES (62, 'Manure N Output', 'Man_Nout_g', 'g/d', 'g/d', 1, 1, 0, 0, 0, 'Manure nitrogen output, grams per day in both systems');
+INSERT INTO Sidebar VALUES (63, 'NP Balance', 'An_NPBal_g', 'g/d', 'g/d', 1, 1, 0, 0, 0, 'Net protein balance, grams per day in both systems');
+INSERT INTO Sidebar VALUES (64, 'Manure P Output', 'Man_P_out', 'g/d', 'g/d', 1, 1, 0, 0, 1, 'Manure phosphorus output, grams per day in both systems');
+INSERT INTO Sidebar VALUES (65, 'Milk NP / Maximum NP', 'MlkNP_MlkNPmx', 'g/g', 'g/g', 1, 1, 0, 0, 2, 'Nutrient-allowable milk net protein over the maximum from the rolling herd average, ratio (g/g)');
+INSERT INTO Sidebar VALUES (66, 'Milk Fat Yield', 'Mlk_Fat_g', 'kg/d', 'lb/d', 2.2046226218487757, 0.001, 0, 0, 2, 'Milk fat yield; the model gives g/d, SCALING 0.001 makes kg/d (lb/d = kg/d x 2.2046)');
+INSERT INTO Sidebar VALUES (67, 'Milk Production', 'Mlk_Prod', 'kg/d', 'lb/d', 2.2046226218487757, 1, 0, 0, 1, 'Milk production, kg/d (lb/d = kg/d x 2.2046)');
+INSERT INTO Sidebar VALUES (68, 'Milk True Protein Yield', 'Mlk_NP_g', 'kg/d', 'lb/d', 2.2046226218487757, 0.001, 0, 0, 2, 'Milk true (net) protein yield; the model gives g/d, SCALING 0.001 makes kg/d (lb/d = kg/d x 2.2046)');
+INSERT INTO Sidebar VALUES (69, 'Water Intake', 'An_WaIn', 'kg/d', 'lb/d', 2.2046226218487757, 1, 0, 0, 1, 'Drinking water intake, kg/d (lb/d = kg/d x 2.2046)');
+INSERT INTO Sidebar VALUES (70, 'MP-Allowable Body Gain', 'Body_Gain_MPalowTrg', 'kg/d', 'lb/d', 2.2046226218487757, 1, 0, 0, 2, 'Body weight gain allowed by metabolizable protein, kg/d (lb/d = kg/d x 2.2046)');
+INSERT INTO Sidebar VALUES (71, 'RDP Balance', 'An_RDPbal_g', 'g/d', 'g/d', 1, 1, 0, 0, 0, 'Rumen-degradable protein supply minus microbial requirement, grams per day in both systems');
+INSERT INTO Sidebar VALUES (72, 'Body Weight Gain', 'Body_Gain', 'kg/d', 'lb/d', 2.2046226218487757, 1, 0, 0, 2, 'Body weight gain, kg/d (lb/d = kg/d x 2.2046)');
+INSERT INTO Sidebar VALUES (73, 'Body + Conceptus Gain', 'An_BodConcgain', 'kg/d', 'lb/d', 2.2046226218487757, 1, 0, 0, 2, 'Body plus conceptus weight gain, kg/d (lb/d = kg/d x 2.2046)');
+INSERT INTO Sidebar VALUES (74, 'Target Milk Production', 'Trg_MilkProd', 'kg/d', 'lb/d', 2.2046226218487757, 1, 0, 0, 1, 'Target (user-entered) milk production, kg/d (lb/d = kg/d x 2.2046)');
+INSERT INTO Sidebar VALUES (75, 'Manure Volatile Solids', 'Man_VolSld', 'kg/d', 'lb/d', 2.2046226218487757, 1, 0, 0, 2, 'Manure volatile solids output, kg/d (lb/d = kg/d x 2.2046)');
 
 -- ---------------------------------------------------------------------------------------------
 -- Sidebar_Defaults: the 14 results shown by default for each animal type (values are Sidebar.DISPLAY_NAME).
@@ -382,5 +457,19 @@ CREATE TABLE Sidebar_Defaults (
     REPLACEMENT_HEIFER TEXT,
     YOUNG_CLAF         TEXT
 );
+INSERT INTO Sidebar_Defaults VALUES (1, 'Target Milk Production', 'Diet ME', 'Body + Conceptus Gain', 'Body Weight Gain');
+INSERT INTO Sidebar_Defaults VALUES (2, 'MP-Allowable Milk', 'Diet NEL', 'NE-Allowable Body Gain', 'NE-Allowable Body Gain');
+INSERT INTO Sidebar_Defaults VALUES (3, 'Diet ME', 'Diet CP', 'MP-Allowable Body Gain', 'MP-Allowable Body Gain');
+INSERT INTO Sidebar_Defaults VALUES (4, 'Diet NEL', 'Diet MP', 'Diet ME', 'Diet ME');
+INSERT INTO Sidebar_Defaults VALUES (5, 'Diet CP', 'Diet NDF', 'Diet CP', 'Diet CP');
+INSERT INTO Sidebar_Defaults VALUES (6, 'Diet RUP', 'Diet Forage NDF', 'Diet MP', 'Diet Fatty Acids');
+INSERT INTO Sidebar_Defaults VALUES (7, 'Diet NDF', 'Diet Starch', 'Diet RDP', 'Diet NDF');
+INSERT INTO Sidebar_Defaults VALUES (8, 'Diet Forage NDF', 'Diet Calcium', 'Diet NDF', 'Diet Starch');
+INSERT INTO Sidebar_Defaults VALUES (9, 'Diet Starch', 'Diet Phosphorus', 'Diet Forage NDF', 'MP Supply');
+INSERT INTO Sidebar_Defaults VALUES (10, 'Diet Fatty Acids', 'Diet Potassium', 'Diet Starch', 'ME Balance');
+INSERT INTO Sidebar_Defaults VALUES (11, 'MP Balance', 'Diet DCAD', 'Diet Calcium', 'MP Balance');
+INSERT INTO Sidebar_Defaults VALUES (12, 'NEL Balance', 'Diet Magnesium', 'Diet Phosphorus', 'Diet Calcium');
+INSERT INTO Sidebar_Defaults VALUES (13, 'Absorbed Lys', 'ME Balance', 'ME Balance', 'Diet Phosphorus');
+INSERT INTO Sidebar_Defaults VALUES (14, 'Absorbed Met', 'MP Balance', 'MP Balance', 'Water Intake');
 
 COMMIT;
