@@ -318,6 +318,357 @@ CREATE TABLE FeedList (
 );
 
 -- Library rows, one INSERT per feed; values in column order, DM basis unless the unit says otherwise.
+-- 1 Corn Silage, Typical (Grain Crop Forage)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-001', 1, 'Corn Silage, Typical', 'Grain Crop Forage', 'Forage', 35, 0, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  2.968, 25.6, 41, 58, 2.6, 8.8, 32, 90, 1.8,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  55, 33, 12, 60, 55, 4.5, 27.575, 40, 14, 8,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  1.96, 1.76, 3.45, 8.51, 2.54, 1.5, 4.08, 3.36, 0.51, 4.75,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  3.2, 73, 2.3, 4.3,  -- EE, dcFA, FA, ash
+  0.3, 0.4, 17, 0.3, 2.4, 0, 20, 48, 7, 4.6,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  0.25, 0.24, 55, 45, 0.01, 0.29, 1.2, 0.16, 0.13,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  1, 0.08, 5.5, 150, 0.15, 30, 0.8, 0.05, 24,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  15, 0.06, 450, 25, 0, 300, 25,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.3, 0.64, 0.9, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 2 Wheat Straw (Grain Crop Forage)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-002', 2, 'Wheat Straw', 'Grain Crop Forage', 'Forage', 91, 0, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  2.058, 50, 76, 35, 7.5, 4.5, 1, 80, 2,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  30, 50, 20, 45, 20, 6, 41.144, 10, 45, 20,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  3.5, 1.8, 3.7, 6.6, 3.3, 1.3, 4.3, 4, 1, 5.2,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  1.8, 73, 0.8, 7.5,  -- EE, dcFA, FA, ash
+  1, 2, 30, 1.5, 4, 0, 12, 25, 15, 9.5,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  0.3, 0.06, 70, 30, 0.05, 0.4, 1.3, 0.1, 0.1,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  1.5, 0.05, 3.5, 180, 0.1, 40, 0.8, 0.05, 12,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  2, 0.03, 250, 10, 0, 600, 10,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.3, 0.64, 0.9, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 3 Alfalfa Hay, Mid-Maturity (Grass/Legume Forage)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-003', 3, 'Alfalfa Hay, Mid-Maturity', 'Grass/Legume Forage', 'Forage', 89, 0, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  2.582, 32, 42, 45, 7, 19.5, 2, 90, 7,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  28, 62, 10, 65, 35, 9, 30.064, 15, 20, 9,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  4.4, 1.98, 4.24, 7.18, 4.98, 1.46, 4.66, 4.06, 1.53, 5.33,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  2.5, 73, 1.6, 10,  -- EE, dcFA, FA, ash
+  0.5, 1, 22, 1.5, 3.5, 0, 4.5, 17, 35, 15,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  1.4, 0.28, 70, 30, 0.1, 0.5, 2.4, 0.28, 0.26,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  1.5, 0.15, 8.5, 250, 0.2, 32, 1.2, 0.2, 22,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  30, 0.2, 1200, 40, 0, 1500, 40,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.3, 0.64, 0.9, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 4 Alfalfa Haylage, Mid-Maturity (Grass/Legume Forage)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-004', 4, 'Alfalfa Haylage, Mid-Maturity', 'Grass/Legume Forage', 'Forage', 40, 0, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  2.603, 33, 42, 47, 7.2, 21, 1.5, 90, 2.5,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  55, 37, 8, 60, 55, 10, 18.221, 45, 15, 8,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  3.92, 1.8, 4.33, 7.5, 4.82, 1.42, 4.84, 4.15, 1.2, 5.6,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  3.2, 73, 2, 11,  -- EE, dcFA, FA, ash
+  0.5, 1, 21, 1.5, 3.5, 0, 5, 18, 32, 17.5,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  1.35, 0.32, 70, 30, 0.08, 0.55, 2.7, 0.26, 0.26,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  1.5, 0.15, 9, 300, 0.2, 35, 1.2, 0.2, 25,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  40, 0.2, 1000, 40, 0, 500, 60,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.3, 0.64, 0.9, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 5 Grass Hay, Cool-Season, Mid-Maturity (Grass/Legume Forage)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-005', 5, 'Grass Hay, Cool-Season, Mid-Maturity', 'Grass/Legume Forage', 'Forage', 88, 0, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  2.483, 36, 60, 50, 5, 12, 2, 90, 10,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  30, 55, 15, 60, 30, 7, 36.18, 12, 40, 12,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  3.6, 1.7, 3.9, 7, 3.9, 1.4, 4.4, 3.8, 1.2, 5,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  2.5, 73, 1.6, 8,  -- EE, dcFA, FA, ash
+  0.5, 1, 18, 2, 2, 0, 4, 14, 48, 10.5,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  0.55, 0.25, 70, 30, 0.03, 0.55, 2, 0.2, 0.2,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  1.5, 0.1, 7, 150, 0.2, 60, 1, 0.05, 25,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  25, 0.15, 800, 30, 0, 1500, 30,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.3, 0.64, 0.9, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 6 Pasture, Cool-Season Grass, Vegetative (Pasture)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-006', 6, 'Pasture, Cool-Season Grass, Vegetative', 'Pasture', 'Forage', 20, 0, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  2.917, 26, 48, 70, 3, 22, 2.5, 90, 12,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  40, 50, 10, 70, 40, 12, 23.177, 20, 20, 6,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  5.2, 2, 4.4, 7.9, 4.9, 1.7, 5, 4.4, 1.8, 5.8,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  4.5, 73, 3, 9.5,  -- EE, dcFA, FA, ash
+  0.3, 0.7, 14, 2, 1.5, 0, 3, 12, 58, 8.5,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  0.55, 0.38, 75, 25, 0.05, 0.7, 3, 0.22, 0.28,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  1, 0.15, 9, 200, 0.3, 80, 1.2, 0.08, 30,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  150, 0.3, 1200, 60, 0, 100, 150,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.3, 0.64, 0.9, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 7 Corn Grain, Ground, Dry (Energy Source)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-007', 7, 'Corn Grain, Ground, Dry', 'Energy Source', 'Concentrate', 88, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  3.568, 3.4, 9.5, 60, 0.9, 9, 72, 91, 2,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  20, 76, 4, 90, 18, 4, 45.665, 5, 10, 4,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  4.52, 3.09, 3.63, 12.23, 2.83, 2.12, 4.95, 3.59, 0.77, 4.82,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  4, 73, 3.3, 1.5,  -- EE, dcFA, FA, ash
+  0, 0.1, 13.5, 0.2, 2.2, 0, 27, 53.5, 1.5, 2,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  0.04, 0.3, 25, 75, 0.02, 0.06, 0.42, 0.12, 0.1,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  0.5, 0.05, 3, 40, 0.05, 7, 0.4, 0.07, 24,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  2, 0.07, 600, 25, 0, 0, 15,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.6, 0.7, 0.9, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 8 Barley Grain, Rolled (Energy Source)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-008', 8, 'Barley Grain, Rolled', 'Energy Source', 'Concentrate', 89, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  3.388, 7.2, 20.8, 50, 2, 12.4, 57, 93, 3,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  25, 68, 7, 85, 25, 12, 26.521, 5, 12, 5,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  5.05, 2.3, 3.57, 6.95, 3.6, 1.7, 5.1, 3.39, 1.2, 4.96,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  2.2, 73, 1.8, 2.9,  -- EE, dcFA, FA, ash
+  0.2, 0.6, 22, 0.3, 1.3, 0, 14, 55, 5, 1.6,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  0.06, 0.39, 30, 70, 0.02, 0.13, 0.56, 0.14, 0.13,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  0.5, 0.1, 5, 80, 0.05, 18, 0.5, 0.15, 35,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  0.5, 0.15, 1000, 55, 0, 0, 15,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.6, 0.7, 0.9, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 9 Corn Distillers Grains with Solubles, Dried (By-Product/Other)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-009', 9, 'Corn Distillers Grains with Solubles, Dried', 'By-Product/Other', 'Concentrate', 90, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  3.394, 14, 33, 65, 3.5, 30, 5, 90, 3.5,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  15, 70, 15, 80, 15, 3.5, 55.327, 3, 35, 12,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  4.18, 2.63, 3.71, 11.33, 2.8, 1.95, 4.86, 3.69, 0.73, 4.96,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  10, 73, 8.5, 5.5,  -- EE, dcFA, FA, ash
+  0, 0.1, 14, 0.1, 2.3, 0.2, 25, 55, 1.6, 1.7,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  0.08, 0.85, 40, 60, 0.2, 0.2, 1.1, 0.32, 0.7,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  1, 0.15, 6, 120, 0.1, 17, 0.8, 0.35, 60,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  2, 0.5, 2500, 75, 0, 0, 20,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.6, 0.7, 0.9, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 10 Soybean Hulls (By-Product/Other)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-010', 10, 'Soybean Hulls', 'By-Product/Other', 'Concentrate', 90, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  2.743, 47, 66, 75, 2.5, 12, 1, 90, 2,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  20, 65, 15, 65, 18, 8, 39.267, 5, 40, 12,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  4.78, 2.53, 3.48, 6.09, 5.9, 1.23, 3.61, 3.47, 1, 4.3,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  2.2, 73, 1.5, 5,  -- EE, dcFA, FA, ash
+  0.1, 0.5, 18, 0.3, 4.5, 0, 17, 45, 8, 6.6,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  0.6, 0.17, 35, 65, 0.02, 0.05, 1.3, 0.23, 0.11,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  1, 0.1, 11, 350, 0.1, 12, 0.8, 0.1, 32,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  0.5, 0.1, 650, 25, 0, 0, 7,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.6, 0.7, 0.9, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 11 Calf Starter, Texturized, 20% CP (By-Product/Other)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-011', 11, 'Calf Starter, Texturized, 20% CP', 'By-Product/Other', 'Concentrate', 88, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  3.46, 7, 15, 60, 1.5, 22, 35, 92, 7,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  25, 65, 10, 85, 25, 8, 34.587, 5, 10, 5,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  6, 2.6, 4.3, 8.4, 5.2, 1.6, 4.8, 3.8, 1.2, 4.8,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  4, 73, 3, 7,  -- EE, dcFA, FA, ash
+  0.1, 0.3, 14, 0.2, 3, 0, 24, 50, 4.5, 3.9,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  1, 0.6, 45, 55, 0.35, 0.45, 1.2, 0.3, 0.25,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  0.5, 0.5, 20, 200, 0.5, 60, 0.5, 0.3, 80,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  2, 0.3, 1200, 40, 8000, 2000, 50,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.6, 0.7, 0.9, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 12 Soybean Meal, Solvent, 48% CP (Plant Protein)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-012', 12, 'Soybean Meal, Solvent, 48% CP', 'Plant Protein', 'Concentrate', 89, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  4.045, 6, 9.8, 85, 0.5, 53, 2, 90, 9,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  15, 83, 2, 93, 15, 7, 35.918, 3, 8, 2,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  7.25, 2.77, 4.56, 7.72, 6.28, 1.41, 5.22, 3.94, 1.28, 4.62,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  1.5, 73, 1, 7,  -- EE, dcFA, FA, ash
+  0, 0.1, 12, 0.1, 4, 0, 20, 52, 8, 3.8,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  0.35, 0.7, 35, 65, 0.03, 0.05, 2.3, 0.3, 0.45,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  1, 0.1, 17, 150, 0.1, 40, 4, 0.3, 55,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  0.2, 0.32, 3000, 30, 0, 0, 3,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.6, 0.7, 0.9, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 13 Canola Meal, Solvent (Plant Protein)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-013', 13, 'Canola Meal, Solvent', 'Plant Protein', 'Concentrate', 90, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  3.151, 19, 27, 40, 8, 40, 1.5, 90, 8,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  20, 70, 10, 75, 25, 10, 32.42, 8, 20, 6,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  6.02, 2.7, 3.84, 6.86, 5.58, 1.97, 3.92, 4.33, 1.3, 4.95,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  3.5, 73, 2.5, 7.5,  -- EE, dcFA, FA, ash
+  0, 0.1, 5, 0.3, 2, 0, 58, 21, 9, 4.6,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  0.7, 1.1, 30, 70, 0.07, 0.1, 1.35, 0.55, 0.75,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  1, 0.15, 6, 200, 0.3, 55, 1.5, 1, 60,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  0.5, 1, 6500, 160, 0, 0, 15,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.6, 0.7, 0.9, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 14 Blood Meal, Ring-Dried (Animal Protein)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-014', 14, 'Blood Meal, Ring-Dried', 'Animal Protein', 'Concentrate', 90, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  4.302, 0, 0, 65, 0, 95, 0, 0, 0,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  8, 87, 5, 80, 5, 0.8, 78.4, 2, 2, 1,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  4.47, 6.22, 1.23, 12.83, 8.98, 1.17, 6.82, 4.27, 1.55, 8.63,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  1, 73, 0.6, 2,  -- EE, dcFA, FA, ash
+  0, 1.5, 25, 3, 15, 1, 30, 10, 1, 13.5,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  0.4, 0.3, 50, 50, 0.45, 0.3, 0.15, 0.04, 0.8,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  1, 0.1, 10, 2500, 0.1, 6, 0.5, 0.7, 30,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  0, 0.1, 750, 30, 0, 0, 1,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.6, 0.7, 0.9, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 15 Fish Meal, Menhaden (Animal Protein)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-015', 15, 'Fish Meal, Menhaden', 'Animal Protein', 'Concentrate', 92, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  4.018, 0, 0, 65, 0, 68, 0, 0, 0,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  20, 70, 10, 90, 20, 2, 58.872, 10, 3, 2,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  5.82, 2.84, 4.11, 7.24, 7.66, 2.81, 3.99, 4.15, 1.05, 4.8,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  10.5, 73, 9, 20,  -- EE, dcFA, FA, ash
+  0.1, 8, 19, 11, 3.5, 0, 11, 1.5, 1, 44.9,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  5.2, 3, 85, 15, 0.45, 0.6, 0.75, 0.16, 0.6,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  1, 0.15, 10, 500, 2, 35, 0.2, 2.2, 140,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  0, 0.2, 3300, 60, 0, 0, 10,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.6, 0.7, 0.9, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 16 Tallow (Fat Supplement)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-016', 16, 'Tallow', 'Fat Supplement', 'Concentrate', 99, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  6.058, 0, 0, 65, 0, 0, 0, 0, 0,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  99, 68, 90, 0,  -- EE, dcFA, FA, ash
+  0.2, 3, 25, 3, 20, 2, 37, 3.5, 0.6, 5.7,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  0, 0, 0, 0, 0, 0, 0, 0, 0,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  0, 0, 0, 0, 0, 0, 0, 0, 0,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  0, 0, 0, 0, 0, 0, 10,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.6, 0.7, 0.9, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 17 Calcium Salts of Palm Fatty Acids (Fatty Acid Supplement)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-017', 17, 'Calcium Salts of Palm Fatty Acids', 'Fatty Acid Supplement', 'Concentrate', 96, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  5.246, 0, 0, 65, 0, 0, 0, 0, 0,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  84, 73, 82, 15,  -- EE, dcFA, FA, ash
+  0.3, 1.3, 47, 0.2, 4.5, 0, 36, 9, 0.3, 1.4,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  9, 0, 0, 0, 0, 0, 0, 0.2, 0,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  0, 0, 0, 0, 0, 0, 0, 0, 0,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  0, 0, 0, 0, 0, 0, 0,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.6, 0.7, 0.9, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 18 Molasses, Sugarcane (Sugar/Sugar Alcohol)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-018', 18, 'Molasses, Sugarcane', 'Sugar/Sugar Alcohol', 'Concentrate', 75, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  3.095, 0.3, 0.5, 65, 0, 5.8, 0, 0, 62,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  100, 0, 0, 0, 100, 0, 0.023, 60, 0, 0,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  0.6, 0.5, 1.2, 1.5, 0.9, 0.3, 0.6, 1, 0.2, 1.8,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  0.2, 73, 0.1, 13.3,  -- EE, dcFA, FA, ash
+  0, 2, 40, 1, 5, 0, 15, 25, 5, 7,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  1, 0.1, 80, 20, 0.22, 2, 4, 0.42, 0.47,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  0.5, 1.2, 66, 250, 2, 56, 0.5, 0.1, 20,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  0, 1, 900, 48, 0, 0, 5,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.6, 0.7, 0.9, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 19 Limestone, Ground (Vitamin/Mineral)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-019', 19, 'Limestone, Ground', 'Vitamin/Mineral', 'Concentrate', 99, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  0, 0, 0, 65, 0, 0, 0, 0, 0,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  0, 0, 0, 98,  -- EE, dcFA, FA, ash
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  38, 0.02, 100, 0, 0.06, 0.03, 0.1, 0.6, 0.04,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  0, 0, 0, 2000, 0, 300, 0, 0, 20,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  0, 0, 0, 0, 0, 0, 0,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.7, 0.7, 0.9, 0.9, 0.9, 0.04, 0.1, 0.7, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 20 Dicalcium Phosphate (Vitamin/Mineral)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-020', 20, 'Dicalcium Phosphate', 'Vitamin/Mineral', 'Concentrate', 97, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  0, 0, 0, 65, 0, 0, 0, 0, 0,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  0, 0, 0, 92,  -- EE, dcFA, FA, ash
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  22, 19.3, 100, 0, 0.05, 0, 0.07, 0.6, 1.1,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  0, 0, 10, 7000, 0, 300, 0, 0, 100,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  0, 0, 0, 0, 0, 0, 0,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.95, 0.75, 0.9, 0.9, 0.9, 0.04, 0.1, 0.7, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 21 Salt, Sodium Chloride (Vitamin/Mineral)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-021', 21, 'Salt, Sodium Chloride', 'Vitamin/Mineral', 'Concentrate', 99.8, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  0, 0, 0, 65, 0, 0, 0, 0, 0,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  0, 0, 0, 99.5,  -- EE, dcFA, FA, ash
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  0, 0, 0, 0, 39.3, 60.7, 0, 0, 0,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  0, 0, 0, 0, 0, 0, 0, 0, 0,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  0, 0, 0, 0, 0, 0, 0,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.6, 0.7, 0.9, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 22 Magnesium Oxide (Vitamin/Mineral)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-022', 22, 'Magnesium Oxide', 'Vitamin/Mineral', 'Concentrate', 98, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  0, 0, 0, 65, 0, 0, 0, 0, 0,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  0, 0, 0, 98,  -- EE, dcFA, FA, ash
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  3, 0, 0, 0, 0, 0, 0, 54, 0,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  0, 0, 0, 5000, 0, 100, 0, 0, 0,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  0, 0, 0, 0, 0, 0, 0,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.6, 0.7, 0.9, 0.9, 0.9, 0.04, 0.1, 0.7, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 23 Trace Mineral and Vitamin Premix, Dairy (Vitamin/Mineral)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-023', 23, 'Trace Mineral and Vitamin Premix, Dairy', 'Vitamin/Mineral', 'Concentrate', 98, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  0, 0, 0, 65, 0, 0, 0, 0, 0,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  0, 0, 0, 80,  -- EE, dcFA, FA, ash
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  15, 0, 0, 0, 0, 0, 0, 3, 4.5,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  0, 20, 1500, 1000, 80, 4000, 0, 50, 6000,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  0, 0, 0, 0, 1000000, 300000, 5000,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.7, 0.7, 0.9, 0.9, 0.9, 0.05, 0.1, 0.7, 0.012, 0.2  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 24 Sodium Bicarbonate (Additive)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-024', 24, 'Sodium Bicarbonate', 'Additive', 'Concentrate', 99, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  0, 0, 0, 65, 0, 0, 0, 0, 0,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  0, 0, 0, 63,  -- EE, dcFA, FA, ash
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  0, 0, 0, 0, 27, 0, 0, 0, 0,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  0, 0, 0, 0, 0, 0, 0, 0, 0,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  0, 0, 0, 0, 0, 0, 0,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.6, 0.7, 0.95, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 25 Urea, Feed Grade (Additive)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-025', 25, 'Urea, Feed Grade', 'Additive', 'Concentrate', 99, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  0, 0, 0, 65, 0, 281, 0, 0, 0,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  100, 0, 0, 0, 100, 0, 0, 100, 0, 0,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  0, 0, 0, 0,  -- EE, dcFA, FA, ash
+  0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  0, 0, 0, 0, 0, 0, 0, 0, 0,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  0, 0, 0, 0, 0, 0, 0, 0, 0,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  0, 0, 0, 0, 0, 0, 0,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.6, 0.7, 0.9, 0.9, 0.9, 0.04, 0.1, 0.16, 0.0075, 0.15  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 26 Whole Milk, Holstein (Calf Liquid Feed)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-026', 26, 'Whole Milk, Holstein', 'Calf Liquid Feed', 'Concentrate', 12.5, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  5.427, 0, 0, 65, 0, 25.6, 0, 0, 37.6,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  25, 75, 0, 95, 25, 20, 14.408, 5, 0, 0,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  3.4, 2.7, 5.4, 9.5, 7.8, 2.6, 4.8, 4.3, 1.4, 6.3,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  29.6, 95, 27.8, 5.6,  -- EE, dcFA, FA, ash
+  3.3, 11, 30, 1.8, 11, 2.5, 22, 2.8, 0.5, 15.1,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  0.96, 0.76, 70, 30, 0.32, 0.8, 1.2, 0.1, 0.25,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  0, 0.01, 0.5, 4, 1.6, 0.24, 0.4, 0.16, 28,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  1, 0.16, 1100, 7, 9500, 250, 12,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.9, 0.9, 0.9, 0.9, 0.9, 0.5, 0.5, 0.7, 0.1, 0.5  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
+-- 27 Milk Replacer, 22% CP 20% Fat, All-Milk Protein (Calf Liquid Feed)
+INSERT INTO Library VALUES (
+  'Standard', 'STD-027', 27, 'Milk Replacer, 22% CP 20% Fat, All-Milk Protein', 'Calf Liquid Feed', 'Concentrate', 95.5, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
+  4.868, 0, 0, 65, 0, 23, 0, 0, 45,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  25, 75, 0, 95, 30, 20, 14.408, 5, 0, 0,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
+  2.6, 1.9, 6, 10.5, 8.5, 1.9, 3.4, 6, 1.7, 5.7,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
+  21, 95, 19.5, 8,  -- EE, dcFA, FA, ash
+  1, 2.5, 27, 2.5, 14, 1.5, 38, 8, 0.8, 4.7,  -- C12:0 C14:0 C16:0 C16:1 C18:0 C18:1t C18:1c C18:2 C18:3 other (% FA)
+  0.95, 0.75, 70, 30, 0.7, 1.6, 2.3, 0.13, 0.35,  -- Ca, P, Pinorg, Porg, Na, Cl, K, Mg, S
+  0, 0.2, 10, 100, 0.8, 40, 0.2, 0.3, 80,  -- Cr Co Cu Fe I Mn Mo Se Zn (mg/kg)
+  0, 0.1, 1500, 10, 44000, 11000, 220,  -- b-carotene, biotin, choline, niacin (mg/kg); vit A, D, E (IU/kg)
+  0.9, 0.9, 0.9, 0.9, 0.9, 0.5, 0.5, 0.7, 0.1, 0.5  -- absorption coef. Ca P Na Cl K Cu Fe Mg Mn Zn (g/g)
+);
 
 -- ---------------------------------------------------------------------------------------------
 -- Categories: the 13 names the code compares (Constants.cs FD_CATEGORY_*), in enum Fd_Category_Index order.
