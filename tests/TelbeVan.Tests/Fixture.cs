@@ -130,5 +130,49 @@ namespace TelbeVan.Tests
             });
             Ui.Click(form, "BtnAdd_Feeds_to_Ration");
         }
+
+        /// <summary>
+        /// Puts a known ration into the program as a user would: picks the animal type (answering Yes to its prompt),
+        /// metric units and dry matter basis, adds the feeds, types each amount (kg DM/day) in the ration grid, clicks
+        /// Set to 100%, and runs what the Generate button runs before the model (Report_Calculate_Frequency_Used_Values).
+        /// </summary>
+        public static void Ration(FormMain form, string animalType, params (string feed, double kgDM)[] feeds)
+        {
+            Ui.Click(form, "BtnInputs");
+            Ui.Get<TabControl>(form, "tabControl1").SelectedTab = Ui.Get<TabPage>(form, "TabPageAnimalDescription");
+            ComboBox type = Ui.Get<ComboBox>(form, "CboAnimal_Type");
+            type.SelectedIndex = type.Items.IndexOf(animalType);
+            Ui.Get<TabControl>(form, "tabControl1").SelectedTab = Ui.Get<TabPage>(form, "TabPageProgramSettings");
+            Ui.Get<RadioButton>(form, "RdoMetric").Checked = true;
+            Ui.Get<RadioButton>(form, "RdoDry_Matter").Checked = true;
+            Ui.Click(form, "BtnFeeds");
+            AddFeeds(form, feeds.Select(f => f.feed).ToArray());
+            Ui.Click(form, "BtnRation");
+            DataGridView grid = Ui.Get<DataGridView>(form, "DataGridView_Ration");
+            foreach (var (feed, kgDM) in feeds)
+                Type(grid, grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == feed).Index, 2, kgDM.ToString());
+            if (animalType == "Young Calf")
+            {
+                // A calf's non-liquid feeds follow the Total NonLiquid Intake box: the user types their sum there.
+                TextBox nonLiquid = Ui.Get<TextBox>(form, "TxtTotal_Intake_NonLiquid");
+                nonLiquid.Focus();
+                nonLiquid.Text = feeds.Where((f, i) => !CPackage.GridFeeds_Con.Rows[grid.Rows.Cast<DataGridViewRow>()
+                    .First(r => (string)r.Cells[1].Value == f.feed).Index].Cells[4].Value.ToString().Contains("Calf Liquid Feed"))
+                    .Sum(f => f.kgDM).ToString();
+            }
+            Ui.Click(form, "BtnSetTo100Pct");
+            typeof(FormMain).GetMethod("Report_Calculate_Frequency_Used_Values", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+        }
+
+        /// <summary>Types text into a grid cell and leaves it, as a user does.</summary>
+        public static void Type(DataGridView grid, int row, int column, string text)
+        {
+            grid.Focus();
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+            Application.DoEvents();
+        }
     }
 }
