@@ -588,9 +588,8 @@ namespace TelbeVan
                 exceptionForForageAdditive = false;
             }
 
-            if (dbl == 0 && (feedName.ToUpper()) == (CPackage.ArrFdHeadings[11].Fld_Name.ToUpper()))
+            if (dbl == 0 && (name.ToUpper()) == (CPackage.ArrFdHeadings[11].Fld_Name.ToUpper()))
             {
-                MessageBox.Show("Zoom3 value is zero for NDF");
                 if (categoryName == "Additive" || categoryName == "Calf Liquid Feed" || categoryName == "Fatty Acid Supplement" ||
                     categoryName == "Grain Crop Forage" || categoryName == "Grass/Legume Forage")
                 {
@@ -1197,10 +1196,10 @@ namespace TelbeVan
             }
             string type = TxtType.Text.ToString();
 
-            // For "Young Calf", both values are forced to 81 whatever the boxes hold.
+            // For "Young Calf", both fat digestibilities are forced to 81 whatever the boxes hold.
             if (CPackage.CboAnimal_Type == "Young Calf")
             {
-                propSolNDF = 81;
+                NDFIP = 81;
                 NonFA = 81;
             }
 
