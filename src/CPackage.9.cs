@@ -214,8 +214,9 @@ namespace TelbeVan
             {
                 MicrosoftWord_Installed_flg = false;
                 // A null result from GetTypeFromProgID means no COM class is registered for Word.
-                // That is the test for whether code 2 can be honoured.
-                type = System.Type.GetTypeFromProgID("Word.Application");
+                // That is the test for whether code 2 can be honoured. Mono, which has no COM,
+                // throws NotImplementedException instead, which means the same.
+                try { type = System.Type.GetTypeFromProgID("Word.Application"); } catch (NotImplementedException) { type = null; }
                 if (type == null)
                 {
                     MicrosoftWord_Installed_flg = false;

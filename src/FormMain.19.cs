@@ -141,11 +141,12 @@ namespace TelbeVan
         private void btnSwitch_Text_Editor_Click(System.Object sender, System.EventArgs e)
         {
             // The using block disposes the modal dialog once ShowDialog returns, whatever button
-            // closed it.
+            // closed it; the page then shows the viewer now set.
             using (var dialog = new FormSwitch_Report_Viewer())
             {
                 dialog.ShowDialog();
             }
+            InitReportsTab();
         }
 
         private void BtnResetDirectory_Click(System.Object sender, System.EventArgs e)
