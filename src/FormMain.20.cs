@@ -421,7 +421,7 @@ namespace TelbeVan
                 string xlsPath = CPackage.xlsPath;
                 string xmlFd = Application.StartupPath + Path.DirectorySeparatorChar + CPackage.SimulationFolder + Path.DirectorySeparatorChar + "DataTable_Feeds.sys";
                 string xmlFdComp = Application.StartupPath + Path.DirectorySeparatorChar + CPackage.SimulationFolder + Path.DirectorySeparatorChar + "DataTable_FeedComponentNames.sys";
-                string xmlRation = Application.StartupPath + Path.DirectorySeparatorChar + CPackage.SimulationFolder + Path.DirectorySeparatorChar + "DataTable_Ration.sys";
+                string xmlRation = Application.StartupPath + Path.DirectorySeparatorChar + CPackage.SimulationFolder + Path.DirectorySeparatorChar + "DataTable_Ration_User.sys";
                 string xmlInput = Application.StartupPath + Path.DirectorySeparatorChar + CPackage.SimulationFolder + Path.DirectorySeparatorChar + "DataTable_Input_User.sys";
 
                 DataTable dtFd = null;

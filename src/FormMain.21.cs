@@ -75,6 +75,9 @@ namespace TelbeVan
                 SaveDataTable_Ration_User_sys();
                 SaveGridFeeds_con_sys();
                 SaveDataTable_Input_User();
+                // The component names of the Unit sheet are otherwise written only by a save.
+                CPackage.PopulateDataTable_FeedComponentNames();
+                CPackage.SaveDataTable_FeedComponentNames();
             }
             catch (Exception ex)
             {

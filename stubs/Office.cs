@@ -1,6 +1,8 @@
 // Stand-in for the Microsoft Office interop assemblies (Excel and Word), which need Office and COM and are not on this
 // machine. Only the members the program calls. Excel's workbook keeps its sheets' cells in memory and SaveAs writes them
 // to the path as tab-separated text, one block per sheet headed by the sheet's name. Word is never registered here.
+// Marshal.ReleaseComObject, which the program calls on the Excel objects, throws on Mono for objects that are not COM objects
+// (and Mono can make none): the Marshal at the end takes those calls and releases nothing.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -116,5 +118,13 @@ namespace Microsoft.Office.Interop.Word
     {
         public bool Visible { get; set; }
         public string Version { get { return ""; } }
+    }
+}
+
+namespace System.Runtime.InteropServices
+{
+    internal static class Marshal
+    {
+        public static int ReleaseComObject(object o) { return 0; }
     }
 }
