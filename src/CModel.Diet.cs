@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using static TelbeVan.Constants;
+
+namespace TelbeVan
+{
+   public partial class CModel
+   {
+      // The ration read once: per-feed dry matter intakes and the diet's nutrient intakes (dt_data_frame).
+      // Amounts are metric and on a dry matter basis; the sums are those of CPackage.CalcNutAmountInRation
+      // over the ration table (DataTable_Ration, column Fd_Amount_DM) and the model's copy of the feed grid.
+
+      // kg DM/d of each ration feed, in ration row order (0 for a feed the ration helpers skip).
+      private readonly List<double> fdDMIn = new List<double>();
+
+      internal int FeedCount { get { return fdDMIn.Count; } }
+
+      // kg DM/d of ration feed i.
+      internal double FeedDMIn(int i)
+      {
+         return (i >= 0 && i < fdDMIn.Count) ? fdDMIn[i] : 0;
+      }
+
+      // Cell col of ration feed i as a number, in the library's unit (% DM, % CP, mg/kg ...); 0 if empty.
+      internal double FeedValue(int i, Headings_Index col)
+      {
+         return CPackage.ConvertToDouble(FeedText(i, col));
+      }
+
+      // Cell col of ration feed i as text ("" if missing).
+      internal string FeedText(int i, Headings_Index col)
+      {
+         if (GridFeeds_Con == null || i < 0 || i >= GridFeeds_Con.Rows.Count || (int)col < 0 || (int)col >= GridFeeds_Con.Columns.Count)
+            return "";
+         object value = GridFeeds_Con.Rows[i].Cells[(int)col].Value;
+         return value == null ? "" : value.ToString().Trim();
+      }
+
+      // Ration feed i is a liquid calf feed (milk, milk replacer).
+      internal bool FeedIsLiquid(int i)
+      {
+         return FeedText(i, Headings_Index.FD_CATEGORY).Contains("Calf Liquid Feed");
+      }
+
+      // Ration feed i is a forage (feed type "Forage").
+      internal bool FeedIsForage(int i)
+      {
+         return FeedText(i, Headings_Index.FD_TYPE) == "Forage";
+      }
+
+      // Ration sum of a feed column, kg/d for % units (chained through % CP, % FA ... as the helper does),
+      // mg/d for mg/kg, IU/d for IU/kg, Mcal/d for Mcal/kg.
+      private double DtSum(Headings_Index col)
+      {
+         return CPackage.CalcNutAmountInRation(CPackage.DataTable_Ration, GridFeeds_Con, col);
+      }
+
+      partial void ModelDiet()
+      {
+         // Per-feed DM intake: the ration table's DM amount (kg, or lb in English units), skipped where the
+         // amount or the feed's DM is not positive, as CalcNutAmountInRation does.
+         fdDMIn.Clear();
+         int nFeeds = Math.Min(CPackage.DataTable_Ration == null ? 0 : CPackage.DataTable_Ration.Rows.Count, GridFeeds_Con == null ? 0 : GridFeeds_Con.Rows.Count);
+         for (int i = 0; i < nFeeds; i++)
+         {
+            double qty = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[i][(int)DataTable_Ration_Index.FD_AMOUNT_DM].ToString());
+            if (CPackage.RdoMetric != "true") qty *= CPackage.dblConversion_Factor_lb_kg;
+            fdDMIn.Add(qty > 0 && FeedValue(i, Headings_Index.FD_DM) > 0 ? qty : 0);
+         }
+
+         double dmIn = 0, liqDMIn = 0, forDMIn = 0, forNDFIn = 0;
+         for (int i = 0; i < FeedCount; i++)
+         {
+            dmIn += FeedDMIn(i);
+            if (FeedIsLiquid(i)) liqDMIn += FeedDMIn(i);
+            if (FeedIsForage(i))
+            {
+               forDMIn += FeedDMIn(i);
+               forNDFIn += FeedDMIn(i) * FeedValue(i, Headings_Index.FD_NDF) / 100;
+            }
+         }
+         dt_data_frame[dt_Dt_DMIn] = dmIn;                                       // kg DM/d, liquid feeds included
+         dt_data_frame["Dt_LiqDMIn"] = liqDMIn;                                  // kg DM/d of liquid calf feeds
+         dt_data_frame[dt_Dt_ForIn] = forDMIn;                                   // kg DM/d of forages
+         dt_data_frame["Dt_ForDM"] = 100 * CPackage.SafeDiv(forDMIn, dmIn);       // forage, % DM
+         dt_data_frame[dt_Dt_For] = dt_data_frame["Dt_ForDM"];
+         dt_data_frame[dt_Dt_ForNDFIn] = forNDFIn;                               // kg/d
+         dt_data_frame[dt_Dt_ForNDF] = 100 * CPackage.SafeDiv(forNDFIn, dmIn);    // forage NDF, % DM
+
+         // Nutrients in % DM (or % of CP / FA / RUP / starch): intake kg/d and concentration % DM.
+         var kgNutrients = new Dictionary<string, Headings_Index>
+         {
+            { "CP", Headings_Index.FD_CP }, { "RUP", Headings_Index.FD_RUP_BASE }, { "NDF", Headings_Index.FD_NDF },
+            { "ADF", Headings_Index.FD_ADF }, { "St", Headings_Index.FD_ST }, { "FA", Headings_Index.FD_FA },
+            { "CFat", Headings_Index.FD_CFAT }, { "Ash", Headings_Index.FD_ASH }, { "Lg", Headings_Index.FD_LG },
+            { "WSC", Headings_Index.FD_WSC }, { "NPN", Headings_Index.FD_NPN_CP }, { "NDFIP", Headings_Index.FD_NDFIP },
+            { "ADFIP", Headings_Index.FD_ADFIP }, { "CPA", Headings_Index.FD_CPARU }, { "CPB", Headings_Index.FD_CPBRU },
+            { "CPC", Headings_Index.FD_CPCRU },
+            { "C120", Headings_Index.FD_C120_FA }, { "C140", Headings_Index.FD_C140_FA }, { "C160", Headings_Index.FD_C160_FA },
+            { "C161", Headings_Index.FD_C161_FA }, { "C180", Headings_Index.FD_C180_FA }, { "C181t", Headings_Index.FD_C181T_FA },
+            { "C181c", Headings_Index.FD_C181C_FA }, { "C182", Headings_Index.FD_C182_FA }, { "C183", Headings_Index.FD_C183_FA },
+            { "OtherFA", Headings_Index.FD_OTHERFA_FA }
+         };
+         foreach (var n in kgNutrients)
+         {
+            double amount = DtSum(n.Value);                                         // kg/d
+            dt_data_frame["Dt_" + n.Key + "In"] = amount;
+            dt_data_frame["Dt_" + n.Key] = 100 * CPackage.SafeDiv(amount, dmIn);   // % DM
+         }
+         double cpIn = dt_data_frame[dt_Dt_CPIn];
+         double rupIn = dt_data_frame["Dt_RUPIn"];
+         dt_data_frame["Dt_RDPIn"] = Math.Max(0, cpIn - rupIn);                      // kg/d
+         dt_data_frame["Dt_RDP"] = 100 * CPackage.SafeDiv(dt_data_frame["Dt_RDPIn"], dmIn);
+         dt_data_frame[dt_Dt_NPNCPIn] = dt_data_frame["Dt_NPNIn"];                   // NPN as CP equivalent, kg/d
+         dt_data_frame[dt_Dt_NPNCP] = dt_data_frame["Dt_NPN"];
+         dt_data_frame[dt_Dt_OMIn] = Math.Max(0, dmIn - dt_data_frame[dt_Dt_AshIn]);  // kg/d
+         dt_data_frame[dt_Dt_OM] = 100 * CPackage.SafeDiv(dt_data_frame[dt_Dt_OMIn], dmIn);
+         // NDF free of the protein it holds (that protein is counted in CP).
+         dt_data_frame[dt_Dt_NDFnfIn] = Math.Max(0, dt_data_frame[dt_Dt_NDFIn] - dt_data_frame["Dt_NDFIPIn"]);
+         dt_data_frame[dt_Dt_NDFnf] = 100 * CPackage.SafeDiv(dt_data_frame[dt_Dt_NDFnfIn], dmIn);
+         // Residual OM: organic matter that is not CP, N-free NDF, starch or fatty acids (sugars, organic acids, glycerol ...).
+         dt_data_frame[dt_Dt_rOMIn] = Math.Max(0, dt_data_frame[dt_Dt_OMIn] - cpIn - dt_data_frame[dt_Dt_NDFnfIn] - dt_data_frame[dt_Dt_StIn] - dt_data_frame[dt_Dt_FAIn]);
+         dt_data_frame[dt_Dt_rOM] = 100 * CPackage.SafeDiv(dt_data_frame[dt_Dt_rOMIn], dmIn);
+         dt_data_frame["Dt_idRUPIn"] = DtSum(Headings_Index.FD_DCRUP);                 // digestible RUP, kg/d
+         dt_data_frame[dig_Dt_DigStIn_Base] = DtSum(Headings_Index.FD_DCST);          // starch digested at the feeds' own digestibility, kg/d
+         dt_data_frame[dig_Dt_DigFAIn] = DtSum(Headings_Index.FD_DCFA);               // digestible FA, kg/d
+         dt_data_frame[enrg_Dt_DEIn] = DtSum(Headings_Index.FD_DE_BASE);              // Mcal/d from the feeds' DE
+         dt_data_frame[enrg_Dt_DE] = CPackage.SafeDiv(dt_data_frame[enrg_Dt_DEIn], dmIn); // Mcal/kg DM
+
+         // Gross energy from heats of combustion (Mcal/kg): true protein 5.65, NPN (urea-like) 0.89, FA 9.4,
+         // starch 4.23, N-free NDF 4.2, residual OM 4.0.
+         dt_data_frame[enrg_Dt_GEIn] = GrossEnergy(cpIn, dt_data_frame["Dt_NPNIn"], dt_data_frame[dt_Dt_FAIn], dt_data_frame[dt_Dt_StIn],
+            dt_data_frame[dt_Dt_NDFnfIn], dt_data_frame[dt_Dt_rOMIn]);
+
+         // Macro minerals: g/d and % DM.
+         var macro = new Dictionary<string, Headings_Index>
+         {
+            { "Ca", Headings_Index.FD_CA }, { "P", Headings_Index.FD_P }, { "Mg", Headings_Index.FD_MG }, { "Na", Headings_Index.FD_NA },
+            { "Cl", Headings_Index.FD_CL }, { "K", Headings_Index.FD_K }, { "S", Headings_Index.FD_S }
+         };
+         foreach (var m in macro)
+         {
+            double g = 1000 * DtSum(m.Value);
+            dt_data_frame["Dt_" + m.Key + "In"] = g;                                     // g/d
+            dt_data_frame["Dt_" + m.Key] = 100 * CPackage.SafeDiv(g / 1000, dmIn);       // % DM
+         }
+         // Trace minerals (mg/d, mg/kg DM) and vitamins (IU/d and IU/kg DM for A, D, E; mg/d and mg/kg DM for the others).
+         var perKg = new Dictionary<string, Headings_Index>
+         {
+            { "Co", Headings_Index.FD_CO }, { "Cr", Headings_Index.FD_CR }, { "Cu", Headings_Index.FD_CU }, { "Fe", Headings_Index.FD_FE },
+            { "I", Headings_Index.FD_I }, { "Mn", Headings_Index.FD_MN }, { "Mo", Headings_Index.FD_MO }, { "Se", Headings_Index.FD_SE },
+            { "Zn", Headings_Index.FD_ZN }, { "VitA", Headings_Index.FD_VITA }, { "VitD", Headings_Index.FD_VITD }, { "VitE", Headings_Index.FD_VITE },
+            { "B_Carotene", Headings_Index.FD_B_CAROTENE }, { "Biotin", Headings_Index.FD_BIOTIN }, { "Choline", Headings_Index.FD_CHOLINE },
+            { "Niacin", Headings_Index.FD_NIACIN }
+         };
+         foreach (var t in perKg)
+         {
+            double amount = DtSum(t.Value);
+            dt_data_frame["Dt_" + t.Key + "In"] = amount;                                // mg/d or IU/d
+            dt_data_frame["Dt_" + t.Key] = CPackage.SafeDiv(amount, dmIn);               // mg/kg or IU/kg DM
+         }
+
+         // Essential amino acids (% CP in the library): total, in RUP and digestible in RUP, g/d.
+         var aa = new Dictionary<string, Headings_Index>
+         {
+            { "Arg", Headings_Index.FD_ARG_CP }, { "His", Headings_Index.FD_HIS_CP }, { "Ile", Headings_Index.FD_ILE_CP },
+            { "Leu", Headings_Index.FD_LEU_CP }, { "Lys", Headings_Index.FD_LYS_CP }, { "Met", Headings_Index.FD_MET_CP },
+            { "Phe", Headings_Index.FD_PHE_CP }, { "Thr", Headings_Index.FD_THR_CP }, { "Trp", Headings_Index.FD_TRP_CP },
+            { "Val", Headings_Index.FD_VAL_CP }
+         };
+         foreach (var a in aa)
+         {
+            double inRUP = 0, idInRUP = 0;
+            for (int i = 0; i < FeedCount; i++)
+            {
+               double fdAARUP = FeedDMIn(i) * FeedValue(i, Headings_Index.FD_CP) * FeedValue(i, Headings_Index.FD_RUP_BASE) * FeedValue(i, a.Value) / 1000; // g/d
+               inRUP += fdAARUP;
+               idInRUP += fdAARUP * FeedValue(i, Headings_Index.FD_DCRUP) / 100;
+            }
+            dt_data_frame["Dt_" + a.Key + "In"] = 1000 * DtSum(a.Value);                 // g/d
+            dt_data_frame["Dt_" + a.Key + "RUPIn"] = inRUP;                              // g/d
+            dt_data_frame["Dt_Id" + a.Key + "RUPIn"] = idInRUP;                          // g/d
+         }
+      } // ModelDiet
+
+      // Gross energy (Mcal/d) of intakes in kg/d; npnIn is CP equivalent and is part of cpIn.
+      private static double GrossEnergy(double cpIn, double npnIn, double faIn, double stIn, double ndfNfIn, double rOMIn)
+      {
+         return 5.65 * Math.Max(0, cpIn - npnIn) + 0.89 * npnIn + 9.4 * faIn + 4.23 * stIn + 4.2 * ndfNfIn + 4.0 * rOMIn;
+      }
+   }
+}
