@@ -13,7 +13,7 @@ namespace TelbeVan
       // as fractions (the report shows them x100).
       //
       // Two supply values belong to the protein part (ModelProtein), which runs after this one: the rumen
-      // microbial CP (for the microbial CP lost in faeces) and the urinary N (for urinary energy). ModelEnergy
+      // microbial protein (for the microbial protein lost in faeces) and the urinary N (for urinary energy). ModelEnergy
       // first uses its own estimates of both; EnergyProteinAllowable(), called by ModelProtein at its end,
       // recomputes these tables with the protein part's values and adds the MP-allowable production.
 
@@ -25,15 +25,16 @@ namespace TelbeVan
          EnergyTables(-1, -1);
       } // ModelEnergy
 
-      // Called by ModelProtein at the end of its run (after it has stored micr_data_frame["Du_MiCP"] (kg/d),
+      // Called by ModelProtein at the end of its run (after it has stored micr_data_frame["Du_MiTP"], ["Du_idMiTP"] (kg/d),
       // excr_data_frame["Ur_Nout_g"] (g N/d), mp_data_frame["An_MPIn"] and ["An_MPuse"] (kg/d) and Tbl6_2's
-      // Mlk_/Frm_/Rsrv_MPUse_g_Trg (g/d)). It recomputes the energy tables with the protein part's microbial CP
-      // and urinary N (so the two parts agree), then fills Tbl1_3's MP-allowable milk (Mlk_Prod_MPalow) and
+      // Mlk_/Frm_/Rsrv_MPUse_g_Trg (g/d)). It recomputes the energy tables with the protein part's undigested
+      // microbial true protein (Du_MiTP - Du_idMiTP, faecal) and urinary N (so the two parts agree), then fills Tbl1_3's MP-allowable milk (Mlk_Prod_MPalow) and
       // growth (Body_Gain_MPalowTrg), and the nutrient-predicted milk (the lower of energy- and MP-allowable
       // milk), its true protein (mlk_data_frame["Mlk_NP"] where the protein part predicts it) and its fat.
       internal void EnergyProteinAllowable()
       {
-         EnergyTables(Val(micr_data_frame, "Du_MiCP", -1), Val(excr_data_frame, "Ur_Nout_g", -1));
+         bool miTP = micr_data_frame.ContainsKey("Du_MiTP") && micr_data_frame.ContainsKey("Du_idMiTP");
+         EnergyTables(miTP ? micr_data_frame["Du_MiTP"] - micr_data_frame["Du_idMiTP"] : -1, Val(excr_data_frame, "Ur_Nout_g", -1));
 
          bool lact = model_stage == "Lactating Cow";
          double mpIn = Val(mp_data_frame, "An_MPIn", 0);                                    // kg/d
@@ -66,9 +67,9 @@ namespace TelbeVan
          return (table != null && table.ContainsKey(key)) ? table[key] : dflt;
       }
 
-      // Fills the energy tables. duMiCPgiven (kg/d) and urNgiven (g/d) are the protein part's microbial CP and
-      // urinary N; a negative value means "not known yet": the own estimate is used.
-      private void EnergyTables(double duMiCPgiven, double urNgiven)
+      // Fills the energy tables. feRumMiCPgiven (kg/d) and urNgiven (g/d) are the protein part's microbial protein
+      // escaping intestinal digestion and urinary N; a negative value means "not known yet": the own estimate is used.
+      private void EnergyTables(double feRumMiCPgiven, double urNgiven)
       {
          bool lact = model_stage == "Lactating Cow", dry = model_stage == "Dry Cow", calf = model_stage == "Young Calf";
          bool cow = lact || dry;
@@ -109,11 +110,13 @@ namespace TelbeVan
          double ttdcFA = 100 * CPackage.SafeDiv(Val(dt_data_frame, dig_Dt_DigFAIn, 0), Val(dt_data_frame, dt_Dt_FAIn, 0));
          const double ttdcrOMt = 96;                                                           // residual OM, truly digested %
 
-         // Rumen microbial CP (own estimate: 13 % of the TDN of the non-liquid feeds, at most 85 % of their RDP).
+         // Microbial protein lost in faeces (own estimate: rumen microbial CP is 13 % of the TDN of the non-liquid
+         // feeds, at most 85 % of their RDP; 82.4 % of it is true protein, of which 80 % is digested).
          double solidDEIn = 0;
          for (int i = 0; i < FeedCount; i++)
             if (!FeedIsLiquid(i)) solidDEIn += FeedDMIn(i) * FeedValue(i, Headings_Index.FD_DE_BASE);
-         double duMiCP = duMiCPgiven >= 0 ? duMiCPgiven : Math.Min(0.13 * solidDEIn / 4.409, 0.85 * rdpIn * (1 - liqShare)); // kg/d
+         double duMiCP = Math.Min(0.13 * solidDEIn / 4.409, 0.85 * rdpIn * (1 - liqShare));  // kg/d
+         double fe_RumMiCP = feRumMiCPgiven >= 0 ? feRumMiCPgiven : 0.824 * duMiCP * (1 - 0.80);
 
          // Digested amounts, kg/d: truly digested and apparently digested (truly less endogenous faecal losses).
          double digNDFIn = ndfIn * ttdcNDF / 100, digStIn = stIn * ttdcSt / 100, digFAIn = faIn * ttdcFA / 100;
@@ -122,7 +125,6 @@ namespace TelbeVan
          double digrOMaIn = digrOMtIn - fe_rOMend;
          double digCPtIn = Math.Max(0, cpIn - Math.Max(0, rupIn - idRUPIn));                   // RDP plus digested RUP
          double fe_CPend = (12 + 0.12 * 100 * CPackage.SafeDiv(ndfIn, dmIn)) * dmIn / 1000;    // endogenous faecal CP, kg/d
-         double fe_RumMiCP = 0.20 * duMiCP;                                                    // microbial CP not digested in the intestine
          double digCPaIn = digCPtIn - fe_CPend - fe_RumMiCP;
          double digOMtIn = digNDFIn + digStIn + digFAIn + digrOMtIn + digCPtIn;
          double digOMaIn = digNDFIn + digStIn + digFAIn + digrOMaIn + digCPaIn;
@@ -184,6 +186,7 @@ namespace TelbeVan
          double mlkNEout = lact ? mprod * milkNE : 0, mlkMEout = mlkNEout / Kl;
          double gestME = gestRE / Ky, gestNEL = gestME * Kl;
          double frmREperKg = 0.85 * (9.4 * fatFrm + 5.55 * cpFrm), rsrvREperKg = 0.855 * (9.4 * fatRsrv + 5.55 * cpRsrv); // Mcal/kg BW gain
+         if (calf && frmGain > 0) frmREperKg = 0.84 * Math.Pow(bw, 0.355) * Math.Pow(frmGain, 1.2) / frmGain; // calves' gain (fattier than lean frame)
          double frmRE = frmGain * frmREperKg, rsrvRE = rsrvGain * rsrvREperKg;
          double frmME = CPackage.SafeDiv(frmRE, Kf), frmNEL = frmME * Kl;
          double rsrvME = rsrvRE >= 0 ? rsrvRE / Kr : rsrvRE * 0.82 / Kl, rsrvNEL = rsrvME * Kl;
