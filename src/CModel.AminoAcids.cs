@@ -6,8 +6,9 @@ namespace TelbeVan
    public partial class CModel
    {
       // Essential amino acids (report tables 6.4 and 6.5): duodenal flows, absorbed supply, net use and
-      // efficiencies of absorbed AA, all in g/d. Flows and uses are true AA (corrected for the incomplete
-      // recovery of a 24-h acid hydrolysis), except Dt_<AA>In (as the library gives it) and Du_<AA>24h.
+      // efficiencies of absorbed AA, all in g/d. Flows and uses are true AA (the library's AA % CP taken as
+      // such); Du_<AA>24h is what a 24-h acid hydrolysis of the duodenal flow would recover. Microbial and
+      // absorbed AA are the protein part's (AbsorbedAA_g ...), so tables 6.3 and 6.4 agree.
       partial void ModelAminoAcids()
       {
          try
@@ -20,7 +21,6 @@ namespace TelbeVan
                Headings_Index.FD_LEU_CP, Headings_Index.FD_LYS_CP, Headings_Index.FD_MET_CP, Headings_Index.FD_PHE_CP,
                Headings_Index.FD_THR_CP, Headings_Index.FD_TRP_CP, Headings_Index.FD_VAL_CP };            // feed AA, % CP
             double[] rec24h = { 0.94, 0.93, 0.86, 0.94, 0.93, 0.92, 0.92, 0.93, 0.89, 0.88 };       // share recovered by 24-h hydrolysis
-            double[] aaMiTP = { 5.47, 2.21, 6.99, 9.23, 9.44, 2.63, 6.30, 6.23, 1.37, 6.88 };       // rumen microbial protein
             double[] aaEndTP = { 4.61, 2.90, 4.09, 7.67, 6.23, 1.26, 3.98, 5.18, 1.29, 5.29 };      // endogenous (gut secretions) protein
             double[] aaScrfTP = { 9.60, 1.75, 2.96, 6.93, 5.64, 1.40, 3.61, 4.01, 0.73, 4.66 };     // scurf (skin, hair)
             double[] aaBodyTP = { 7.04, 3.04, 3.69, 8.27, 7.90, 2.37, 4.41, 4.84, 1.05, 5.15 };     // whole empty body
@@ -33,10 +33,8 @@ namespace TelbeVan
 
             bool lactating = model_stage == "Lactating Cow";
             double dmIn = Val(dt_data_frame, "Dt_DMIn");                                            // kg DM/d
-            double du_MiTP_g = 1000 * Val(micr_data_frame, "Du_MiTP");                              // microbial true protein at duodenum, g/d
-            double dc_MiTP = CPackage.SafeDiv(Val(micr_data_frame, "Du_idMiTP"), Val(micr_data_frame, "Du_MiTP")); // its intestinal digestibility
             double du_EndTP_g = 0.5 * 1.9 * 6.25 * dmIn;                                            // endogenous TP at duodenum: 1.9 g N/kg DMI, half true protein
-            double ur_EAAEnd_g = 0.010 * 6.25 * bw;                                                 // endogenous urinary EAA: 0.010 g N/kg BW
+            double ur_EAAEnd_g = 0.010 * 6.25 * bw;                                                 // endogenous urinary EAA, g/d: 0.010 g N/kg BW × 6.25
             double scrf_NP_g = Val(Tbl6_2_data_frame, Constants.Tbl6_2_Scrf_NP_g);                  // net protein uses (table 6.2), g/d
             double fe_NPend_g = Val(Tbl6_2_data_frame, Constants.Tbl6_2_Fe_NPend_g);
             double gest_NP_g = Val(Tbl6_2_data_frame, Constants.Tbl6_2_Gest_NPgain_g);
@@ -47,19 +45,15 @@ namespace TelbeVan
             for (int a = 0; a < aaName.Length; a++)
             {
                string aa = aaName[a];
-               double dt_AARUPIn = 0, dt_IdAARUPIn = 0;                                             // AA in RUP and its digestible part
+               double dt_AARUPIn = 0;                                                               // AA in RUP: kg DM × CP % DM × RUP share × AA % CP
                for (int i = 0; i < FeedCount; i++)
-               {
-                  // kg DM × CP % DM × RUP % CP × AA % CP × 1000 g/kg / 100³, to true AA
-                  double fd_AARUPIn = FeedDMIn(i) * FeedValue(i, Headings_Index.FD_CP) * FeedValue(i, Headings_Index.FD_RUP_BASE) * FeedValue(i, aaCol[a]) / 1000 / rec24h[a];
-                  dt_AARUPIn += fd_AARUPIn;
-                  dt_IdAARUPIn += fd_AARUPIn * FeedValue(i, Headings_Index.FD_DCRUP) / 100;        // dRUP, % RUP
-               }
-               double du_AAMic = du_MiTP_g * aaMiTP[a] / 100;
+                  dt_AARUPIn += FeedDMIn(i) * FeedValue(i, Headings_Index.FD_CP) / 100 * ProtFeedRUP_CP(i) * FeedValue(i, aaCol[a]) / 100 * 1000;
+               double dt_IdAARUPIn = AbsorbedRupAA_g(aa);
+               double du_AAMic = DuodenalMicAA_g(aa);
+               double du_IdAAMic = AbsorbedMicAA_g(aa);
                double du_AAEndP = du_EndTP_g * aaEndTP[a] / 100;
                double du_AA = dt_AARUPIn + du_AAMic + du_AAEndP;                                    // total duodenal flow
-               double du_IdAAMic = du_AAMic * dc_MiTP;
-               double abs_AA = dt_IdAARUPIn + du_IdAAMic;                                           // endogenous AA is recycled, not supply
+               double abs_AA = AbsorbedAA_g(aa);                                                    // RUP + microbial; endogenous AA is recycled
 
                double ur_AAEnd = ur_EAAEnd_g * aaBodyTP[a] / bodyEAA;
                double fe_AAMet = fe_NPend_g * aaEndTP[a] / 100;
