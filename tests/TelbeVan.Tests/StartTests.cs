@@ -10,10 +10,13 @@ namespace TelbeVan.Tests
         [Fact]
         public void Main_takes_a_simulation_file_named_on_the_command_line_into_batch_mode()
         {
-            Program.Prepare(new[] { "/tmp/some folder/My Herd.nd8" });
-            Assert.Equal("true", CPackage.SimulationBatch_Mode);
-            Assert.Equal("My Herd", CPackage.SimulationFileName_Batch);
-            Assert.Equal("/tmp/some folder", CPackage.strCurDirectoryName);
+            Ui.Run(() =>
+            {
+                Fixture.Start("/tmp/some folder/My Herd.nd8").Dispose();
+                Assert.Equal("true", CPackage.SimulationBatch_Mode);
+                Assert.Equal("My Herd", CPackage.SimulationFileName_Batch);
+                Assert.Equal("/tmp/some folder", CPackage.strCurDirectoryName);
+            });
         }
 
         [Fact]
@@ -61,9 +64,16 @@ namespace TelbeVan.Tests
             {
                 Fixture.Start().Dispose();
                 File.Delete(library);
-                Program.Prepare(new string[0]);
-                Assert.NotEmpty(Ui.Messages);
-                Assert.False(File.Exists(library));
+                try
+                {
+                    Program.Prepare(new string[0]);
+                    Assert.NotEmpty(Ui.Messages);
+                    Assert.False(File.Exists(library));
+                }
+                finally
+                {
+                    Fixture.Start().Dispose();
+                }
             });
         }
     }
