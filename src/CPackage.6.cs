@@ -947,9 +947,7 @@ namespace TelbeVan
             #endregion Ration_Tab
 
             #region equation_Flag
-            // The trailing space in this key must match the Internal_Name in the file exactly,
-            // because the comparison is an ordinary string equality with no trimming.
-            if (strInternal_Name == "Equation_Flag_mProd_eqn ")
+            if (strInternal_Name == "Equation_Flag_mProd_eqn")
             {
                 Equation_Flag_mProd_eqn = ConvertToInteger(strValue);
             }
