@@ -631,7 +631,7 @@ namespace TelbeVan
             RdoAs_Fed.Checked = CPackage.Str2Boolean(CPackage.RdoAs_Fed);
 
             TxtComments.Text = CPackage.TxtComments;
-            ChkUse_Default_Results_Based_On_Animal_Type.Checked = CPackage.Str2Boolean(CPackage.ChkCompute_Mature_Weight);
+            ChkUse_Default_Results_Based_On_Animal_Type.Checked = CPackage.Str2Boolean(CPackage.ChkUse_Default_Results_Based_On_Animal_Type);
 
             // Applied after the checkbox is loaded so that the dependent controls match its state.
             MyChkUse_Default_Results_Based_On_Animal_Type_CheckedChanged();
