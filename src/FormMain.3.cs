@@ -37,6 +37,10 @@ namespace TelbeVan
                 return;
             }
 
+            // LoadSimulation reads from the current folder, so that becomes the template's folder,
+            // as Load makes it the loaded file's folder.
+            CPackage.strCurDirectoryName = Path.GetDirectoryName(flnSimulationFileName_Untitled);
+
             // The first pass loads the data without touching any controls. If it fails, the form
             // still shows the old simulation intact, so the operation can simply be dropped.
             if (LoadSimulation(SimulationFileName_Untitled, false))  // No controls
