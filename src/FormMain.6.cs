@@ -64,8 +64,7 @@ namespace TelbeVan
 
         private bool LoadSimulation(string strSimulationFileName, bool boolAction)
         {
-            // The flag is cleared for the whole load and set back to true on both the success path
-            // and the exception path. An early "return false" leaves it false.
+            // The flag is cleared for the whole load and set back to true however the load ends.
             CPackage.flgConvertSystem = false;
 
             try
@@ -376,6 +375,10 @@ namespace TelbeVan
                 CPackage.MessageBox_OK_Error(strMessage, strTitle);
                 CPackage.flgConvertSystem = true;
                 return false;
+            }
+            finally
+            {
+                CPackage.flgConvertSystem = true;
             }
         }
 
