@@ -174,6 +174,8 @@ namespace TelbeVan
 
             // Animal Tab
             InitAnimalDescription();
+            // Production Tab, after the animal type it reads
+            InitProducation();
             // The animal description and settings are set up before the feeds and tabs, because
             // those read values held in CPackage.
             InitProgramSettings();
@@ -269,8 +271,8 @@ namespace TelbeVan
             }
 
 
-            // Index 3 is treated as the dry cow type. The ration is cleared when switching to that
-            // type or away from it.
+            // Index 3 is the young calf (SetIndex_Animal_Type), despite the flag's name. The ration
+            // is cleared when switching to that type or away from it.
             bool boolAnimalTypeWasOrbIsDryCow = false;
             if (CboAnimal_Type.SelectedIndex == 3)
             {

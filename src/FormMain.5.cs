@@ -108,10 +108,9 @@ namespace TelbeVan
             }
 
             // A non-numeric entry has already been reported and cancelled by the numeric check.
-            // Returning false here lets the caller continue, but e.Cancel remains set.
             if (!IsTextBox_Numeric_Validating(sender, e, strField_Name))
             {
-                return false;
+                return true;
             }
 
             if (CPackage.ConvertToDouble(thisTextBox.Text.ToString()) < 0)
@@ -459,10 +458,8 @@ namespace TelbeVan
                                         + Environment.NewLine
                                         + "Do you want to proceed? ");
 
-            // The message choice tests index 4, but the branch below tests index 3. The two checks
-            // are therefore not the same when the type text does not match.
             if (CPackage.CboAnimal_Type == Constants.ANIMAL_TYPE_YOUNG_CALF ||
-                CPackage.CboAnimal_Type_Index == 4)
+                CPackage.CboAnimal_Type_Index == 3)
             {
                 strMsg = string.Format("This function locks liquid feeds, but changes the amount of non-liquid feeds "
                                      + "such that their sum be equal to the estimated intake for non-liquid feeds"
