@@ -337,6 +337,11 @@ namespace TelbeVan
             // in.
             if (CPackage.ProgramModuleEnum != Module.INPUTS)
             {
+                // Leaves the box being edited first, as a click on this button does: its validation
+                // runs, and no focused control is left in a page that Clear removes (Mono fails then).
+                if (!BtnInputs.Focus())
+                    return;
+
                 // 19.1.0
                 CPackage.PreviousProgramModuleEnum = CPackage.ProgramModuleEnum;
 
@@ -372,6 +377,11 @@ namespace TelbeVan
         {
             if (CPackage.ProgramModuleEnum != Module.FEEDS)
             {
+                // Leaves the box being edited first, as a click on this button does: its validation
+                // runs, and no focused control is left in a page that Clear removes (Mono fails then).
+                if (!BtnFeeds.Focus())
+                    return;
+
                 // 19.1.0
                 CPackage.PreviousProgramModuleEnum = CPackage.ProgramModuleEnum;
 
@@ -388,6 +398,11 @@ namespace TelbeVan
         {
             if (CPackage.ProgramModuleEnum != Module.RATION)
             {
+                // Leaves the box being edited first, as a click on this button does: its validation
+                // runs, and no focused control is left in a page that Clear removes (Mono fails then).
+                if (!BtnRation.Focus())
+                    return;
+
                 // 19.1.0
                 CPackage.PreviousProgramModuleEnum = CPackage.ProgramModuleEnum;
 
@@ -404,6 +419,11 @@ namespace TelbeVan
         {
             if (CPackage.ProgramModuleEnum != Module.REPORTS)
             {
+                // Leaves the box being edited first, as a click on this button does: its validation
+                // runs, and no focused control is left in a page that Clear removes (Mono fails then).
+                if (!BtnReports.Focus())
+                    return;
+
                 // 19.1.0
                 CPackage.PreviousProgramModuleEnum = CPackage.ProgramModuleEnum;
 
