@@ -106,6 +106,10 @@ namespace TelbeVan
                     TxtOne_Way_Trips.ReadOnly = true;
                 }
             }
+
+            // The boxes were set from code, which runs no validation, so they are stored here.
+            CPackage.TxtDistance_Pasture_Milking_Center = TxtDistance_Pasture_Milking_Center.Text;
+            CPackage.TxtOne_Way_Trips = TxtOne_Way_Trips.Text;
         }
 
 
