@@ -25,7 +25,7 @@ namespace TelbeVan
                 xmlWriter.WriteElementString("Value", TxtCalf_Birth_Weight);
                 // GetProperUnit picks the first or second label according to RdoMetric, so the
                 // stored unit records which system the value was entered in.
-                xmlWriter.WriteElementString("Unit", GetProperUnit("kg/d", "lb/d", RdoMetric));
+                xmlWriter.WriteElementString("Unit", GetProperUnit("kg", "lb", RdoMetric));
                 xmlWriter.WriteEndElement();
 
                 xmlWriter.WriteStartElement("Production");
@@ -46,7 +46,7 @@ namespace TelbeVan
                 xmlWriter.WriteElementString("Display_Name", "Body Reserve Replenishment");
                 xmlWriter.WriteElementString("Internal_Name", "TxtBody_Reserve_Replenishment_Rate");
                 xmlWriter.WriteElementString("Value", TxtBody_Reserve_Replenishment_Rate);
-                xmlWriter.WriteElementString("Unit", "None");
+                xmlWriter.WriteElementString("Unit", GetProperUnit("kg/d", "lb/d", RdoMetric));
                 xmlWriter.WriteEndElement();
 
                 xmlWriter.WriteStartElement("Production");

@@ -802,19 +802,19 @@ namespace TelbeVan
             }
 
             // Growth rate, reserve replenishment, milk production and herd average are all
-            // converted with the "kg" unit here.
+            // converted with the "kg" unit here; their labels keep their own units.
             TxtCalf_Birth_Weight.Text = CPackage.Convert_StrVal(TxtCalf_Birth_Weight.Text, "kg", oldRboMetric, newRboMetric);
             UnitCalf_Birth_Weight.Text = CPackage.GetProperUnit("kg", newRboMetric);
             CPackage.TxtCalf_Birth_Weight = TxtCalf_Birth_Weight.Text.ToString();
             CPackage.UnitCalf_Birth_Weight = UnitCalf_Birth_Weight.Text.ToString();
 
             TxtGrowth_Rate.Text = CPackage.Convert_StrVal(TxtGrowth_Rate.Text, "kg", oldRboMetric, newRboMetric);
-            UnitGrowth_Rate.Text = CPackage.GetProperUnit("kg", newRboMetric);
+            UnitGrowth_Rate.Text = CPackage.GetProperUnit("kg/d", newRboMetric);
             CPackage.TxtGrowth_Rate = TxtGrowth_Rate.Text.ToString();
             CPackage.UnitGrowth_Rate = UnitGrowth_Rate.Text.ToString();
 
             TxtBody_Reserve_Replenishment_Rate.Text = CPackage.Convert_StrVal(TxtBody_Reserve_Replenishment_Rate.Text, "kg", oldRboMetric, newRboMetric);
-            UnitBody_Reserve_Replenishment_Rate.Text = CPackage.GetProperUnit("kg", newRboMetric);
+            UnitBody_Reserve_Replenishment_Rate.Text = CPackage.GetProperUnit("kg/d", newRboMetric);
             CPackage.TxtBody_Reserve_Replenishment_Rate = TxtBody_Reserve_Replenishment_Rate.Text.ToString();
             CPackage.UnitBody_Reserve_Replenishment_Rate = UnitBody_Reserve_Replenishment_Rate.Text.ToString();
 
@@ -824,7 +824,7 @@ namespace TelbeVan
             CPackage.UnitMilk_Production = UnitMilk_Production.Text.ToString();
 
             TxtRolling_Herd_Average.Text = CPackage.Convert_StrVal(TxtRolling_Herd_Average.Text, "kg", oldRboMetric, newRboMetric);
-            UnitRolling_Herd_Average.Text = CPackage.GetProperUnit("kg", newRboMetric);
+            UnitRolling_Herd_Average.Text = CPackage.GetProperUnit("kg/305 d", newRboMetric);
             CPackage.TxtRolling_Herd_Average = TxtRolling_Herd_Average.Text.ToString();
             CPackage.UnitRolling_Herd_Average = UnitRolling_Herd_Average.Text.ToString();
         }
