@@ -67,6 +67,29 @@ namespace TelbeVan.Tests
             }
         }
 
+        /// <summary>Answers the next Open or Save file dialog as a user does: types the full path and presses Open/Save.</summary>
+        public static void OnFileDialog(string path)
+        {
+            Type type = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
+            Handlers.Add(new KeyValuePair<Type, Action<Form>>(type, form =>
+            {
+                object dialog = Get<object>(form, "owner");
+                Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                // Pressed after this tick, so a message box it raises is answered by a later tick.
+                form.BeginInvoke((Action)(() => Get<Button>(dialog, "openSaveButton").PerformClick()));
+            }));
+        }
+
+        /// <summary>Types into a text box and moves on, so its Validating handler runs as when a user tabs away.</summary>
+        public static void Enter(object owner, string box, string text)
+        {
+            TextBox textBox = Get<TextBox>(owner, box);
+            textBox.Focus();
+            textBox.Text = text;
+            textBox.FindForm().SelectNextControl(textBox, true, true, true, true);
+            Application.DoEvents();
+        }
+
         public static T Get<T>(object owner, string name)
         {
             for (Type type = owner.GetType(); type != null; type = type.BaseType)
@@ -109,6 +132,7 @@ namespace TelbeVan.Tests
         {
             File.Copy(Shipped, Library, true);
             CPackage.SimulationBatch_Mode = "false";
+            CPackage.boolStartup = true;
             CPackage.ProgramModuleEnum = Module.INPUTS;
             CPackage.ProgramActiveTabEnum = ActiveTab.PROGRAM_SETTINGS;
             Program.Prepare(args);
