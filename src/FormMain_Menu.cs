@@ -107,9 +107,13 @@ namespace TelbeVan
                 }
             }
 
-            // The boxes were set from code, which runs no validation, so they are stored here.
-            CPackage.TxtDistance_Pasture_Milking_Center = TxtDistance_Pasture_Milking_Center.Text;
-            CPackage.TxtOne_Way_Trips = TxtOne_Way_Trips.Text;
+            // The boxes were set from code, which runs no validation, so they are stored here;
+            // not while a load fills the page, which sets them from the file next.
+            if (CPackage.flgConvertSystem)
+            {
+                CPackage.TxtDistance_Pasture_Milking_Center = TxtDistance_Pasture_Milking_Center.Text;
+                CPackage.TxtOne_Way_Trips = TxtOne_Way_Trips.Text;
+            }
         }
 
 

@@ -209,6 +209,8 @@ namespace TelbeVan.Tests
                 FormMain form = StartNew();
                 TabControl tabs = Ui.Get<TabControl>(form, "tabControl1");
                 Click(form, "RdoAs_Fed");
+                Ui.Get<TextBox>(form, "TxtComments").Focus();
+                Ui.Get<TextBox>(form, "TxtComments").Text = "still typing";
 
                 Ui.Menu(form, "RationToolStripMenuItem");
                 Assert.Equal(new[] { "TabPageRation" }, tabs.TabPages.Cast<TabPage>().Select(page => page.Name));
@@ -302,18 +304,24 @@ namespace TelbeVan.Tests
         {
             Ui.Run(() =>
             {
-                FormMain form = StartNew();
-                Ui.Menu(form, "animalDescriptionToolStripMenuItem");
-                Pick(form, "CboAnimal_Breed", "Jersey");
+                FormMain form = Fixture.Start();
                 Ui.Menu(form, "productionToolStripMenuItem");
-                Assert.Equal(CPackage.Breed2Milk_Fat("Jersey"), Text(form, "TxtMilk_Fat"));
-                Assert.NotEqual(CPackage.Breed2Milk_Fat("Holstein"), Text(form, "TxtMilk_Fat"));
-                Assert.Equal(CPackage.Breed2Milk_True_Protein("Jersey"), CPackage.TxtMilk_Protein);
+                Assert.Equal(CPackage.TxtMilk_Production, Text(form, "TxtMilk_Production"));
+                Click(form, "ChkCompute_Milk_Components");
+                Assert.Equal(CPackage.Breed2Milk_Fat(CPackage.CboAnimal_Breed), Text(form, "TxtMilk_Fat"));
+
+                Ui.Menu(form, "animalDescriptionToolStripMenuItem");
+                Pick(form, "CboAnimal_Breed", "Ayrshire");
+                Ui.Menu(form, "productionToolStripMenuItem");
+                Assert.Equal("4.00", Text(form, "TxtMilk_Fat"));
+                Assert.Equal(CPackage.Breed2Milk_True_Protein("Ayrshire"), CPackage.TxtMilk_Protein);
                 Assert.True(Ui.Get<TextBox>(form, "TxtMilk_Fat").ReadOnly);
+                Assert.True(Ui.Get<RadioButton>(form, "RdoTrue_Protein").Checked);
 
                 Click(form, "ChkCompute_Milk_Components");
                 Ui.Enter(form, "TxtMilk_Fat", "5.5");
                 Assert.Equal("5.50", CPackage.TxtMilk_Fat);
+                Assert.Equal("false", CPackage.ChkCompute_Milk_Components);
             });
         }
 
