@@ -146,6 +146,7 @@ namespace TelbeVan.Tests
                 string file = Path.Combine(NewFolder(), "Herd A.nd8");
                 SaveAs(form, file);
                 Ui.Menu(form, "NewSimulationToolStripMenuItem");
+                Click(form, "ChkUse_Default_Results_Based_On_Animal_Type");
                 Assert.NotEqual(saved, Pages(form));
 
                 Load(form, file);
@@ -153,6 +154,49 @@ namespace TelbeVan.Tests
                 Assert.EndsWith("[Herd A]", form.Text);
                 Assert.DoesNotContain(Ui.Messages, m => m.StartsWith("Error"));
             });
+        }
+
+        [Fact]
+        public void A_file_that_is_no_simulation_is_refused_and_the_units_still_convert_after()
+        {
+            Ui.Run(() =>
+            {
+                FormMain form = StartNew();
+                string file = Path.Combine(NewFolder(), "Notes.nd8");
+                File.WriteAllText(file, "shopping list\nmilk\nbread\n");
+                Load(form, file);
+                Assert.Contains("Error! Not a valid Dairy simulation file. Loading operation is terminated.", Ui.Messages);
+                Assert.EndsWith("[Untitled Simulation]", form.Text);
+
+                Click(form, "RdoEnglish");
+                Assert.Equal("1543.236", Text(form, "TxtBody_Weight"));
+            });
+        }
+
+        [Fact]
+        public void With_the_research_module_on_the_milk_yield_equation_comes_back_from_a_file()
+        {
+            string flag = Path.Combine(Fixture.Dir, "research", "Reserach_Module_On.txt");
+            File.WriteAllText(flag, "");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    FormMain form = StartNew();
+                    CPackage.Equation_Flag_mProd_eqn = 0;
+                    string file = Path.Combine(NewFolder(), "Trial.nd8");
+                    SaveAs(form, file);
+                    Ui.Menu(form, "NewSimulationToolStripMenuItem");
+                    Assert.Equal(1, CPackage.Equation_Flag_mProd_eqn);
+
+                    Load(form, file);
+                    Assert.Equal(0, CPackage.Equation_Flag_mProd_eqn);
+                });
+            }
+            finally
+            {
+                File.Delete(flag);
+            }
         }
 
         [Fact]
