@@ -60,6 +60,13 @@ namespace TelbeVan
                 xmlWriter.WriteEndElement();
 
                 xmlWriter.WriteStartElement("Production");
+                xmlWriter.WriteElementString("Display_Name", "Times Milked per Day");
+                xmlWriter.WriteElementString("Internal_Name", "TxtTimes_Milked_per_Day");
+                xmlWriter.WriteElementString("Value", TxtTimes_Milked_per_Day);
+                xmlWriter.WriteElementString("Unit", "times");
+                xmlWriter.WriteEndElement();
+
+                xmlWriter.WriteStartElement("Production");
                 xmlWriter.WriteElementString("Display_Name", "Compute Milk Production from the Breed");
                 xmlWriter.WriteElementString("Internal_Name", "ChkCompute_Milk_Components");
                 xmlWriter.WriteElementString("Value", ChkCompute_Milk_Components);
@@ -828,6 +835,11 @@ namespace TelbeVan
             {
                 TxtMilk_Production = strValue;
                 UnitMilk_Production = strUnit;
+            }
+
+            if (strInternal_Name == "TxtTimes_Milked_per_Day")
+            {
+                TxtTimes_Milked_per_Day = strValue;
             }
             #endregion Production
             #region Milk Components

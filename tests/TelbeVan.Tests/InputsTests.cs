@@ -147,6 +147,8 @@ namespace TelbeVan.Tests
                 SaveAs(form, file);
                 Ui.Menu(form, "NewSimulationToolStripMenuItem");
                 Click(form, "ChkUse_Default_Results_Based_On_Animal_Type");
+                Ui.Menu(form, "productionToolStripMenuItem");
+                Ui.Enter(form, "TxtTimes_Milked_per_Day", "4");
                 Assert.NotEqual(saved, Pages(form));
 
                 Load(form, file);
