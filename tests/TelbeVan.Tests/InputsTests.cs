@@ -182,18 +182,18 @@ namespace TelbeVan.Tests
             File.WriteAllText(flag, "");
             try
             {
-                Ui.Run(() =>
-                {
-                    FormMain form = StartNew();
-                    CPackage.Equation_Flag_mProd_eqn = 0;
-                    string file = Path.Combine(NewFolder(), "Trial.nd8");
-                    SaveAs(form, file);
-                    Ui.Menu(form, "NewSimulationToolStripMenuItem");
-                    Assert.Equal(1, CPackage.Equation_Flag_mProd_eqn);
+                    Ui.Run(() =>
+                    {
+                        FormMain form = StartNew();
+                        CPackage.Equation_Flag_mProd_eqn = 0;
+                        string file = Path.Combine(NewFolder(), "Trial.nd8");
+                        SaveAs(form, file);
+                        Ui.Menu(form, "NewSimulationToolStripMenuItem");
+                        Assert.Equal(1, CPackage.Equation_Flag_mProd_eqn);
 
-                    Load(form, file);
-                    Assert.Equal(0, CPackage.Equation_Flag_mProd_eqn);
-                });
+                        Load(form, file);
+                        Assert.Equal(0, CPackage.Equation_Flag_mProd_eqn);
+                    });
             }
             finally
             {
@@ -225,7 +225,7 @@ namespace TelbeVan.Tests
         }
 
         [Fact]
-        public void A_simulation_file_named_on_the_command_line_is_loaded_at_start()
+        public void A_simulation_saved_in_English_and_named_on_the_command_line_is_loaded_at_start()
         {
             Ui.Run(() =>
             {
@@ -235,13 +235,17 @@ namespace TelbeVan.Tests
                 Ui.Enter(form, "TxtMilk_Production", "90");
                 string file = Path.Combine(NewFolder(), "Batch Herd.nd8");
                 SaveAs(form, file);
+                Ui.Enter(form, "TxtMilk_Production", "95");
+                Ui.Menu(form, "SaveSimulationToolStripMenuItem");
                 form.Dispose();
-                Click(StartNew(), "RdoMetric");
+                form = StartNew();
+                Click(form, "RdoMetric");
+                form.Dispose();
 
                 form = Fixture.Start(file);
                 Assert.EndsWith("[Batch Herd]", form.Text);
                 Assert.True(Ui.Get<RadioButton>(form, "RdoEnglish").Checked);
-                Assert.Equal("90.000", Text(form, "TxtMilk_Production"));
+                Assert.Equal("95.000", Text(form, "TxtMilk_Production"));
                 Assert.Equal("1543.236", Text(form, "TxtBody_Weight"));
                 Assert.DoesNotContain(Ui.Messages, m => m.StartsWith("Error"));
             });
@@ -379,30 +383,37 @@ namespace TelbeVan.Tests
             File.WriteAllText(viewer, "#!/bin/sh\necho \"$@\" >> '" + shown + "'\n");
             System.Diagnostics.Process.Start("chmod", "+x \"" + viewer + "\"").WaitForExit();
             Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
-            Ui.Run(() =>
+            try
             {
-                FormMain form = Fixture.Start();
-                Click(form, "BtnHelp");
-                Ui.Menu(form, "ContentsToolStripMenuItem");
-
-                string body = null, programmer = null, authors = null, programmerExcerpt = null;
-                Ui.OnDialog<FormAbout>(dialog =>
+                Ui.Run(() =>
                 {
-                    body = Ui.Get<TextBox>(dialog, "textBoxMainBody").Text.Trim();
-                    programmer = Ui.Get<TextBox>(dialog, "textBoxProgrammer").Text.Trim();
-                    dialog.Close();
-                });
-                Ui.Menu(form, "AboutToolStripMenuItem");
-                Ui.OnDialog<FormAboutAuthors>(dialog => { authors = Ui.Get<TextBox>(dialog, "textBoxExcerpt").Text; dialog.Close(); });
-                Ui.Menu(form, "AuthorsToollStripMenuItem");
-                Ui.OnDialog<FormAboutProgrammer>(dialog => { programmerExcerpt = Ui.Get<TextBox>(dialog, "textBoxExcerpt").Text; dialog.Close(); });
-                Ui.Menu(form, "aboutTheProgrammerToolStripMenuItem");
+                    FormMain form = Fixture.Start();
+                    Click(form, "BtnHelp");
+                    Ui.Menu(form, "ContentsToolStripMenuItem");
 
-                Assert.Contains("Example University", body);
-                Assert.Contains(body, authors);
-                Assert.Contains(programmer, programmerExcerpt);
-                Assert.Empty(Ui.Messages);
-            });
+                    string body = null, programmer = null, authors = null, programmerExcerpt = null;
+                    Ui.OnDialog<FormAbout>(dialog =>
+                    {
+                        body = Ui.Get<TextBox>(dialog, "textBoxMainBody").Text.Trim();
+                        programmer = Ui.Get<TextBox>(dialog, "textBoxProgrammer").Text.Trim();
+                        dialog.Close();
+                    });
+                    Ui.Menu(form, "AboutToolStripMenuItem");
+                    Ui.OnDialog<FormAboutAuthors>(dialog => { authors = Ui.Get<TextBox>(dialog, "textBoxExcerpt").Text; dialog.Close(); });
+                    Ui.Menu(form, "AuthorsToollStripMenuItem");
+                    Ui.OnDialog<FormAboutProgrammer>(dialog => { programmerExcerpt = Ui.Get<TextBox>(dialog, "textBoxExcerpt").Text; dialog.Close(); });
+                    Ui.Menu(form, "aboutTheProgrammerToolStripMenuItem");
+
+                    Assert.Contains("Example University", body);
+                    Assert.Contains(body, authors);
+                    Assert.Contains(programmer, programmerExcerpt);
+                    Assert.Empty(Ui.Messages);
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", null);
+            }
             for (int i = 0; i < 50 && (!File.Exists(shown) || File.ReadAllLines(shown).Length < 2); i++) System.Threading.Thread.Sleep(100);
             string[] pages = File.ReadAllLines(shown);
             Assert.Equal(2, pages.Length);
