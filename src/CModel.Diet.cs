@@ -118,8 +118,8 @@ namespace TelbeVan
          // NDF free of the protein it holds (that protein is counted in CP).
          dt_data_frame[dt_Dt_NDFnfIn] = Math.Max(0, dt_data_frame[dt_Dt_NDFIn] - dt_data_frame["Dt_NDFIPIn"]);
          dt_data_frame[dt_Dt_NDFnf] = 100 * CPackage.SafeDiv(dt_data_frame[dt_Dt_NDFnfIn], dmIn);
-         // Residual OM: organic matter that is not CP, N-free NDF, starch or fatty acids (sugars, organic acids, glycerol ...).
-         dt_data_frame[dt_Dt_rOMIn] = Math.Max(0, dt_data_frame[dt_Dt_OMIn] - cpIn - dt_data_frame[dt_Dt_NDFnfIn] - dt_data_frame[dt_Dt_StIn] - dt_data_frame[dt_Dt_FAIn]);
+         // Residual OM: organic matter that is not CP, NDF, starch or fatty acids (sugars, organic acids, glycerol ...).
+         dt_data_frame[dt_Dt_rOMIn] = Math.Max(0, dt_data_frame[dt_Dt_OMIn] - cpIn - dt_data_frame[dt_Dt_NDFIn] - dt_data_frame[dt_Dt_StIn] - dt_data_frame[dt_Dt_FAIn]);
          dt_data_frame[dt_Dt_rOM] = 100 * CPackage.SafeDiv(dt_data_frame[dt_Dt_rOMIn], dmIn);
          dt_data_frame["Dt_idRUPIn"] = DtSum(Headings_Index.FD_DCRUP);                 // digestible RUP, kg/d
          dt_data_frame[dig_Dt_DigStIn_Base] = DtSum(Headings_Index.FD_DCST);          // starch digested at the feeds' own digestibility, kg/d
@@ -127,10 +127,10 @@ namespace TelbeVan
          dt_data_frame[enrg_Dt_DEIn] = DtSum(Headings_Index.FD_DE_BASE);              // Mcal/d from the feeds' DE
          dt_data_frame[enrg_Dt_DE] = CPackage.SafeDiv(dt_data_frame[enrg_Dt_DEIn], dmIn); // Mcal/kg DM
 
-         // Gross energy from heats of combustion (Mcal/kg): true protein 5.65, NPN (urea-like) 0.89, FA 9.4,
-         // starch 4.23, N-free NDF 4.2, residual OM 4.0.
+         // Gross energy from heats of combustion (Mcal/kg): protein 5.65, NPN (urea-like) 0.89, FA 9.4, starch 4.23,
+         // NDF 4.2, residual OM 4.0.
          dt_data_frame[enrg_Dt_GEIn] = GrossEnergy(cpIn, dt_data_frame["Dt_NPNIn"], dt_data_frame[dt_Dt_FAIn], dt_data_frame[dt_Dt_StIn],
-            dt_data_frame[dt_Dt_NDFnfIn], dt_data_frame[dt_Dt_rOMIn]);
+            dt_data_frame[dt_Dt_NDFIn], dt_data_frame[dt_Dt_rOMIn]);
 
          // Macro minerals: g/d and % DM.
          var macro = new Dictionary<string, Headings_Index>
@@ -184,9 +184,9 @@ namespace TelbeVan
       } // ModelDiet
 
       // Gross energy (Mcal/d) of intakes in kg/d; npnIn is CP equivalent and is part of cpIn.
-      private static double GrossEnergy(double cpIn, double npnIn, double faIn, double stIn, double ndfNfIn, double rOMIn)
+      private static double GrossEnergy(double cpIn, double npnIn, double faIn, double stIn, double ndfIn, double rOMIn)
       {
-         return 5.65 * Math.Max(0, cpIn - npnIn) + 0.89 * npnIn + 9.4 * faIn + 4.23 * stIn + 4.2 * ndfNfIn + 4.0 * rOMIn;
+         return 5.65 * Math.Max(0, cpIn - npnIn) + 0.89 * npnIn + 9.4 * faIn + 4.23 * stIn + 4.2 * ndfIn + 4.0 * rOMIn;
       }
    }
 }

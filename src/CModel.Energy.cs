@@ -79,12 +79,11 @@ namespace TelbeVan
          double cpIn = Val(dt_data_frame, dt_Dt_CPIn, 0) + Val(inf, "Inf_CP_g", 0) / 1000;
          double npnIn = Val(dt_data_frame, "Dt_NPNIn", 0) + Val(inf, "Inf_NPNCP_g", 0) / 1000;
          double ndfIn = Val(dt_data_frame, dt_Dt_NDFIn, 0) + Val(inf, "Inf_NDF_g", 0) / 1000;
-         double ndfNfIn = Val(dt_data_frame, dt_Dt_NDFnfIn, 0) + Val(inf, "Inf_NDF_g", 0) / 1000;
          double stIn = Val(dt_data_frame, dt_Dt_StIn, 0) + Val(inf, "Inf_St_g", 0) / 1000;
          double faIn = Val(dt_data_frame, dt_Dt_FAIn, 0) + Val(inf, "Inf_FA_g", 0) / 1000;
          double ashIn = Val(dt_data_frame, dt_Dt_AshIn, 0) + Val(inf, "Inf_Ash_g", 0) / 1000;
          double omIn = Math.Max(0, dmIn - ashIn);
-         double rOMIn = Math.Max(0, omIn - cpIn - ndfNfIn - stIn - faIn);                  // residual OM
+         double rOMIn = Math.Max(0, omIn - cpIn - ndfIn - stIn - faIn);                    // residual OM
          double rupIn = Val(dt_data_frame, "Dt_RUPIn", 0), idRUPIn = Val(dt_data_frame, "Dt_idRUPIn", 0);
          double rdpIn = Math.Max(0, cpIn - rupIn);
          double liqDMIn = Val(dt_data_frame, "Dt_LiqDMIn", 0);
@@ -131,7 +130,7 @@ namespace TelbeVan
          double digOMtBase = digNDFBase + Val(dt_data_frame, dig_Dt_DigStIn_Base, 0) + digFAIn + digrOMtIn + digCPtIn;
 
          // Energy supply, Mcal/d.
-         double geIn = GrossEnergy(cpIn, npnIn, faIn, stIn, ndfNfIn, rOMIn);
+         double geIn = GrossEnergy(cpIn, npnIn, faIn, stIn, ndfIn, rOMIn);
          double deNDF = digNDFIn * En_NDF_Mcal, deSt = digStIn * En_St_Mcal, deFA = digFAIn * En_FA_Mcal, derOM = digrOMaIn * En_rOM_Mcal;
          double deCP = Math.Max(0, digCPaIn * En_CP_Mcal - npnIn * (En_CP_Mcal - En_NPN_Mcal)); // NPN is digested but holds little energy
          double deIn = deNDF + deSt + deFA + derOM + deCP;
