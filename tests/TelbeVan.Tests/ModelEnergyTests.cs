@@ -18,6 +18,15 @@ namespace TelbeVan.Tests
         private static readonly string[] Feeds = { "Corn Silage, Typical", "Corn Grain, Ground, Dry", "Soybean Meal, Solvent, 48% CP" };
         private static readonly double[] KgDM = { 10, 5, 3 };
 
+        /// <summary>The program started on a new simulation (File > New: the template's lactating cow, metric, DM basis).</summary>
+        private static FormMain StartNew()
+        {
+            FormMain form = Fixture.Start();
+            Ui.Menu(form, "NewSimulationToolStripMenuItem");
+            Ui.Messages.Clear();
+            return form;
+        }
+
         /// <summary>Feeds > Add feeds, then Ration: types each DM amount into the Qty column and sets the ration to 100 %.</summary>
         private static void EnterRation(FormMain form)
         {
@@ -54,7 +63,7 @@ namespace TelbeVan.Tests
         {
             Ui.Run(() =>
             {
-                FormMain form = Fixture.Start();
+                FormMain form = StartNew();
                 EnterRation(form);
                 CModel m = RunModel(form);
                 var dt = m.dt_data_frame;
@@ -161,7 +170,7 @@ namespace TelbeVan.Tests
             {
                 Ui.Run(() =>
                 {
-                    FormMain form = Fixture.Start();
+                    FormMain form = StartNew();
                     Ui.Click(form, "BtnReports");
                     Ui.Click(form, "BtnGenerate_Selected_Reports");
                     Assert.Contains("no feeds in the diet", Ui.Messages.Last());
