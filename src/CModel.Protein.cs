@@ -274,9 +274,9 @@ namespace TelbeVan
          gest_data_frame[K.gest_GrUter_BWgain] = GrUter_BWgain;
          gest_data_frame[K.gest_Gest_NPuse_g] = Gest_NPgain_g;
 
-         // ---- Nitrogen (g N/d): faeces = undigested RUP + undigested MiTP + metabolic faecal CP; urine by balance ----
+         // ---- Nitrogen (g N/d): faeces = undigested RUP + undigested MiCP (1/5) + metabolic faecal CP; urine by balance ----
          double An_NIn_g = An_CPIn * 1000 / 6.25;
-         double Fe_CP_g = (An_RUPIn - An_idRUPIn) * 1000 + (Du_MiTP - Du_idMiTP) * 1000 + Fe_CPend_g;
+         double Fe_CP_g = (An_RUPIn - An_idRUPIn) * 1000 + (1 - protDcMiTP) * Du_MiCP * 1000 + Fe_CPend_g;
          double Fe_Nout_g = Fe_CP_g / 6.25;
          double Scrf_N_g = Scrf_CP_g / 6.25;
          double Mlk_N_g = Trg_Mlk_NP_g / 6.38;                                              // milk protein N factor 6.38
