@@ -36,18 +36,14 @@ namespace TelbeVan
          // ---- Intakes (kg/d) ----
          double DMIn = ProtGet(dt_data_frame, "Dt_DMIn");
          double An_CPIn = ProtGet(dt_data_frame, "Dt_CPIn");
-         double An_RUPIn = 0, An_idRUPIn = 0, Dry_RDPIn = 0, Dry_TDNIn = 0, St_dcSt = 0, Lg_DigNDF = 0;
+         double An_RUPIn = 0, An_idRUPIn = 0, Dry_RDPIn = 0, Dry_TDNIn = 0;
          for (int i = 0; i < FeedCount; i++)
          {
             double CP_i = FeedDMIn(i) * FeedValue(i, Headings_Index.FD_CP) / 100;
             double RUP_i = CP_i * ProtFeedRUP_CP(i);
             An_RUPIn += RUP_i;
             An_idRUPIn += RUP_i * ProtFeedDcRUP(i);
-            double NDF_i = FeedValue(i, Headings_Index.FD_NDF), Lg_i = Math.Min(FeedValue(i, Headings_Index.FD_LG), NDF_i);
-            // total-tract NDF digestibility from lignin: 0.75 (NDF - Lg)/NDF (1 - (Lg/NDF)^0.667)
-            Lg_DigNDF += NDF_i <= 0 ? 0 : FeedDMIn(i) * 0.75 * (NDF_i - Lg_i) / 100 * (1 - Math.Pow(Lg_i / NDF_i, 0.667));
-            St_dcSt += FeedDMIn(i) * FeedValue(i, Headings_Index.FD_ST) / 100 * FeedValue(i, Headings_Index.FD_DCST);
-            if (!ProtIsLiquid(i))
+            if (!FeedIsLiquid(i))
             {
                Dry_RDPIn += CP_i - RUP_i;
                Dry_TDNIn += FeedDMIn(i) * FeedValue(i, Headings_Index.FD_DE_BASE) / 4.409;   // TDN kg = DE Mcal / 4.409
@@ -55,15 +51,13 @@ namespace TelbeVan
          }
          double An_RDPIn = An_CPIn - An_RUPIn;
 
-         // ---- Rumen digestion (kg/d) ----
+         // ---- Rumen digestion (kg/d); total-tract digestion from the energy part (table 4.3) ----
          double Dt_St = ProtGet(dt_data_frame, "Dt_St"), Dt_StIn = ProtGet(dt_data_frame, "Dt_StIn");
-         double TT_dcSt = SafeDiv(St_dcSt, Dt_StIn);                                       // % starch
          // rumen starch digestibility, % starch, at most the total-tract one
          double Rum_dcSt = 70.6 - 1.45 * DMIn + 0.424 * ProtGet(dt_data_frame, "Dt_ForNDF") + 1.39 * Dt_St - 0.0219 * Dt_St * Dt_St;
-         Rum_dcSt = Math.Max(0, Math.Min(Rum_dcSt, TT_dcSt > 0 ? TT_dcSt : 100));
+         Rum_dcSt = Math.Max(0, Math.Min(Rum_dcSt, ProtGet(Tbl4_3_data_frame, K.Tbl4_3_TT_dcSt)));
          double Rum_DigStIn = Dt_StIn * Rum_dcSt / 100;
-         double An_DigNDFIn = ProtGet(Tbl4_3_data_frame, "An_DigNDFIn");                  // total tract, from the energy part
-         if (An_DigNDFIn <= 0) An_DigNDFIn = Lg_DigNDF;
+         double An_DigNDFIn = ProtGet(Tbl4_3_data_frame, K.Tbl4_3_An_DigNDFIn);
          double Rum_DigNDFIn = 0.90 * An_DigNDFIn;                                         // about 9/10 of fibre digestion is ruminal
 
          // ---- Microbial protein ----
@@ -83,29 +77,28 @@ namespace TelbeVan
          double An_MPIn_g = An_MPIn * 1000;
 
          // ---- Protein use (g/d): net protein, CP and MP at target efficiencies ----
-         double gutFill = protCalf ? 0.06 : 0.18;                                          // gut fill, share of BW
          double Scrf_CP_g = 0.20 * Math.Pow(Math.Max(bw, 0), 0.60);
          double Scrf_NP_g = protNP_CP_Body * Scrf_CP_g;
          double Scrf_MPUse_g_Trg = Scrf_NP_g / Kmp;
          double Ur_Nend_g = 0.053 * bw;
          double Ur_NPend_g = 6.25 * Ur_Nend_g;
          double Ur_MPendUse_g = Ur_NPend_g;                                                // efficiency 1
-         double Fe_CPend_g = ProtGet(Tbl4_3_data_frame, "Fe_CPend") * 1000;               // from the digestion part
-         if (Fe_CPend_g <= 0) Fe_CPend_g = (12 + 0.12 * ProtGet(dt_data_frame, "Dt_NDF")) * DMIn;
+         double Fe_CPend_g = ProtGet(Tbl4_3_data_frame, K.Tbl4_3_Fe_CPend) * 1000;        // metabolic faecal CP (energy part)
          double Fe_NPend_g = protNP_CP_FeEnd * Fe_CPend_g;
          double Fe_MPendUse_g_Trg = Fe_NPend_g / Kmp;
-         double Frm_Gain_empty = bw_gain_target * (1 - gutFill);                           // kg/d
-         double CPGain_FrmGain = 0.201 - 0.081 * SafeDiv(bw, bw_max);                      // kg CP/kg empty frame gain
+         // empty-body gains and their CP content as the energy part has them (else 0.85 of BW gain, 0.201 - 0.081 BW/mature BW)
+         double Frm_Gain_empty = ProtGet(bod_data_frame, K.bod_Frm_Gain_empty, 0.85 * bw_gain_target);          // kg/d
+         double CPGain_FrmGain = ProtGet(bod_data_frame, "CPGain_FrmGain", 0.201 - 0.081 * Math.Min(1, SafeDiv(bw, bw_max))); // kg CP/kg
          double Frm_CPgain_g = 1000 * Frm_Gain_empty * CPGain_FrmGain;
          double Frm_NPgain_g = protNP_CP_Body * Frm_CPgain_g;
          double Frm_MPUse_g_Trg = Frm_NPgain_g / Kmp;
-         double Rsrv_Gain_empty = reserves_fat_dy * (1 - gutFill);                         // kg/d, < 0 when reserves are lost
-         double Rsrv_CPgain_g = 1000 * Rsrv_Gain_empty * 0.068;                            // 0.068 kg CP/kg empty reserve gain
+         double Rsrv_Gain_empty = ProtGet(bod_data_frame, K.bod_Rsrv_Gain_empty, 0.855 * reserves_fat_dy);      // kg/d, < 0 when lost
+         double Rsrv_CPgain_g = 1000 * Rsrv_Gain_empty * ProtGet(bod_data_frame, "CPGain_RsrvGain", 0.068);
          double Rsrv_NPgain_g = protNP_CP_Body * Rsrv_CPgain_g;
          double Rsrv_MPUse_g_Trg = Rsrv_NPgain_g / Kmp;
          double Body_MPUse_g_Trg = Frm_MPUse_g_Trg + Rsrv_MPUse_g_Trg;
-         double GrUter_BWgain = ProtGrUterGain();                                          // kg/d
-         double Gest_NCPgain_g = 1000 * GrUter_BWgain * 0.123;                             // 0.123 kg CP/kg gravid uterus
+         double GrUter_BWgain = ProtGet(Tbl1_3_data_frame, "GrUter_BWgain");               // kg/d (energy part)
+         double Gest_NCPgain_g = 1000 * GrUter_BWgain * 0.125;                             // 0.125 kg CP/kg gravid uterus gain
          double Gest_NPgain_g = protNP_CP_Body * Gest_NCPgain_g;
          double Gest_MPUse_g_Trg = Gest_NPgain_g / protKgest_MP_NP;
          double Trg_Mlk_NP_g = lact ? mprod * mprot / 100 * 1000 : 0;                      // user-entered milk true protein
@@ -129,8 +122,7 @@ namespace TelbeVan
          micr_data_frame[K.micr_Du_idMiTP_g] = Du_idMiTP * 1000;
 
          // ---- Table 6.3: milk NP predicted from absorbed AA, DE from non-protein and NDF (lactating cow) ----
-         double An_DEInp = enrg_data_frame.ContainsKey("An_DEInp") ? enrg_data_frame["An_DEInp"]
-            : ProtGet(enrg_data_frame, "An_DEIn") - 5.65 * An_MPIn;                        // Mcal/d
+         double An_DEInp = ProtGet(enrg_data_frame, "An_DEInp");                           // DE from non-protein, Mcal/d
          double An_DigNDF_17_06 = SafeDiv(An_DigNDFIn, DMIn) * 100 - 17.06;                // % DM, centred
          double An_BW_612 = bw - 612;
          double mPrt_Int = -97.0, mPrt_k_OthAA = 0.0773, mPrt_k_DEInp = 10.79, mPrt_k_DigNDF = -4.595, mPrt_k_BW = -0.4201;
@@ -191,8 +183,6 @@ namespace TelbeVan
          double An_MPuse_g = MPuse_NonMlk_g + Mlk_MPUse_g;
          double An_MPBal_g = An_MPIn_g - An_MPuse_g;
          double Xprt_NP_MP = MPxprt_g > 0 ? (NPxprt_NonMlk_g + Mlk_NP_g) / MPxprt_g : 0;
-         double An_MPIn_MEIn = SafeDiv(An_MPIn_g, ProtGet(enrg_data_frame, "An_MEIn"));    // g/Mcal
-         double An_MPuse_MEuse = SafeDiv(An_MPuse_g_Trg, ProtGet(Tbl4_2_data_frame, "Trg_MEuse"));
 
          // ---- Table 6.1 ----
          Tbl6_1_data_frame[K.Tbl6_1_An_DEInp] = An_DEInp;
@@ -241,8 +231,6 @@ namespace TelbeVan
          t2[K.Tbl6_2_An_MPuse_g] = An_MPuse_g;
          t2[K.Tbl6_2_An_MPBal_g] = An_MPBal_g;
          t2[K.Tbl6_2_Xprt_NP_MP] = Xprt_NP_MP;
-         t2[K.Tbl6_2_An_MPIn_MEIn] = An_MPIn_MEIn;
-         t2[K.Tbl6_2_An_MPuse_MEuse] = An_MPuse_MEuse;
 
          // ---- Hand-over: MP (kg/d and g/d), milk, body and gestation ----
          mp_data_frame["An_MPIn"] = An_MPIn;
@@ -268,15 +256,12 @@ namespace TelbeVan
          mlk_data_frame[K.mlk_Mlk_NP_MPalow_Trg_g] = lact ? Math.Max(0, (An_MPIn_g - MPuse_NonMlk_g) * Kmp) : 0;
          // MP left for body gain after maintenance, gestation and user-entered milk
          bod_data_frame[K.bod_An_MPavail_Gain_Trg] = An_MPIn_g - (MPuse_NonMlk_g - Body_MPUse_g_Trg) - Mlk_MPUse_g_Trg;
-         bod_data_frame[K.bod_Frm_Gain_empty] = Frm_Gain_empty;
-         bod_data_frame[K.bod_Rsrv_Gain_empty] = Rsrv_Gain_empty;
          bod_data_frame[K.bod_Body_NPgain_g] = Frm_NPgain_g + Rsrv_NPgain_g;
-         gest_data_frame[K.gest_GrUter_BWgain] = GrUter_BWgain;
          gest_data_frame[K.gest_Gest_NPuse_g] = Gest_NPgain_g;
 
-         // ---- Nitrogen (g N/d): faeces = undigested RUP + undigested MiCP (1/5) + metabolic faecal CP; urine by balance ----
+         // ---- Nitrogen (g N/d): faeces = undigested RUP + undigested MiTP + metabolic faecal CP; urine by balance ----
          double An_NIn_g = An_CPIn * 1000 / 6.25;
-         double Fe_CP_g = (An_RUPIn - An_idRUPIn) * 1000 + (1 - protDcMiTP) * Du_MiCP * 1000 + Fe_CPend_g;
+         double Fe_CP_g = (An_RUPIn - An_idRUPIn) * 1000 + (Du_MiTP - Du_idMiTP) * 1000 + Fe_CPend_g;
          double Fe_Nout_g = Fe_CP_g / 6.25;
          double Scrf_N_g = Scrf_CP_g / 6.25;
          double Mlk_N_g = Trg_Mlk_NP_g / 6.38;                                              // milk protein N factor 6.38
@@ -293,8 +278,11 @@ namespace TelbeVan
          excr_data_frame["An_NIn_g"] = An_NIn_g;
          excr_data_frame["Scrf_N_g"] = Scrf_N_g;
 
-         // TODO(model1): enable once CModel.Energy.cs has it (MP-allowable milk and gain of table 1.3).
-         // EnergyProteinAllowable();
+         // The energy part redoes its tables with this part's faecal microbial protein and urinary N and adds the
+         // MP-allowable production (table 1.3); the ME ratios are taken after it, from the final ME.
+         EnergyProteinAllowable();
+         t2[K.Tbl6_2_An_MPIn_MEIn] = SafeDiv(An_MPIn_g, ProtGet(enrg_data_frame, "An_MEIn"));             // g/Mcal
+         t2[K.Tbl6_2_An_MPuse_MEuse] = SafeDiv(An_MPuse_g_Trg, ProtGet(Tbl4_2_data_frame, "Trg_MEuse"));  // g/Mcal
       } // ModelProtein
 
       // Absorbed amino acid aa (Arg, His, Ile, Leu, Lys, Met, Phe, Thr, Trp, Val), g/d: digested microbial AA +
@@ -333,34 +321,14 @@ namespace TelbeVan
       // Share of feed i's CP that escapes the rumen, g/g (a calf's liquid feed by-passes it).
       private double ProtFeedRUP_CP(int i)
       {
-         return (protCalf && ProtIsLiquid(i)) ? 1.0 : FeedValue(i, Headings_Index.FD_RUP_BASE) / 100;
+         return (protCalf && FeedIsLiquid(i)) ? 1.0 : FeedValue(i, Headings_Index.FD_RUP_BASE) / 100;
       }
 
       // Intestinal digestibility of feed i's RUP, g/g (a calf's liquid feed 0.95 unless the feed gives one).
       private double ProtFeedDcRUP(int i)
       {
          double dc = FeedValue(i, Headings_Index.FD_DCRUP) / 100;
-         return (protCalf && ProtIsLiquid(i) && dc <= 0) ? 0.95 : dc;
-      }
-
-      // Feed i is a calf liquid feed (milk, milk replacer).
-      private bool ProtIsLiquid(int i)
-      {
-         if (GridFeeds_Con == null || i >= GridFeeds_Con.Rows.Count) return false;
-         object v = GridFeeds_Con.Rows[i].Cells[(int)Headings_Index.FD_CATEGORY].Value;
-         return v != null && v.ToString().Contains(K.FD_CATEGORY_CALF_LIQUID_FEEDS_AND_DAIRY_BASED_FEEDS);
-      }
-
-      // Gravid uterus gain, kg/d: the energy part's value when it has one, else an exponential uterus growth whose
-      // weight at term is 1.825 × calf birth weight.
-      private double ProtGrUterGain()
-      {
-         if (Tbl1_3_data_frame.ContainsKey("GrUter_BWgain")) return Tbl1_3_data_frame["GrUter_BWgain"];
-         if (Tbl1_2_data_frame.ContainsKey("GrUter_BWgain")) return Tbl1_2_data_frame["GrUter_BWgain"];
-         if (dpreg <= 0 || dpreg > days_gestation) return 0;
-         double k = 0.0243 - 0.0000245 * dpreg;                                             // 1/d, falling as gestation goes on
-         double GrUter_Wt = 1.825 * bwbirth * Math.Exp(-k * (days_gestation - dpreg));      // kg
-         return k * GrUter_Wt;
+         return (protCalf && FeedIsLiquid(i) && dc <= 0) ? 0.95 : dc;
       }
 
       // A table's value, or dflt when the key is missing.
