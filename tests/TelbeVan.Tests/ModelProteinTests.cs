@@ -34,6 +34,32 @@ namespace TelbeVan.Tests
             Ui.Click(form, "BtnSetTo100Pct");
         }
 
+        /// <summary>
+        /// The program as File > New leaves it (metric), whatever earlier tests left in CPackage's static inputs; those
+        /// inputs are put back when the test ends, as this test changes some of them directly.
+        /// </summary>
+        private static void RunFresh(Action<Func<FormMain>> body)
+        {
+            var fields = typeof(CPackage).GetFields(BindingFlags.Static | BindingFlags.Public).Where(f => f.FieldType == typeof(string) && !f.IsLiteral && !f.IsInitOnly).ToList();
+            var saved = fields.ToDictionary(f => f, f => f.GetValue(null));
+            try
+            {
+                Ui.Run(() => body(() =>
+                {
+                    FormMain form = Fixture.Start();
+                    Ui.Menu(form, "NewSimulationToolStripMenuItem");
+                    Ui.Get<RadioButton>(form, "RdoMetric").Checked = true;
+                    Application.DoEvents();
+                    Ui.Messages.Clear();
+                    return form;
+                }));
+            }
+            finally
+            {
+                foreach (var kv in saved) kv.Key.SetValue(null, kv.Value);
+            }
+        }
+
         private static CModel RunModel(FormMain form)
         {
             typeof(FormMain).GetMethod("Report_Calculate_Frequency_Used_Values", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
@@ -57,9 +83,9 @@ namespace TelbeVan.Tests
         [Fact]
         public void Known_ration_gives_the_hand_worked_protein_sums_and_the_protein_tables_keep_their_relations()
         {
-            Ui.Run(() =>
+            RunFresh(start =>
             {
-                FormMain form = Fixture.Start();
+                FormMain form = start();
                 EnterRation(form, new Dictionary<string, double> { { "Corn Silage, Typical", 10 }, { "Alfalfa Hay, Mid-Maturity", 4 },
                                                                     { "Corn Grain, Ground, Dry", 6 }, { "Soybean Meal, Solvent, 48% CP", 3 } });
                 CModel m = RunModel(form);
@@ -152,9 +178,9 @@ namespace TelbeVan.Tests
         [Fact]
         public void Each_animal_type_gets_its_protein_uses_and_inputs_move_the_dependent_cells()
         {
-            Ui.Run(() =>
+            RunFresh(start =>
             {
-                FormMain form = Fixture.Start();
+                FormMain form = start();
                 EnterRation(form, new Dictionary<string, double> { { "Corn Silage, Typical", 10 }, { "Alfalfa Hay, Mid-Maturity", 4 },
                                                                     { "Corn Grain, Ground, Dry", 6 }, { "Soybean Meal, Solvent, 48% CP", 3 } });
                 CModel cow = RunModel(form);
@@ -187,7 +213,7 @@ namespace TelbeVan.Tests
                 // Young calf on whole milk and starter: the milk's protein by-passes the rumen (all RUP, 95 % digested),
                 // microbial protein comes from the starter alone.
                 form.Dispose();
-                FormMain calfForm = Fixture.Start();
+                FormMain calfForm = start();
                 Ui.Menu(calfForm, "animalDescriptionToolStripMenuItem");
                 Ui.Get<ComboBox>(calfForm, "CboAnimal_Type").SelectedItem = "Young Calf";
                 Application.DoEvents();
