@@ -17,24 +17,45 @@ namespace TelbeVan.Tests
         private static readonly string[] Feeds = { "Corn Silage, Typical", "Corn Grain, Ground, Dry", "Soybean Meal, Solvent, 48% CP" };
         private static readonly double[] KgDM = { 10, 5, 3 };
 
-        private static CModel RunModel(FormMain form, string animalType = null)
+        /// <summary>
+        /// On a new simulation in metric units (File > New): enters the ration, sets the animal's inputs given as CPackage
+        /// field/value pairs, runs the model as Reports > Generate does, and puts CPackage's string inputs back afterwards.
+        /// </summary>
+        private static CModel RunModel(params string[] inputs)
         {
-            Ui.Click(form, "BtnFeeds");
-            Fixture.AddFeeds(form, Feeds);
-            Ui.Click(form, "BtnRation");
-            DataGridView grid = Ui.Get<DataGridView>(form, "DataGridView_Ration");
-            for (int i = 0; i < KgDM.Length; i++)
-            {
-                grid.CurrentCell = grid.Rows[i].Cells[2];
-                grid.BeginEdit(true);
-                grid.EditingControl.Text = KgDM[i].ToString();
-                grid.EndEdit();
-            }
-            Ui.Click(form, "BtnSetTo100Pct");
-            typeof(FormMain).GetMethod("Report_Calculate_Frequency_Used_Values", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-            if (animalType != null) CPackage.CboAnimal_Type = animalType;
+            var fields = typeof(CPackage).GetFields(BindingFlags.Static | BindingFlags.Public).Where(f => f.FieldType == typeof(string) && !f.IsLiteral && !f.IsInitOnly).ToList();
+            var saved = fields.ToDictionary(f => f, f => f.GetValue(null));
             CModel model = new CModel();
-            model.MIBENIX2020_Run(false);
+            try
+            {
+                Ui.Run(() =>
+                {
+                    FormMain form = Fixture.Start();
+                    Ui.Menu(form, "NewSimulationToolStripMenuItem");
+                    Ui.Get<RadioButton>(form, "RdoMetric").Checked = true;
+                    Ui.Click(form, "BtnFeeds");
+                    Fixture.AddFeeds(form, Feeds);
+                    Ui.Click(form, "BtnRation");
+                    DataGridView grid = Ui.Get<DataGridView>(form, "DataGridView_Ration");
+                    for (int i = 0; i < KgDM.Length; i++)
+                    {
+                        grid.CurrentCell = grid.Rows[i].Cells[2];
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = KgDM[i].ToString();
+                        grid.EndEdit();
+                    }
+                    Ui.Click(form, "BtnSetTo100Pct");
+                    typeof(FormMain).GetMethod("Report_Calculate_Frequency_Used_Values", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                    for (int i = 0; i + 1 < inputs.Length; i += 2)
+                        typeof(CPackage).GetField(inputs[i]).SetValue(null, inputs[i + 1]);
+                    model.MIBENIX2020_Run(false);
+                    Assert.Empty(Ui.Messages.Where(s => s.Contains("Error")));
+                });
+            }
+            finally
+            {
+                foreach (var kv in saved) kv.Key.SetValue(null, kv.Value);
+            }
             return model;
         }
 
@@ -46,77 +67,70 @@ namespace TelbeVan.Tests
         [Fact]
         public void Known_ration_gives_the_hand_worked_AA_intakes_and_the_duodenal_flow_is_the_sum_of_its_sources()
         {
-            Ui.Run(() =>
+            CModel m = RunModel();
+            var t4 = m.Tbl6_4_data_frame;
+
+            // Σ kg DM × CP (% DM) × AA (% CP), g/d; RUP AA also × RUP (% CP), and digestible RUP AA × dRUP (% RUP).
+            Near(1000 * (10 * 0.088 * 0.0254 + 5 * 0.09 * 0.0283 + 3 * 0.53 * 0.0628), t4["Dt_LysIn"], 1e-4);       // 134.9
+            Near(1000 * (10 * 0.088 * 0.0150 + 5 * 0.09 * 0.0212 + 3 * 0.53 * 0.0141), t4["Dt_MetIn"], 1e-4);       // 45.2
+            Near(1000 * (0.88 * 0.27575 * 0.0254 + 0.45 * 0.45665 * 0.0283 + 1.59 * 0.35918 * 0.0628), t4["Dt_LysRUPIn"], 1e-4);
+            Near(1000 * (0.88 * 0.27575 * 0.0254 * 0.60 + 0.45 * 0.45665 * 0.0283 * 0.90 + 1.59 * 0.35918 * 0.0628 * 0.93), t4["Dt_IdLysRUPIn"], 1e-4);
+
+            foreach (string aa in AA)
             {
-                CModel m = RunModel(Fixture.Start());
-                var t4 = m.Tbl6_4_data_frame;
+                // duodenal flow = RUP AA + microbial AA + endogenous AA; absorbed = digested RUP AA + digested microbial AA
+                Near(t4["Dt_" + aa + "RUPIn"] + t4["Du_" + aa + "Mic"] + t4["Du_" + aa + "EndP"], t4["Du_" + aa]);
+                Near(t4["Dt_Id" + aa + "RUPIn"] + t4["Du_Id" + aa + "Mic"], t4["Abs_" + aa + "_g"]);
+                Assert.Equal(m.Tbl6_3_data_frame["Abs_" + aa + "_g"], t4["Abs_" + aa + "_g"]);                      // tables 6.3 and 6.4 agree
+                Assert.InRange(t4["Du_" + aa + "24h"], 0.8 * t4["Du_" + aa], t4["Du_" + aa]);                        // a 24-h hydrolysis recovers less
+                Assert.InRange(t4["Dt_Id" + aa + "RUPIn"], 0.5 * t4["Dt_" + aa + "RUPIn"], t4["Dt_" + aa + "RUPIn"]);
+                Assert.InRange(t4["Du_" + aa + "EndP"], 0.01 * t4["Du_" + aa], 0.15 * t4["Du_" + aa]);
+            }
+            Assert.InRange(t4["Abs_Lys_g"], 100, 250);
+            Assert.InRange(t4["Abs_Met_g"], 30, 80);
 
-                // Σ kg DM × CP (% DM) × AA (% CP), g/d; RUP AA also × RUP (% CP) and digestible × dRUP (% RUP).
-                Near(1000 * (10 * 0.088 * 0.0254 + 5 * 0.09 * 0.0283 + 3 * 0.53 * 0.0628), t4["Dt_LysIn"], 1e-4);   // 134.9
-                Near(1000 * (10 * 0.088 * 0.0150 + 5 * 0.09 * 0.0212 + 3 * 0.53 * 0.0141), t4["Dt_MetIn"], 1e-4);   // 45.2
-                Near(1000 * (0.88 * 0.27575 * 0.0254 + 0.45 * 0.45665 * 0.0283 + 1.59 * 0.35918 * 0.0628), t4["Dt_LysRUPIn"], 1e-4);
-                Near(1000 * (0.88 * 0.27575 * 0.0254 * 0.60 + 0.45 * 0.45665 * 0.0283 * 0.90 + 1.59 * 0.35918 * 0.0628 * 0.93), t4["Dt_IdLysRUPIn"], 1e-4);
-
-                foreach (string aa in AA)
-                {
-                    // duodenal flow = RUP AA + microbial AA + endogenous AA; absorbed = digested RUP AA + digested microbial AA
-                    Near(t4["Dt_" + aa + "RUPIn"] + t4["Du_" + aa + "Mic"] + t4["Du_" + aa + "EndP"], t4["Du_" + aa]);
-                    Near(t4["Dt_Id" + aa + "RUPIn"] + t4["Du_Id" + aa + "Mic"], t4["Abs_" + aa + "_g"]);
-                    Assert.Equal(m.Tbl6_3_data_frame["Abs_" + aa + "_g"], t4["Abs_" + aa + "_g"]);                  // tables 6.3 and 6.4 agree
-                    Assert.InRange(t4["Du_" + aa + "24h"], 0.8 * t4["Du_" + aa], t4["Du_" + aa]);                    // 24-h hydrolysis recovers less
-                    Assert.InRange(t4["Dt_Id" + aa + "RUPIn"], 0.5 * t4["Dt_" + aa + "RUPIn"], t4["Dt_" + aa + "RUPIn"]);
-                    Assert.InRange(t4["Du_" + aa + "EndP"], 0.01 * t4["Du_" + aa], 0.15 * t4["Du_" + aa]);
-                }
-                Assert.InRange(t4["Abs_Lys_g"], 100, 250);
-                Assert.InRange(t4["Abs_Met_g"], 30, 80);
-
-                // every key of the tables' Constants groups is filled with a finite number
-                foreach (FieldInfo f in typeof(Constants).GetFields().Where(f => f.Name.StartsWith("Tbl6_4_") || f.Name.StartsWith("Tbl6_5_")))
-                {
-                    var table = f.Name.StartsWith("Tbl6_4_") ? t4 : m.Tbl6_5_data_frame;
-                    string key = (string)f.GetValue(null);
-                    Assert.True(table.ContainsKey(key) && !double.IsNaN(table[key]) && !double.IsInfinity(table[key]), f.Name);
-                }
-                Assert.Equal(-9999, t4["cs_NA"]);
-                Assert.False(t4.ContainsKey("Trg_AbsArg_g"));                                                       // no target for Arg
-            });
+            // every key of the tables' Constants groups holds a finite number; Arg has no target
+            foreach (FieldInfo f in typeof(Constants).GetFields().Where(f => f.Name.StartsWith("Tbl6_4_") || f.Name.StartsWith("Tbl6_5_")))
+            {
+                var table = f.Name.StartsWith("Tbl6_4_") ? t4 : m.Tbl6_5_data_frame;
+                string key = (string)f.GetValue(null);
+                Assert.True(table.ContainsKey(key) && !double.IsNaN(table[key]) && !double.IsInfinity(table[key]), f.Name);
+            }
+            Assert.Equal(-9999, t4["cs_NA"]);
+            Assert.False(t4.ContainsKey("Trg_AbsArg_g"));
         }
 
         [Fact]
         public void Net_AA_use_is_the_sum_of_its_parts_and_efficiency_is_net_use_over_absorbed()
         {
-            Ui.Run(() =>
+            foreach (string animal in new[] { "Lactating Cow", "Dry Cow" })
             {
-                foreach (string animal in new[] { "Lactating Cow", "Dry Cow" })
+                CModel m = RunModel("CboAnimal_Type", animal, "TxtDays_Pregnant", animal == "Dry Cow" ? "250" : "50");
+                var t4 = m.Tbl6_4_data_frame;
+                var t5 = m.Tbl6_5_data_frame;
+                foreach (string aa in AA)
                 {
-                    CModel m = RunModel(Fixture.Start(), animal);
-                    var t4 = m.Tbl6_4_data_frame;
-                    var t5 = m.Tbl6_5_data_frame;
-                    foreach (string aa in AA)
-                    {
-                        double ur = t5["Ur_" + aa + "End_g"], gest = t5["Gest_" + aa + "_g"], abs = t4["Abs_" + aa + "_g"];
-                        double parts = ur + t5["Fe_" + aa + "Met_g"] + t5["Scrf_" + aa + "_g"] + gest + t5["Body_" + aa + "Gain_g"];
-                        Near(parts + t5["Mlk_" + aa + "_g"], t5["An_" + aa + "Use_g"]);
-                        Near(parts + t5["Trg_Mlk_" + aa + "_g"], t5["Trg_" + aa + "Use_g"]);
-                        // urinary endogenous and gestation at their fixed efficiencies 1 and 0.33; the rest share one
-                        double absXprt = abs - ur - gest / 0.33;
-                        Near((t5["An_" + aa + "Use_g"] - ur - gest) / absXprt, t5["AnNPx" + aa + "_Abs" + aa]);
-                        Near((t5["Trg_" + aa + "Use_g"] - ur - gest) / absXprt, t5["AnNPx" + aa + "User_Abs" + aa]);
-                        if (aa == "Arg") continue;
-                        // the target supply uses the AA at exactly the target efficiency
-                        double trgEff = t5["Trg_Abs" + aa + "_NPxprt" + aa];
-                        Near(trgEff, (t5["Trg_" + aa + "Use_g"] - ur - gest) / (t4["Trg_Abs" + aa + "_g"] - ur - gest / 0.33));
-                    }
-                    if (animal == "Lactating Cow")
-                    {
-                        Assert.InRange(t5["Trg_Mlk_Lys_g"], 50, 200);                  // milk true protein × 8.8 % Lys
-                        Assert.InRange(t5["AnNPxLysUser_Abs" + "Lys"], 0.4, 1.0);
-                        Assert.Equal(0.72, t5["Trg_AbsLys_NPxprtLys"]);
-                    }
-                    else
-                        Assert.True(t5["Mlk_Lys_g"] == 0 && t5["Trg_Mlk_Lys_g"] == 0 && t5["Gest_Lys_g"] > 0);
+                    double ur = t5["Ur_" + aa + "End_g"], gest = t5["Gest_" + aa + "_g"], abs = t4["Abs_" + aa + "_g"];
+                    double parts = ur + t5["Fe_" + aa + "Met_g"] + t5["Scrf_" + aa + "_g"] + gest + t5["Body_" + aa + "Gain_g"];
+                    Near(parts + t5["Mlk_" + aa + "_g"], t5["An_" + aa + "Use_g"]);
+                    Near(parts + t5["Trg_Mlk_" + aa + "_g"], t5["Trg_" + aa + "Use_g"]);
+                    // endogenous urinary and gestation use absorbed AA at 1 and 0.33; the other uses share what is left
+                    double absXprt = abs - ur - gest / 0.33;
+                    Near((t5["An_" + aa + "Use_g"] - ur - gest) / absXprt, t5["AnNPx" + aa + "_Abs" + aa]);
+                    Near((t5["Trg_" + aa + "Use_g"] - ur - gest) / absXprt, t5["AnNPx" + aa + "User_Abs" + aa]);
+                    if (aa == "Arg") continue;
+                    // the target supply meets the user-entered use at exactly the target efficiency
+                    Near(t5["Trg_Abs" + aa + "_NPxprt" + aa], (t5["Trg_" + aa + "Use_g"] - ur - gest) / (t4["Trg_Abs" + aa + "_g"] - ur - gest / 0.33));
                 }
-            });
+                Assert.Equal(0.72, t5["Trg_AbsLys_NPxprtLys"]);                                                       // the run's target
+                if (animal == "Lactating Cow")
+                {
+                    Assert.InRange(t5["Trg_Mlk_Lys_g"], 50, 200);
+                    Assert.InRange(t5["AnNPxLysUser_AbsLys"], 0.4, 1.0);
+                }
+                else
+                    Assert.True(t5["Mlk_Lys_g"] == 0 && t5["Trg_Mlk_Lys_g"] == 0 && t5["Gest_Lys_g"] > 2, t5["Gest_Lys_g"].ToString());
+            }
         }
     }
 }
