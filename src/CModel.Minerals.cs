@@ -137,7 +137,7 @@ namespace TelbeVan
          };
          foreach (var v in vit)
          {
-            double vIn = feedIn(v.Col, 1);                                      // IU/d
+            double vIn = get(dt_data_frame, "Dt_" + v.V + "In", feedIn(v.Col, 1)); // IU/d
             double req = isCalf ? v.CalfPerDM * dmi : v.PerBW * bw;             // IU/d
             Tbl7_3_data_frame["Dt_" + v.V + "In"] = vIn;
             Tbl7_3_data_frame["Dt_" + v.V] = CPackage.SafeDiv(vIn, dmi);       // IU/kg DM
@@ -153,7 +153,7 @@ namespace TelbeVan
          };
          foreach (var v in other)
          {
-            double vIn = feedIn(v.Col, 1);                                      // mg/d
+            double vIn = get(dt_data_frame, "Dt_" + v.V + "In", feedIn(v.Col, 1)); // mg/d
             Tbl7_3_data_frame["Dt_" + v.V + "In"] = vIn;
             Tbl7_3_data_frame["Dt_" + v.V] = CPackage.SafeDiv(vIn, dmi);       // mg/kg DM
          }
