@@ -19,7 +19,7 @@ namespace TelbeVan
          bool isCalf = model_stage == "Young Calf";
          bool isCow = isLact || isDry;
 
-         // Feed sums over the ration: Σ DM intake × concentration × unit; absorbed = Σ intake × the feed's own AC.
+         // Ration sum of a feed column: Σ DM intake (kg/d) × concentration × unit.
          Func<Headings_Index, double, double> feedIn = (col, unit) =>
          {
             double s = 0;
@@ -37,7 +37,7 @@ namespace TelbeVan
          double t = isCalf ? 0 : Math.Max(0, dpreg);                            // d pregnant
          double late = t >= 190 ? 1 : 0;                                        // pregnancy needs counted from day 190
          double gestScale = late * (bwbirth > 0 ? bwbirth / 45.0 : 1);          // NRC curves are for a 45 kg calf
-         // Mineral gained by the conceptus on day t (g/d): a × exp((b − c·t)·t) accumulated, less the day before.
+         // Conceptus mineral on day t is a·exp((b − c·t)·t) g (NRC 2001): the day's gain is that less the day before's.
          Func<double, double, double, double> gestExp = (a, b, c) =>
             gestScale * (a * Math.Exp((b - c * t) * t) - a * Math.Exp((b - c * (t - 1)) * (t - 1)));
          double milkCa = animal_breed == "Jersey" ? 1.45 : animal_breed == "Holstein" ? 1.22 : 1.37; // g Ca/kg milk
