@@ -118,7 +118,8 @@ namespace TelbeVan.Tests
     }
 
     /// <summary>
-    /// Starts the program as Main does, on the shipped feed library as the build made it (a fresh copy for each start).
+    /// Starts the program as Main does, on the shipped feed library as the build made it (a fresh copy for each start)
+    /// and with CPackage's state as a new process has it.
     /// </summary>
     internal static class Fixture
     {
@@ -134,10 +135,8 @@ namespace TelbeVan.Tests
         public static FormMain Start(params string[] args)
         {
             File.Copy(Shipped, Library, true);
-            CPackage.SimulationBatch_Mode = "false";
-            CPackage.boolStartup = true;
-            CPackage.ProgramModuleEnum = Module.INPUTS;
-            CPackage.ProgramActiveTabEnum = ActiveTab.PROGRAM_SETTINGS;
+            // CPackage's state as a new process has it: its static initialiser runs again.
+            typeof(CPackage).TypeInitializer.Invoke(null, null);
             Program.Prepare(args);
             FormMain form = new FormMain();
             form.Show();
