@@ -17,17 +17,14 @@ namespace TelbeVan
          double milk = isLact ? mprod : 0;                                               // kg/d
          double dmi = val(dt_data_frame, "Dt_DMIn");                                      // kg DM/d
          double dmPct = CPackage.DIET_TOTAL_DM_PCT;                                       // ration DM, % as fed
-         double feedWa = Math.Max(0, dmi * (CPackage.SafeDiv(100, dmPct) - 1));           // kg/d water in the feeds
+         double liqDmi = val(dt_data_frame, "Dt_LiqDMIn");                                // kg DM/d of liquid calf feeds
 
-         // Water intake, kg/d = drinking water + water in the feeds. Drinking water: lactating cow, Murphy et al. (1983,
-         // J Dairy Sci 66:35) on DMI, milk, Na intake (g/d) and temperature (°C); dry cow and heifer, Holter and Urban
-         // (1992, J Dairy Sci 75:1472) on ration DM %, DMI and CP %; calf, liquid feed taken at 12.5 % solids
-         // (7 kg water/kg DM) and about 4 kg water per kg of dry feed DM.
-         double liqDmi = val(dt_data_frame, "Dt_LiqDMIn");
-         double drinkWa = isLact ? 15.99 + 1.58 * dmi + 0.90 * milk + 0.05 * val(dt_data_frame, "Dt_NaIn") + 1.20 * airtemp_max
-            : isCalf ? 7.0 * liqDmi + 4.0 * Math.Max(0, dmi - liqDmi)
-            : -10.34 + 0.2296 * dmPct + 2.212 * dmi + 0.03944 * Math.Pow(val(dt_data_frame, "Dt_CP"), 2);
-         double An_WaIn = Math.Max(0, drinkWa) + (isCalf ? 0 : feedWa);
+         // Drinking water intake, kg/d: lactating cow, Murphy et al. (1983, J Dairy Sci 66:35) on DMI, milk, Na intake
+         // (g/d) and temperature (°C); dry cow and heifer, Holter and Urban (1992, J Dairy Sci 75:1472) on ration DM %,
+         // DMI and CP %; calf, about 4 kg per kg of dry (non-liquid) feed DM.
+         double An_WaIn = Math.Max(0, isLact ? 15.99 + 1.58 * dmi + 0.90 * milk + 0.05 * val(dt_data_frame, "Dt_NaIn") + 1.20 * airtemp_max
+            : isCalf ? 4.0 * Math.Max(0, dmi - liqDmi)
+            : -10.34 + 0.2296 * dmPct + 2.212 * dmi + 0.03944 * Math.Pow(val(dt_data_frame, "Dt_CP"), 2));
 
          // Enteric methane from the gas energy: 13.28 kcal/g CH4, 0.716 g/L (0 °C, 1 atm).
          double gasE = enrg_data_frame.ContainsKey("An_GasEOut") ? enrg_data_frame["An_GasEOut"] : val(Tbl4_1_data_frame, "An_GasEOut"); // Mcal/d
@@ -65,10 +62,11 @@ namespace TelbeVan
          double Man_VolSld = feOM + 2.14 * val(excr_data_frame, "Ur_Nout_g") / 1000;
          double manAsh = Math.Max(0, val(dt_data_frame, "Dt_AshIn") - macroProd / 1000);
          // Wet manure, kg/d: Nennich et al. (2005, J Dairy Sci 88:3721): lactating cow on DMI, dry cow and heifer on BW;
-         // calf: solids + water intake less evaporation (~25 %) and water retained in gain (70 % of gain).
+         // calf: solids + 75 % of the water taken in (drinking and liquid feed at 12.5 % solids, 7 kg water/kg DM; the
+         // rest is lost by evaporation) less the water retained in gain (70 % of gain).
          double Man_out = isLact ? 2.63 * dmi + 9.4
             : model_stage == "Dry Cow" ? 0.022 * bw + 21.0
-            : isCalf ? Man_VolSld + manAsh + 0.75 * An_WaIn - 0.7 * bw_gain
+            : isCalf ? Man_VolSld + manAsh + 0.75 * (An_WaIn + 7.0 * liqDmi) - 0.7 * bw_gain
             : 0.018 * bw + 17.8;
          Man_out = Math.Max(Man_out, Man_VolSld + manAsh);
          double Man_Wa_out = Man_out - Man_VolSld - manAsh;                               // kg/d = L/d
