@@ -1,0 +1,164 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TelbeVan.Tests
+{
+    public class ModelEnvironmentTests
+    {
+        // Lactating cow (the start's defaults: 650 kg, 35 kg milk): kg DM/d of each feed and its CP % DM in the library.
+        static readonly string[] Feeds = { "Corn Silage, Typical", "Alfalfa Haylage, Mid-Maturity", "Corn Grain, Ground, Dry",
+                                           "Soybean Meal, Solvent, 48% CP", "Limestone, Ground", "Salt, Sodium Chloride" };
+        static readonly double[] Amounts = { 9, 6, 6, 2.5, 0.2, 0.1 };
+        static readonly double[] CP = { 8.8, 21, 9, 53, 0, 0 };
+
+        static void Call(FormMain form, string method, params object[] args) =>
+            typeof(FormMain).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+
+        /// <summary>Adds the feeds, types their DM amounts in the ration grid and sets the total to 100 %, as a user does.</summary>
+        static void Ration(FormMain form)
+        {
+            Ui.Click(form, "BtnFeeds");
+            Fixture.AddFeeds(form, Feeds);
+            Ui.Click(form, "BtnRation");
+            DataGridView grid = Ui.Get<DataGridView>(form, "DataGridView_Ration");
+            for (int i = 0; i < Feeds.Length; i++)
+            {
+                grid.Rows[i].Cells[2].Value = Amounts[i].ToString();
+                Call(form, "DataGridView_Ration_CellEndEdit", grid, new DataGridViewCellEventArgs(2, i));
+            }
+            Ui.Click(form, "BtnSetTo100Pct");
+        }
+
+        static CModel RunModel(FormMain form)
+        {
+            Call(form, "Report_Calculate_Frequency_Used_Values");
+            CModel model = new CModel();
+            model.MIBENIX2020_Run(false);
+            return model;
+        }
+
+        [Fact]
+        public void Lactating_cow_methane_water_manure_and_excretion_follow_their_defining_relations()
+        {
+            Ui.Run(() =>
+            {
+                FormMain form = Fixture.Start();
+                Ration(form);
+                CModel m = RunModel(form);
+                var t81 = m.rpt081_data_frame;
+                var t82 = m.rpt082_data_frame;
+                double milk = 35;
+
+                // Methane from the gas energy: 13.28 kcal/g, 0.716 g/L.
+                Assert.Equal(1000 * m.enrg_data_frame["An_GasEOut"] / 13.28, t81["CH4out_g"], 6);
+                Assert.Equal(t81["CH4out_g"] / 0.716, t81["CH4out_L"], 6);
+                Assert.InRange(t81["CH4out_g"], 350, 650);
+
+                // Drinking water (Murphy et al. 1983) on DMI, milk, Na intake and temperature.
+                double dmi = Amounts.Sum();
+                double temp = CPackage.ConvertToDouble(CPackage.TxtTemperature);
+                Assert.Equal(15.99 + 1.58 * dmi + 0.90 * milk + 0.05 * m.dt_data_frame["Dt_NaIn"] + 1.20 * temp, t81["An_WaIn"], 6);
+                Assert.Equal(2.63 * dmi + 9.4, t81["Man_out"], 6);
+                Assert.InRange(t81["Man_VolSld"], 4, 10);
+
+                // Per kg of milk.
+                foreach (var pair in new[] { new[] { "WaIn_Milk", "An_WaIn" }, new[] { "VolSlds_Milk", "Man_VolSld" },
+                                             new[] { "CH4g_Milk", "CH4out_g" }, new[] { "CH4L_Milk", "CH4out_L" } })
+                    Assert.Equal(t81[pair[1]] / milk, t81[pair[0]], 9);
+                Assert.InRange(t81["ManWa_Milk"], 0.5, 3);
+
+                // N intake by hand from the feeds' CP; manure = intake - products; share in products.
+                double nIn = 1000 * Amounts.Zip(CP, (a, c) => a * c / 100).Sum() / 6.25;
+                Assert.Equal(nIn, t82["An_NIn_g"], 6);
+                Assert.Equal(m.excr_data_frame["An_Nprod_g"], t82["An_Nprod_g"]);
+                Assert.Equal(t82["An_NIn_g"] - t82["An_Nprod_g"], t82["Man_Nout_g"], 9);
+                Assert.Equal(t82["An_Nprod_g"] / t82["An_NIn_g"], t82["An_Nprod_NIn"], 9);
+                Assert.InRange(t82["An_Nprod_NIn"], 0.2, 0.4);
+                foreach (string x in new[] { "Ca", "P", "Mg", "Cl", "K", "Na", "Cu", "Fe", "Mn", "Zn" })
+                {
+                    Assert.True(t82["Dt_" + x + "In"] > t82["An_" + x + "_prod"] && t82["An_" + x + "_prod"] > 0, x);
+                    Assert.Equal(t82["Dt_" + x + "In"] - t82["An_" + x + "_prod"], t82["Man_" + x + "_out"], 9);
+                    Assert.Equal(t82["An_" + x + "_prod"] / t82["Dt_" + x + "In"], t82[x + "Prod_" + x + "In"], 9);
+                }
+
+                // More milk: more drinking water (0.90 kg/kg milk), less methane per kg milk.
+                CPackage.TxtMilk_Production = "45";
+                CModel more = RunModel(form);
+                CPackage.TxtMilk_Production = "35";
+                Assert.Equal(t81["An_WaIn"] + 9, more.rpt081_data_frame["An_WaIn"], 6);
+                Assert.True(more.rpt081_data_frame["CH4g_Milk"] < t81["CH4g_Milk"]);
+            });
+        }
+
+        [Fact]
+        public void The_sidebar_shows_a_chosen_result_from_the_run_in_metric_and_English()
+        {
+            Ui.Run(() =>
+            {
+                FormMain form = Fixture.Start();
+                Ui.Get<CheckBox>(form, "ChkUse_Default_Results_Based_On_Animal_Type").Checked = false;
+                Ui.Get<ComboBox>(form, "CboRation_Results_14").SelectedItem = "Water Intake";
+                Ration(form);
+                Ui.Click(form, "BtnRefreshSidebar");
+                DataGridViewRow row = Ui.Get<DataGridView>(form, "DataGridView_Sidebar").Rows[13];
+                double water = RunModel(form).rpt081_data_frame["An_WaIn"];
+                Assert.Equal("Water Intake", row.Cells[0].Value);
+                Assert.Equal(water.ToString("F1"), row.Cells[1].Value);
+                Assert.Equal("kg/d", row.Cells[2].Value);
+
+                Ui.Get<RadioButton>(form, "RdoEnglish").Checked = true;
+                Application.DoEvents();
+                Ui.Click(form, "BtnRefreshSidebar");
+                var sidebar = CPackage.DataTable_Sidebar.Rows.Cast<System.Data.DataRow>().Single(r => (string)r["MAPPED_VARIABLE"] == "An_WaIn");
+                double metric = double.Parse((string)sidebar["VALUE_METRIC"]), english = double.Parse((string)sidebar["VALUE_ENGLISH"]);
+                Assert.Equal(water, metric, 1);
+                Assert.InRange(Math.Abs(english - metric * 2.2046226218487757), 0, 0.2);
+                Assert.Equal(sidebar["VALUE_ENGLISH"], row.Cells[1].Value);
+                Assert.Equal("lb/d", row.Cells[2].Value);
+                Assert.DoesNotContain(Ui.Messages, s => s.StartsWith("Error"));
+                Ui.Get<RadioButton>(form, "RdoMetric").Checked = true;
+                Ui.Get<CheckBox>(form, "ChkUse_Default_Results_Based_On_Animal_Type").Checked = true;
+            });
+        }
+
+        [Fact]
+        public void The_chosen_results_survive_remember_and_load_and_a_saved_simulation()
+        {
+            string preset = Path.Combine(Fixture.Dir, "setup", "Sidebar_Lactating_Cow.XML");
+            string simulation = Path.Combine(Fixture.Dir, "simulations", "ModelEnvironmentTests.nd8");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    FormMain form = Fixture.Start();
+                    ComboBox result14 = Ui.Get<ComboBox>(form, "CboRation_Results_14");
+                    Ui.Get<CheckBox>(form, "ChkUse_Default_Results_Based_On_Animal_Type").Checked = false;
+                    result14.SelectedItem = "Water Intake";
+                    Ui.Click(form, "BtnRememberRationResults");
+                    Assert.True(File.Exists(preset));
+                    result14.SelectedItem = "Diet CP";
+                    Ui.Click(form, "BtnLoadRationResults");
+                    Assert.Equal("Water Intake", result14.Text);
+
+                    Assert.True(CPackage.SaveSimulation("ModelEnvironmentTests", false));
+                    form.Dispose();
+                    form = Fixture.Start(simulation);
+                    Assert.Equal("Water Intake", Ui.Get<ComboBox>(form, "CboRation_Results_14").Text);
+                    Assert.False(Ui.Get<CheckBox>(form, "ChkUse_Default_Results_Based_On_Animal_Type").Checked);
+                    Assert.DoesNotContain(Ui.Messages, s => s.StartsWith("Error"));
+                    Ui.Get<CheckBox>(form, "ChkUse_Default_Results_Based_On_Animal_Type").Checked = true;
+                });
+            }
+            finally
+            {
+                File.Delete(preset);
+                File.Delete(simulation);
+            }
+        }
+    }
+}
+
