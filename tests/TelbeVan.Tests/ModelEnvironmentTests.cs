@@ -95,6 +95,33 @@ namespace TelbeVan.Tests
         }
 
         [Fact]
+        public void The_research_Debug_button_runs_the_model_after_its_guards_and_writes_nothing()
+        {
+            string flag = Path.Combine(Fixture.Dir, "research", "Reserach_Module_On.txt");
+            File.WriteAllText(flag, "");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    FormMain form = Fixture.Start();
+                    Ui.Click(form, "BtnRation");
+                    Ui.Click(form, "BtnDebug");
+                    Assert.Equal(new[] { "Warning! Cannot proceed because there is no feeds in the diet." }, Ui.Messages.Skip(Ui.Messages.Count - 1));
+                    Ration(form);
+                    int messages = Ui.Messages.Count;
+                    string[] output = Directory.GetFiles(Path.Combine(Fixture.Dir, "output"));
+                    Ui.Click(form, "BtnDebug");
+                    Assert.Equal(messages, Ui.Messages.Count);
+                    Assert.Equal(output, Directory.GetFiles(Path.Combine(Fixture.Dir, "output")));
+                });
+            }
+            finally
+            {
+                File.Delete(flag);
+            }
+        }
+
+        [Fact]
         public void The_sidebar_shows_a_chosen_result_from_the_run_in_metric_and_English()
         {
             Ui.Run(() =>
