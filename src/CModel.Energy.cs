@@ -34,38 +34,32 @@ namespace TelbeVan
       internal void EnergyProteinAllowable()
       {
          bool miTP = micr_data_frame.ContainsKey("Du_MiTP") && micr_data_frame.ContainsKey("Du_idMiTP");
-         EnergyTables(miTP ? micr_data_frame["Du_MiTP"] - micr_data_frame["Du_idMiTP"] : -1, EnVal(excr_data_frame, "Ur_Nout_g", -1));
+         EnergyTables(miTP ? micr_data_frame["Du_MiTP"] - micr_data_frame["Du_idMiTP"] : -1, Val(excr_data_frame, "Ur_Nout_g", -1));
 
          bool lact = model_stage == "Lactating Cow";
-         double mpIn = EnVal(mp_data_frame, "An_MPIn", 0);                                    // kg/d
-         double mpUse = EnVal(mp_data_frame, "An_MPuse", 0);                                  // kg/d
-         double effMP = EnVal(Arg_Met_Lys_thr, "Trg_MP_NP", 0.69);                            // MP to net protein
-         double mlkMP = EnVal(Tbl6_2_data_frame, "Mlk_MPUse_g_Trg", 0) / 1000;                 // kg MP/d to milk
+         double mpIn = Val(mp_data_frame, "An_MPIn", 0);                                    // kg/d
+         double mpUse = Val(mp_data_frame, "An_MPuse", 0);                                  // kg/d
+         double effMP = Val(Arg_Met_Lys_thr, "Trg_MP_NP", 0.69);                            // MP to net protein
+         double mlkMP = Val(Tbl6_2_data_frame, "Mlk_MPUse_g_Trg", 0) / 1000;                 // kg MP/d to milk
          double mpPerKgMilk = (lact && mprod > 0 && mlkMP > 0) ? mlkMP / mprod : mprot / 100 / effMP;
          double mlkProdMPalow = lact ? Math.Max(0, CPackage.SafeDiv(mpIn - (mpUse - mlkMP), mpPerKgMilk)) : 0; // kg/d
 
          double frmGain = bw_gain_target, rsrvGain = reserves_fat_dy;                          // kg/d
-         double gainMP = (EnVal(Tbl6_2_data_frame, "Frm_MPUse_g_Trg", 0) + EnVal(Tbl6_2_data_frame, "Rsrv_MPUse_g_Trg", 0)) / 1000; // kg MP/d to gain
+         double gainMP = (Val(Tbl6_2_data_frame, "Frm_MPUse_g_Trg", 0) + Val(Tbl6_2_data_frame, "Rsrv_MPUse_g_Trg", 0)) / 1000; // kg MP/d to gain
          double mpPerKgGain = (frmGain + rsrvGain > 0 && gainMP > 0) ? gainMP / (frmGain + rsrvGain)
-            : 0.85 * EnVal(bod_data_frame, "CPGain_FrmGain", 0.15) / effMP;                     // frame protein per kg BW gain / efficiency
+            : 0.85 * Val(bod_data_frame, "CPGain_FrmGain", 0.15) / effMP;                     // frame protein per kg BW gain / efficiency
          double bodyGainMPalow = CPackage.SafeDiv(mpIn - (mpUse - gainMP), mpPerKgGain);       // kg/d
 
          double mlkProd = lact ? Math.Min(Tbl1_3_data_frame[Tbl1_3_Mlk_Prod_NEalow], mlkProdMPalow) : 0;
          Tbl1_3_data_frame[Tbl1_3_Mlk_Prod_MPalow] = mlkProdMPalow;
          Tbl1_3_data_frame[Tbl1_3_Body_Gain_MPalowTrg] = bodyGainMPalow;
          Tbl1_3_data_frame[Tbl1_3_Mlk_Prod] = mlkProd;                                          // nutrient predicted milk, kg/d
-         Tbl1_3_data_frame[Tbl1_3_Mlk_NP] = lact ? EnVal(mlk_data_frame, "Mlk_NP", mlkProd * mprot / 100) : 0; // kg/d
+         Tbl1_3_data_frame[Tbl1_3_Mlk_NP] = lact ? Val(mlk_data_frame, "Mlk_NP", mlkProd * mprot / 100) : 0; // kg/d
          Tbl1_3_data_frame[Tbl1_3_Mlk_Fat] = mlkProd * mfat / 100;                              // kg/d, at the entered fat %
          mlk_data_frame[mlk_Mlk_Prod_MPalow] = mlkProdMPalow;
          mlk_data_frame[mlk_Mlk_Prod] = mlkProd;
          bod_data_frame[bod_Body_Gain_MPalowTrg] = bodyGainMPalow;
       } // EnergyProteinAllowable
-
-      // A table's value, or a default when the key is missing.
-      private static double EnVal(IDictionary<string, double> table, string key, double dflt)
-      {
-         return (table != null && table.ContainsKey(key)) ? table[key] : dflt;
-      }
 
       // Fills the energy tables. feRumMiCPgiven (kg/d) and urNgiven (g/d) are the protein part's microbial protein
       // escaping intestinal digestion and urinary N; a negative value means "not known yet": the own estimate is used.
@@ -75,18 +69,18 @@ namespace TelbeVan
          bool cow = lact || dry;
 
          // Intakes, kg/d: diet plus infusions (g/d in the infusion table).
-         double dmIn = EnVal(dt_data_frame, dt_Dt_DMIn, 0) + EnVal(inf, "Inf_DM_g", 0) / 1000;
-         double cpIn = EnVal(dt_data_frame, dt_Dt_CPIn, 0) + EnVal(inf, "Inf_CP_g", 0) / 1000;
-         double npnIn = EnVal(dt_data_frame, "Dt_NPNIn", 0) + EnVal(inf, "Inf_NPNCP_g", 0) / 1000;
-         double ndfIn = EnVal(dt_data_frame, dt_Dt_NDFIn, 0) + EnVal(inf, "Inf_NDF_g", 0) / 1000;
-         double stIn = EnVal(dt_data_frame, dt_Dt_StIn, 0) + EnVal(inf, "Inf_St_g", 0) / 1000;
-         double faIn = EnVal(dt_data_frame, dt_Dt_FAIn, 0) + EnVal(inf, "Inf_FA_g", 0) / 1000;
-         double ashIn = EnVal(dt_data_frame, dt_Dt_AshIn, 0) + EnVal(inf, "Inf_Ash_g", 0) / 1000;
+         double dmIn = Val(dt_data_frame, dt_Dt_DMIn, 0) + Val(inf, "Inf_DM_g", 0) / 1000;
+         double cpIn = Val(dt_data_frame, dt_Dt_CPIn, 0) + Val(inf, "Inf_CP_g", 0) / 1000;
+         double npnIn = Val(dt_data_frame, "Dt_NPNIn", 0) + Val(inf, "Inf_NPNCP_g", 0) / 1000;
+         double ndfIn = Val(dt_data_frame, dt_Dt_NDFIn, 0) + Val(inf, "Inf_NDF_g", 0) / 1000;
+         double stIn = Val(dt_data_frame, dt_Dt_StIn, 0) + Val(inf, "Inf_St_g", 0) / 1000;
+         double faIn = Val(dt_data_frame, dt_Dt_FAIn, 0) + Val(inf, "Inf_FA_g", 0) / 1000;
+         double ashIn = Val(dt_data_frame, dt_Dt_AshIn, 0) + Val(inf, "Inf_Ash_g", 0) / 1000;
          double omIn = Math.Max(0, dmIn - ashIn);
          double rOMIn = Math.Max(0, omIn - cpIn - ndfIn - stIn - faIn);                    // residual OM
-         double rupIn = EnVal(dt_data_frame, "Dt_RUPIn", 0), idRUPIn = EnVal(dt_data_frame, "Dt_idRUPIn", 0);
+         double rupIn = Val(dt_data_frame, "Dt_RUPIn", 0), idRUPIn = Val(dt_data_frame, "Dt_idRUPIn", 0);
          double rdpIn = Math.Max(0, cpIn - rupIn);
-         double liqDMIn = EnVal(dt_data_frame, "Dt_LiqDMIn", 0);
+         double liqDMIn = Val(dt_data_frame, "Dt_LiqDMIn", 0);
          double liqShare = CPackage.SafeDiv(liqDMIn, dmIn);                                  // liquid feeds, fraction of DM
          double dmiBW = 100 * CPackage.SafeDiv(dmIn, bw);                                    // intake, % BW
 
@@ -100,13 +94,13 @@ namespace TelbeVan
             double dcNDF = useIV ? 12 + 0.61 * FeedValue(i, Headings_Index.FD_DNDF48_NDF) : 75 * (1 - lgNdf) * (1 - Math.Pow(lgNdf, 0.667)); // % NDF
             digNDFBase += FeedDMIn(i) * ndf / 100 * Math.Min(100, dcNDF) / 100;            // kg/d
          }
-         double ttdcNDFBase = 100 * CPackage.SafeDiv(digNDFBase, EnVal(dt_data_frame, dt_Dt_NDFIn, 0));
+         double ttdcNDFBase = 100 * CPackage.SafeDiv(digNDFBase, Val(dt_data_frame, dt_Dt_NDFIn, 0));
          // Depressed by dietary starch above 26 % DM and by intake above 3.5 % of BW (faster passage).
          double dtSt = 100 * CPackage.SafeDiv(stIn, dmIn);
          double ttdcNDF = Math.Max(0, ttdcNDFBase - 0.59 * Math.Max(0, dtSt - 26) - 1.1 * Math.Max(0, dmiBW - 3.5));
-         double ttdcStBase = 100 * CPackage.SafeDiv(EnVal(dt_data_frame, dig_Dt_DigStIn_Base, 0), EnVal(dt_data_frame, dt_Dt_StIn, 0));
+         double ttdcStBase = 100 * CPackage.SafeDiv(Val(dt_data_frame, dig_Dt_DigStIn_Base, 0), Val(dt_data_frame, dt_Dt_StIn, 0));
          double ttdcSt = Math.Min(100, Math.Max(0, ttdcStBase - 1.0 * Math.Max(0, dmiBW - 3.5)));
-         double ttdcFA = 100 * CPackage.SafeDiv(EnVal(dt_data_frame, dig_Dt_DigFAIn, 0), EnVal(dt_data_frame, dt_Dt_FAIn, 0));
+         double ttdcFA = 100 * CPackage.SafeDiv(Val(dt_data_frame, dig_Dt_DigFAIn, 0), Val(dt_data_frame, dt_Dt_FAIn, 0));
          const double ttdcrOMt = 96;                                                           // residual OM, truly digested %
 
          // Microbial protein lost in faeces (own estimate: rumen microbial CP is 13 % of the TDN of the non-liquid
@@ -127,7 +121,7 @@ namespace TelbeVan
          double digCPaIn = digCPtIn - fe_CPend - fe_RumMiCP;
          double digOMtIn = digNDFIn + digStIn + digFAIn + digrOMtIn + digCPtIn;
          double digOMaIn = digNDFIn + digStIn + digFAIn + digrOMaIn + digCPaIn;
-         double digOMtBase = digNDFBase + EnVal(dt_data_frame, dig_Dt_DigStIn_Base, 0) + digFAIn + digrOMtIn + digCPtIn;
+         double digOMtBase = digNDFBase + Val(dt_data_frame, dig_Dt_DigStIn_Base, 0) + digFAIn + digrOMtIn + digCPtIn;
 
          // Energy supply, Mcal/d.
          double geIn = GrossEnergy(cpIn, npnIn, faIn, stIn, ndfIn, rOMIn);
@@ -258,8 +252,8 @@ namespace TelbeVan
          rpt02_data_frame[rpt02_An_NE] = CPackage.SafeDiv(neIn, dmIn);
          rpt02_data_frame[rpt02_An_rOM] = 100 * CPackage.SafeDiv(rOMIn, dmIn);                  // % DM
          // DCAD, mEq/kg DM: Na (23), K (39.1) less Cl (35.45), S (16.03 g/Eq), from % DM.
-         rpt02_data_frame[rpt02_An_DCADmeq] = 10000 * (EnVal(dt_data_frame, "Dt_Na", 0) / 23 + EnVal(dt_data_frame, "Dt_K", 0) / 39.1
-            - EnVal(dt_data_frame, "Dt_Cl", 0) / 35.45 - EnVal(dt_data_frame, "Dt_S", 0) / 16.03);
+         rpt02_data_frame[rpt02_An_DCADmeq] = 10000 * (Val(dt_data_frame, "Dt_Na", 0) / 23 + Val(dt_data_frame, "Dt_K", 0) / 39.1
+            - Val(dt_data_frame, "Dt_Cl", 0) / 35.45 - Val(dt_data_frame, "Dt_S", 0) / 16.03);
          enrg_data_frame[enrg_An_GasEOut] = gasE; enrg_data_frame[enrg_Ur_DEout] = urDE;
          enrg_data_frame[enrg_An_DEIn] = deIn; enrg_data_frame[enrg_An_DE] = CPackage.SafeDiv(deIn, dmIn);
          enrg_data_frame[enrg_An_DECPIn] = deCP; enrg_data_frame[enrg_An_DENDFIn] = deNDF; enrg_data_frame[enrg_An_DEStIn] = deSt;

@@ -11,30 +11,29 @@ namespace TelbeVan
       // minerals), mg/d (micro minerals), L/d; the per-milk ratios are per kg of milk (0 when there is no milk).
       partial void ModelEnvironment()
       {
-         Func<IDictionary<string, Double>, string, double> val = (d, k) => d.ContainsKey(k) ? d[k] : 0;
          bool isLact = model_stage == "Lactating Cow";
          bool isCalf = model_stage == "Young Calf";
          double milk = isLact ? mprod : 0;                                               // kg/d
-         double dmi = val(dt_data_frame, "Dt_DMIn");                                      // kg DM/d
+         double dmi = Val(dt_data_frame, "Dt_DMIn");                                      // kg DM/d
          double dmPct = CPackage.DIET_TOTAL_DM_PCT;                                       // ration DM, % as fed
-         double liqDmi = val(dt_data_frame, "Dt_LiqDMIn");                                // kg DM/d of liquid calf feeds
+         double liqDmi = Val(dt_data_frame, "Dt_LiqDMIn");                                // kg DM/d of liquid calf feeds
 
          // Drinking water intake, kg/d: lactating cow, Murphy et al. (1983, J Dairy Sci 66:35) on DMI, milk, Na intake
          // (g/d) and temperature (°C); dry cow and heifer, Holter and Urban (1992, J Dairy Sci 75:1472) on ration DM %,
          // DMI and CP %; calf, about 4 kg per kg of dry (non-liquid) feed DM.
-         double An_WaIn = Math.Max(0, isLact ? 15.99 + 1.58 * dmi + 0.90 * milk + 0.05 * val(dt_data_frame, "Dt_NaIn") + 1.20 * airtemp_max
+         double An_WaIn = Math.Max(0, isLact ? 15.99 + 1.58 * dmi + 0.90 * milk + 0.05 * Val(dt_data_frame, "Dt_NaIn") + 1.20 * airtemp_max
             : isCalf ? 4.0 * Math.Max(0, dmi - liqDmi)
-            : -10.34 + 0.2296 * dmPct + 2.212 * dmi + 0.03944 * Math.Pow(val(dt_data_frame, "Dt_CP"), 2));
+            : -10.34 + 0.2296 * dmPct + 2.212 * dmi + 0.03944 * Math.Pow(Val(dt_data_frame, "Dt_CP"), 2));
 
          // Enteric methane from the gas energy: 13.28 kcal/g CH4, 0.716 g/L (0 °C, 1 atm).
-         double gasE = enrg_data_frame.ContainsKey("An_GasEOut") ? enrg_data_frame["An_GasEOut"] : val(Tbl4_1_data_frame, "An_GasEOut"); // Mcal/d
+         double gasE = Val(enrg_data_frame, "An_GasEOut", Val(Tbl4_1_data_frame, "An_GasEOut")); // Mcal/d
          double CH4out_g = 1000 * gasE / 13.28;
          double CH4out_L = CH4out_g / 0.716;
 
          // Nitrogen, g/d: manure (faeces + urine) = intake - products (milk, body and conceptus).
-         double cpIn = Tbl4_3_data_frame.ContainsKey("An_CPIn") ? Tbl4_3_data_frame["An_CPIn"] : val(dt_data_frame, "Dt_CPIn"); // kg/d
+         double cpIn = Val(Tbl4_3_data_frame, "An_CPIn", Val(dt_data_frame, "Dt_CPIn")); // kg/d
          double An_NIn_g = 1000 * cpIn / 6.25;
-         double An_Nprod_g = val(excr_data_frame, "An_Nprod_g");
+         double An_Nprod_g = Val(excr_data_frame, "An_Nprod_g");
          rpt082_data_frame["An_NIn_g"] = An_NIn_g;
          rpt082_data_frame["An_Nprod_g"] = An_Nprod_g;
          rpt082_data_frame["Man_Nout_g"] = Math.Max(0, An_NIn_g - An_Nprod_g);
@@ -47,8 +46,8 @@ namespace TelbeVan
          {
             string m = minerals[i];
             string kIn = "Dt_" + m + "In", kProd = "An_" + m + "_prod";
-            double mIn = rpt082_data_frame.ContainsKey(kIn) ? rpt082_data_frame[kIn] : val(dt_data_frame, kIn);
-            double mProd = rpt082_data_frame.ContainsKey(kProd) ? rpt082_data_frame[kProd] : val(an_data_frame, kProd);
+            double mIn = Val(rpt082_data_frame, kIn, Val(dt_data_frame, kIn));
+            double mProd = Val(rpt082_data_frame, kProd, Val(an_data_frame, kProd));
             rpt082_data_frame[kIn] = mIn;
             rpt082_data_frame[kProd] = mProd;
             rpt082_data_frame["Man_" + m + "_out"] = Math.Max(0, mIn - mProd);
@@ -58,9 +57,9 @@ namespace TelbeVan
 
          // Manure solids, kg/d: volatile solids = faecal OM (intake - apparently digested OM) + urinary OM taken as urea
          // (2.14 g urea/g N); ash = ash intake - minerals in products.
-         double feOM = Math.Max(0, val(Tbl4_3_data_frame, "An_OMIn") - val(Tbl4_3_data_frame, "An_DigOMaIn"));
-         double Man_VolSld = feOM + 2.14 * val(excr_data_frame, "Ur_Nout_g") / 1000;
-         double manAsh = Math.Max(0, val(dt_data_frame, "Dt_AshIn") - macroProd / 1000);
+         double feOM = Math.Max(0, Val(Tbl4_3_data_frame, "An_OMIn") - Val(Tbl4_3_data_frame, "An_DigOMaIn"));
+         double Man_VolSld = feOM + 2.14 * Val(excr_data_frame, "Ur_Nout_g") / 1000;
+         double manAsh = Math.Max(0, Val(dt_data_frame, "Dt_AshIn") - macroProd / 1000);
          // Wet manure, kg/d: Nennich et al. (2005, J Dairy Sci 88:3721): lactating cow on DMI, dry cow and heifer on BW;
          // calf: solids + 75 % of the water taken in (drinking and liquid feed at 12.5 % solids, 7 kg water/kg DM; the
          // rest is lost by evaporation) less the water retained in gain (70 % of gain).

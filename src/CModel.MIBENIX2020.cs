@@ -131,6 +131,13 @@ namespace TelbeVan
       private int eqn_mr;
       private IDictionary<string, Double> Arg_Met_Lys_thr;
 
+      // A table's value, or dflt when the key is missing (a part that has not run, or a quantity that does not apply).
+      private static double Val(IDictionary<string, Double> table, string key, double dflt = 0)
+      {
+         double value;
+         return (table != null && table.TryGetValue(key, out value)) ? value : dflt;
+      }
+
       partial void ModelDiet();          // feeds and ration read once: dry matter and nutrient intakes
       partial void ModelEnergy();        // energy supply and use, production allowed (tables 1.2, 1.3, 2.1, 4.1-4.3)
       partial void ModelProtein();       // rumen, microbial and metabolizable protein (tables 6.1-6.3)

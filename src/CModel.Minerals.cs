@@ -12,7 +12,6 @@ namespace TelbeVan
       // S, Co, I and Se, and all minerals of a calf fed liquid feeds, are required as a dietary concentration.
       partial void ModelMinerals()
       {
-         Func<IDictionary<string, Double>, string, double, double> get = (d, k, alt) => d.ContainsKey(k) ? d[k] : alt;
          bool isLact = model_stage == "Lactating Cow";
          bool isDry = model_stage == "Dry Cow";
          bool isHeifer = model_stage == "Replacement Heifer";
@@ -28,8 +27,8 @@ namespace TelbeVan
          };
          double feedDMI = 0;
          for (int i = 0; i < FeedCount; i++) feedDMI += FeedDMIn(i);
-         double dmi = get(dt_data_frame, "Dt_DMIn", feedDMI);                   // kg DM/d
-         bool liquidCalf = isCalf && get(dt_data_frame, "Dt_LiqDMIn", 0) > 0;   // calf fed milk or milk replacer
+         double dmi = Val(dt_data_frame, "Dt_DMIn", feedDMI);                   // kg DM/d
+         bool liquidCalf = isCalf && Val(dt_data_frame, "Dt_LiqDMIn", 0) > 0;   // calf fed milk or milk replacer
          double milk = isLact ? Math.Max(0, mprod) : 0;                         // kg/d
          double gain = Math.Max(0, bw_gain);                                    // kg/d
          double mw = bw_max > 0 ? bw_max : bw;                                  // kg mature BW
@@ -69,7 +68,7 @@ namespace TelbeVan
          {
             IDictionary<string, Double> tbl = f.Macro ? Tbl7_1_data_frame : Tbl7_2_data_frame;
             double unit = f.Macro ? 10 : 1;                                     // feed % DM → g/kg; mg/kg as it is
-            double dtIn = get(dt_data_frame, "Dt_" + f.M + "In", feedIn(f.Col, unit)); // g/d or mg/d
+            double dtIn = Val(dt_data_frame, "Dt_" + f.M + "In", feedIn(f.Col, unit)); // g/d or mg/d
             double absIn = 0, acDMI = 0;                                        // absorbed; Σ DMI × AC
             for (int i = 0; i < FeedCount; i++)
             {
@@ -85,7 +84,7 @@ namespace TelbeVan
             double reqDM = liquidCalf ? f.Calf : CPackage.SafeDiv(CPackage.SafeDiv(req, acDiet), dmi) / unit; // % DM or mg/kg
 
             tbl["Dt_" + f.M + "In"] = dtIn;
-            tbl["Dt_" + f.M] = get(dt_data_frame, "Dt_" + f.M, CPackage.SafeDiv(dtIn, dmi) / unit);
+            tbl["Dt_" + f.M] = Val(dt_data_frame, "Dt_" + f.M, CPackage.SafeDiv(dtIn, dmi) / unit);
             tbl["Dt_ac" + f.M] = f.Macro ? acDiet : 100 * acDiet;               // macro g/g (report ×100), trace g/100 g
             tbl["Abs_" + f.M + "In"] = absIn;
             tbl["An_" + f.M + "_y"] = y;
@@ -114,10 +113,10 @@ namespace TelbeVan
          {
             IDictionary<string, Double> tbl = f.Macro ? Tbl7_1_data_frame : Tbl7_2_data_frame;
             double unit = f.Macro ? 10 : 1;
-            double dtIn = get(dt_data_frame, "Dt_" + f.M + "In", feedIn(f.Col, unit));
+            double dtIn = Val(dt_data_frame, "Dt_" + f.M + "In", feedIn(f.Col, unit));
             double req = f.Conc * unit * dmi;                                   // g/d or mg/d
             tbl["Dt_" + f.M + "In"] = dtIn;
-            tbl["Dt_" + f.M] = get(dt_data_frame, "Dt_" + f.M, CPackage.SafeDiv(dtIn, dmi) / unit);
+            tbl["Dt_" + f.M] = Val(dt_data_frame, "Dt_" + f.M, CPackage.SafeDiv(dtIn, dmi) / unit);
             tbl["Dt_" + f.M + "Req_DMI"] = f.Conc;
             tbl["An_" + f.M + "_req"] = req;
             tbl["An_" + f.M + "_bal"] = dtIn - req;
@@ -137,7 +136,7 @@ namespace TelbeVan
          };
          foreach (var v in vit)
          {
-            double vIn = get(dt_data_frame, "Dt_" + v.V + "In", feedIn(v.Col, 1)); // IU/d
+            double vIn = Val(dt_data_frame, "Dt_" + v.V + "In", feedIn(v.Col, 1)); // IU/d
             double req = isCalf ? v.CalfPerDM * dmi : v.PerBW * bw;             // IU/d
             Tbl7_3_data_frame["Dt_" + v.V + "In"] = vIn;
             Tbl7_3_data_frame["Dt_" + v.V] = CPackage.SafeDiv(vIn, dmi);       // IU/kg DM
@@ -153,7 +152,7 @@ namespace TelbeVan
          };
          foreach (var v in other)
          {
-            double vIn = get(dt_data_frame, "Dt_" + v.V + "In", feedIn(v.Col, 1)); // mg/d
+            double vIn = Val(dt_data_frame, "Dt_" + v.V + "In", feedIn(v.Col, 1)); // mg/d
             Tbl7_3_data_frame["Dt_" + v.V + "In"] = vIn;
             Tbl7_3_data_frame["Dt_" + v.V] = CPackage.SafeDiv(vIn, dmi);       // mg/kg DM
          }

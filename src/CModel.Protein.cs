@@ -31,11 +31,11 @@ namespace TelbeVan
       {
          bool lact = model_stage == "Lactating Cow";
          protCalf = model_stage == "Young Calf";
-         double Kmp = ProtGet(Arg_Met_Lys_thr, "Trg_MP_NP", 0.69);   // target MP to NP efficiency (all but urine, gestation)
+         double Kmp = Val(Arg_Met_Lys_thr, "Trg_MP_NP", 0.69);   // target MP to NP efficiency (all but urine, gestation)
 
          // ---- Intakes (kg/d) ----
-         double DMIn = ProtGet(dt_data_frame, "Dt_DMIn");
-         double An_CPIn = ProtGet(dt_data_frame, "Dt_CPIn");
+         double DMIn = Val(dt_data_frame, "Dt_DMIn");
+         double An_CPIn = Val(dt_data_frame, "Dt_CPIn");
          double An_RUPIn = 0, An_idRUPIn = 0, Dry_RDPIn = 0, Dry_TDNIn = 0;
          for (int i = 0; i < FeedCount; i++)
          {
@@ -52,12 +52,12 @@ namespace TelbeVan
          double An_RDPIn = An_CPIn - An_RUPIn;
 
          // ---- Rumen digestion (kg/d); total-tract digestion from the energy part (table 4.3) ----
-         double Dt_St = ProtGet(dt_data_frame, "Dt_St"), Dt_StIn = ProtGet(dt_data_frame, "Dt_StIn");
+         double Dt_St = Val(dt_data_frame, "Dt_St"), Dt_StIn = Val(dt_data_frame, "Dt_StIn");
          // rumen starch digestibility, % starch, at most the total-tract one
-         double Rum_dcSt = 70.6 - 1.45 * DMIn + 0.424 * ProtGet(dt_data_frame, "Dt_ForNDF") + 1.39 * Dt_St - 0.0219 * Dt_St * Dt_St;
-         Rum_dcSt = Math.Max(0, Math.Min(Rum_dcSt, ProtGet(Tbl4_3_data_frame, K.Tbl4_3_TT_dcSt)));
+         double Rum_dcSt = 70.6 - 1.45 * DMIn + 0.424 * Val(dt_data_frame, "Dt_ForNDF") + 1.39 * Dt_St - 0.0219 * Dt_St * Dt_St;
+         Rum_dcSt = Math.Max(0, Math.Min(Rum_dcSt, Val(Tbl4_3_data_frame, K.Tbl4_3_TT_dcSt)));
          double Rum_DigStIn = Dt_StIn * Rum_dcSt / 100;
-         double An_DigNDFIn = ProtGet(Tbl4_3_data_frame, K.Tbl4_3_An_DigNDFIn);
+         double An_DigNDFIn = Val(Tbl4_3_data_frame, K.Tbl4_3_An_DigNDFIn);
          double Rum_DigNDFIn = 0.90 * An_DigNDFIn;                                         // about 9/10 of fibre digestion is ruminal
 
          // ---- Microbial protein ----
@@ -83,21 +83,21 @@ namespace TelbeVan
          double Ur_Nend_g = 0.053 * bw;
          double Ur_NPend_g = 6.25 * Ur_Nend_g;
          double Ur_MPendUse_g = Ur_NPend_g;                                                // efficiency 1
-         double Fe_CPend_g = ProtGet(Tbl4_3_data_frame, K.Tbl4_3_Fe_CPend) * 1000;        // metabolic faecal CP (energy part)
+         double Fe_CPend_g = Val(Tbl4_3_data_frame, K.Tbl4_3_Fe_CPend) * 1000;        // metabolic faecal CP (energy part)
          double Fe_NPend_g = protNP_CP_FeEnd * Fe_CPend_g;
          double Fe_MPendUse_g_Trg = Fe_NPend_g / Kmp;
          // empty-body gains and their CP content as the energy part has them (else 0.85 of BW gain, 0.201 - 0.081 BW/mature BW)
-         double Frm_Gain_empty = ProtGet(bod_data_frame, K.bod_Frm_Gain_empty, 0.85 * bw_gain_target);          // kg/d
-         double CPGain_FrmGain = ProtGet(bod_data_frame, "CPGain_FrmGain", 0.201 - 0.081 * Math.Min(1, SafeDiv(bw, bw_max))); // kg CP/kg
+         double Frm_Gain_empty = Val(bod_data_frame, K.bod_Frm_Gain_empty, 0.85 * bw_gain_target);          // kg/d
+         double CPGain_FrmGain = Val(bod_data_frame, "CPGain_FrmGain", 0.201 - 0.081 * Math.Min(1, SafeDiv(bw, bw_max))); // kg CP/kg
          double Frm_CPgain_g = 1000 * Frm_Gain_empty * CPGain_FrmGain;
          double Frm_NPgain_g = protNP_CP_Body * Frm_CPgain_g;
          double Frm_MPUse_g_Trg = Frm_NPgain_g / Kmp;
-         double Rsrv_Gain_empty = ProtGet(bod_data_frame, K.bod_Rsrv_Gain_empty, 0.855 * reserves_fat_dy);      // kg/d, < 0 when lost
-         double Rsrv_CPgain_g = 1000 * Rsrv_Gain_empty * ProtGet(bod_data_frame, "CPGain_RsrvGain", 0.068);
+         double Rsrv_Gain_empty = Val(bod_data_frame, K.bod_Rsrv_Gain_empty, 0.855 * reserves_fat_dy);      // kg/d, < 0 when lost
+         double Rsrv_CPgain_g = 1000 * Rsrv_Gain_empty * Val(bod_data_frame, "CPGain_RsrvGain", 0.068);
          double Rsrv_NPgain_g = protNP_CP_Body * Rsrv_CPgain_g;
          double Rsrv_MPUse_g_Trg = Rsrv_NPgain_g / Kmp;
          double Body_MPUse_g_Trg = Frm_MPUse_g_Trg + Rsrv_MPUse_g_Trg;
-         double GrUter_BWgain = ProtGet(Tbl1_3_data_frame, "GrUter_BWgain");               // kg/d (energy part)
+         double GrUter_BWgain = Val(Tbl1_3_data_frame, "GrUter_BWgain");               // kg/d (energy part)
          double Gest_NCPgain_g = 1000 * GrUter_BWgain * 0.125;                             // 0.125 kg CP/kg gravid uterus gain
          double Gest_NPgain_g = protNP_CP_Body * Gest_NCPgain_g;
          double Gest_MPUse_g_Trg = Gest_NPgain_g / protKgest_MP_NP;
@@ -122,7 +122,7 @@ namespace TelbeVan
          micr_data_frame[K.micr_Du_idMiTP_g] = Du_idMiTP * 1000;
 
          // ---- Table 6.3: milk NP predicted from absorbed AA, DE from non-protein and NDF (lactating cow) ----
-         double An_DEInp = ProtGet(enrg_data_frame, "An_DEInp");                           // DE from non-protein, Mcal/d
+         double An_DEInp = Val(enrg_data_frame, "An_DEInp");                           // DE from non-protein, Mcal/d
          double An_DigNDF_17_06 = SafeDiv(An_DigNDFIn, DMIn) * 100 - 17.06;                // % DM, centred
          double An_BW_612 = bw - 612;
          double mPrt_Int = -97.0, mPrt_k_OthAA = 0.0773, mPrt_k_DEInp = 10.79, mPrt_k_DigNDF = -4.595, mPrt_k_BW = -0.4201;
@@ -281,8 +281,8 @@ namespace TelbeVan
          // The energy part redoes its tables with this part's faecal microbial protein and urinary N and adds the
          // MP-allowable production (table 1.3); the ME ratios are taken after it, from the final ME.
          EnergyProteinAllowable();
-         t2[K.Tbl6_2_An_MPIn_MEIn] = SafeDiv(An_MPIn_g, ProtGet(enrg_data_frame, "An_MEIn"));             // g/Mcal
-         t2[K.Tbl6_2_An_MPuse_MEuse] = SafeDiv(An_MPuse_g_Trg, ProtGet(Tbl4_2_data_frame, "Trg_MEuse"));  // g/Mcal
+         t2[K.Tbl6_2_An_MPIn_MEIn] = SafeDiv(An_MPIn_g, Val(enrg_data_frame, "An_MEIn"));             // g/Mcal
+         t2[K.Tbl6_2_An_MPuse_MEuse] = SafeDiv(An_MPuse_g_Trg, Val(Tbl4_2_data_frame, "Trg_MEuse"));  // g/Mcal
       } // ModelProtein
 
       // Absorbed amino acid aa (Arg, His, Ile, Leu, Lys, Met, Phe, Thr, Trp, Val), g/d: digested microbial AA +
@@ -297,7 +297,7 @@ namespace TelbeVan
       internal double DuodenalMicAA_g(string aa)
       {
          int a = Array.IndexOf(protEAA, aa);
-         return a < 0 ? 0 : ProtGet(micr_data_frame, "Du_MiTP") * 1000 * protMiTP_AA[a] / 100;
+         return a < 0 ? 0 : Val(micr_data_frame, "Du_MiTP") * 1000 * protMiTP_AA[a] / 100;
       }
 
       // Digested microbial AA aa, g/d.
@@ -329,13 +329,6 @@ namespace TelbeVan
       {
          double dc = FeedValue(i, Headings_Index.FD_DCRUP) / 100;
          return (protCalf && FeedIsLiquid(i) && dc <= 0) ? 0.95 : dc;
-      }
-
-      // A table's value, or dflt when the key is missing.
-      private static double ProtGet(IDictionary<string, double> d, string key, double dflt = 0)
-      {
-         double v;
-         return (d != null && d.TryGetValue(key, out v)) ? v : dflt;
       }
    }
 }
