@@ -6,6 +6,9 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
+// The program keeps its state in static fields: the test classes run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace TelbeVan.Tests
 {
     /// <summary>
@@ -67,6 +70,29 @@ namespace TelbeVan.Tests
             }
         }
 
+        /// <summary>Answers the next Open or Save file dialog as a user does: types the full path and presses Open/Save.</summary>
+        public static void OnFileDialog(string path)
+        {
+            Type type = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
+            Handlers.Add(new KeyValuePair<Type, Action<Form>>(type, form =>
+            {
+                object dialog = Get<object>(form, "owner");
+                Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                // Pressed after this tick, so a message box it raises is answered by a later tick.
+                form.BeginInvoke((Action)(() => Get<Button>(dialog, "openSaveButton").PerformClick()));
+            }));
+        }
+
+        /// <summary>Types into a text box and moves on, so its Validating handler runs as when a user tabs away.</summary>
+        public static void Enter(object owner, string box, string text)
+        {
+            TextBox textBox = Get<TextBox>(owner, box);
+            textBox.Focus();
+            textBox.Text = text;
+            textBox.FindForm().SelectNextControl(textBox, true, true, true, true);
+            Application.DoEvents();
+        }
+
         public static T Get<T>(object owner, string name)
         {
             for (Type type = owner.GetType(); type != null; type = type.BaseType)
@@ -92,7 +118,8 @@ namespace TelbeVan.Tests
     }
 
     /// <summary>
-    /// Starts the program as Main does, on the shipped feed library as the build made it (a fresh copy for each start).
+    /// Starts the program as Main does, on the shipped feed library as the build made it (a fresh copy for each start)
+    /// and with CPackage's state as a new process has it.
     /// </summary>
     internal static class Fixture
     {
@@ -108,9 +135,8 @@ namespace TelbeVan.Tests
         public static FormMain Start(params string[] args)
         {
             File.Copy(Shipped, Library, true);
-            CPackage.SimulationBatch_Mode = "false";
-            CPackage.ProgramModuleEnum = Module.INPUTS;
-            CPackage.ProgramActiveTabEnum = ActiveTab.PROGRAM_SETTINGS;
+            // CPackage's state as a new process has it: its static initialiser runs again.
+            typeof(CPackage).TypeInitializer.Invoke(null, null);
             Program.Prepare(args);
             FormMain form = new FormMain();
             form.Show();
