@@ -12,17 +12,6 @@ namespace TelbeVan.Tests
         private static readonly string Setup = Path.Combine(Fixture.Dir, "setup", "Setup.txt");
         private static readonly string Research = Path.Combine(Fixture.Dir, "research", "Reserach_Module_On.txt");
 
-        /// <summary>Answers the next file dialog as a user does: types the path in its name box and presses Open.</summary>
-        private static void OnFileDialog(string path)
-        {
-            Ui.OnDialog<Form>(form =>
-            {
-                FileDialog dialog = Ui.Get<FileDialog>(form, "owner");
-                Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
-                Ui.Get<Button>(dialog, "openSaveButton").PerformClick();
-            });
-        }
-
         /// <summary>
         /// Presses a dialog's button once the dialog handler has returned, so that the timer can answer the message box
         /// the button opens.
@@ -127,7 +116,7 @@ namespace TelbeVan.Tests
 
                     CPackage.SQLDelete("Wheat Straw", "Library");
                     Assert.Equal(0, CPackage.SQLDoesFeedExistsandLocked("Wheat Straw", "Library"));
-                    OnFileDialog(copy);
+                    Ui.OnFileDialog(copy);
                     Ui.Click(form, "BtnRestoreFeedLibrary");
                     Assert.Equal(1, CPackage.SQLDoesFeedExistsandLocked("Wheat Straw", "Library"));
                 });
@@ -143,7 +132,7 @@ namespace TelbeVan.Tests
             {
                 FormMain form = Fixture.Start();
                 File.Copy(Path.Combine(Fixture.Dir, "lib", "EvtaDex.mdb"), elsewhere, true);
-                OnFileDialog(elsewhere);
+                Ui.OnFileDialog(elsewhere);
                 Ui.Click(form, "BtnRestoreFeedLibrary");
                 Assert.Contains(Ui.Messages, message => message.StartsWith("Error! You cannot use other folders to restore feed library."));
             });
@@ -173,7 +162,7 @@ namespace TelbeVan.Tests
                     Assert.Equal(3, shown);
                 });
             }
-            finally { File.Delete(Research); CPackage.InitEquation_Flags(); }
+            finally { File.Delete(Research); }
         }
 
         [Fact]
