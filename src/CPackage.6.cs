@@ -25,7 +25,7 @@ namespace TelbeVan
                 xmlWriter.WriteElementString("Value", TxtCalf_Birth_Weight);
                 // GetProperUnit picks the first or second label according to RdoMetric, so the
                 // stored unit records which system the value was entered in.
-                xmlWriter.WriteElementString("Unit", GetProperUnit("kg/d", "lb/d", RdoMetric));
+                xmlWriter.WriteElementString("Unit", GetProperUnit("kg", "lb", RdoMetric));
                 xmlWriter.WriteEndElement();
 
                 xmlWriter.WriteStartElement("Production");
@@ -46,7 +46,7 @@ namespace TelbeVan
                 xmlWriter.WriteElementString("Display_Name", "Body Reserve Replenishment");
                 xmlWriter.WriteElementString("Internal_Name", "TxtBody_Reserve_Replenishment_Rate");
                 xmlWriter.WriteElementString("Value", TxtBody_Reserve_Replenishment_Rate);
-                xmlWriter.WriteElementString("Unit", "None");
+                xmlWriter.WriteElementString("Unit", GetProperUnit("kg/d", "lb/d", RdoMetric));
                 xmlWriter.WriteEndElement();
 
                 xmlWriter.WriteStartElement("Production");
@@ -57,6 +57,13 @@ namespace TelbeVan
                 xmlWriter.WriteElementString("Internal_Name", "TxtMilk_Production ");
                 xmlWriter.WriteElementString("Value", TxtMilk_Production);
                 xmlWriter.WriteElementString("Unit", GetProperUnit("kg", "lb", RdoMetric));
+                xmlWriter.WriteEndElement();
+
+                xmlWriter.WriteStartElement("Production");
+                xmlWriter.WriteElementString("Display_Name", "Times Milked per Day");
+                xmlWriter.WriteElementString("Internal_Name", "TxtTimes_Milked_per_Day");
+                xmlWriter.WriteElementString("Value", TxtTimes_Milked_per_Day);
+                xmlWriter.WriteElementString("Unit", "times");
                 xmlWriter.WriteEndElement();
 
                 xmlWriter.WriteStartElement("Production");
@@ -829,6 +836,11 @@ namespace TelbeVan
                 TxtMilk_Production = strValue;
                 UnitMilk_Production = strUnit;
             }
+
+            if (strInternal_Name == "TxtTimes_Milked_per_Day")
+            {
+                TxtTimes_Milked_per_Day = strValue;
+            }
             #endregion Production
             #region Milk Components
 
@@ -947,9 +959,7 @@ namespace TelbeVan
             #endregion Ration_Tab
 
             #region equation_Flag
-            // The trailing space in this key must match the Internal_Name in the file exactly,
-            // because the comparison is an ordinary string equality with no trimming.
-            if (strInternal_Name == "Equation_Flag_mProd_eqn ")
+            if (strInternal_Name == "Equation_Flag_mProd_eqn")
             {
                 Equation_Flag_mProd_eqn = ConvertToInteger(strValue);
             }
