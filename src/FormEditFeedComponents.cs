@@ -1343,7 +1343,7 @@ namespace TelbeVan
             this.TxtUID.Name = "TxtUID";
             this.TxtUID.Size = new System.Drawing.Size(148, 20);
             this.TxtUID.TabIndex = 0;
-            this.TxtUID.Tag = "0";
+            this.TxtUID.Tag = "1";
             this.TxtUID.TextChanged += new System.EventHandler(this.TxtUID_TextChanged);
             // 
             // TxtIndex
@@ -1352,7 +1352,7 @@ namespace TelbeVan
             this.TxtIndex.Name = "TxtIndex";
             this.TxtIndex.Size = new System.Drawing.Size(148, 20);
             this.TxtIndex.TabIndex = 1;
-            this.TxtIndex.Tag = "1";
+            this.TxtIndex.Tag = "2";
             // 
             // LblIndex
             // 
@@ -1433,7 +1433,7 @@ namespace TelbeVan
             this.TxtDM.Name = "TxtDM";
             this.TxtDM.Size = new System.Drawing.Size(148, 20);
             this.TxtDM.TabIndex = 5;
-            this.TxtDM.Tag = "5";
+            this.TxtDM.Tag = "6";
             // 
             // TxtConcentration
             // 
@@ -1442,7 +1442,7 @@ namespace TelbeVan
             this.TxtConcentration.ReadOnly = true;
             this.TxtConcentration.Size = new System.Drawing.Size(148, 20);
             this.TxtConcentration.TabIndex = 6;
-            this.TxtConcentration.Tag = "6";
+            this.TxtConcentration.Tag = "7";
             this.TxtConcentration.Enter += new System.EventHandler(this.TxtConcentration_Enter);
             // 
             // LblLocked
