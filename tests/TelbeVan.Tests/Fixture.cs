@@ -200,5 +200,20 @@ namespace TelbeVan.Tests
             grid.EndEdit();
             Application.DoEvents();
         }
+
+        /// <summary>The model run as Reports > Generate makes it: the diet's frequency-used values, then a new model's run.</summary>
+        public static CModel RunModel(FormMain form)
+        {
+            typeof(FormMain).GetMethod("Report_Calculate_Frequency_Used_Values", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+            CModel model = new CModel();
+            model.MIBENIX2020_Run(false);
+            return model;
+        }
+
+        /// <summary>Asserts actual is within tolerance of expected: absolute up to 1, relative to expected above it.</summary>
+        public static void Near(double expected, double actual, double tolerance = 1e-6)
+        {
+            Xunit.Assert.True(Math.Abs(expected - actual) <= tolerance * Math.Max(1, Math.Abs(expected)), $"expected {expected}, got {actual}");
+        }
     }
 }

@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Windows.Forms;
 using Xunit;
+using static TelbeVan.Tests.Fixture;
 
 namespace TelbeVan.Tests
 {
@@ -14,60 +14,33 @@ namespace TelbeVan.Tests
     {
         private static readonly string[] AA = { "Arg", "His", "Ile", "Leu", "Lys", "Met", "Phe", "Thr", "Trp", "Val" };
         // Corn silage 10, ground corn 5 and soybean meal 3 kg DM/d.
-        private static readonly string[] Feeds = { "Corn Silage, Typical", "Corn Grain, Ground, Dry", "Soybean Meal, Solvent, 48% CP" };
-        private static readonly double[] KgDM = { 10, 5, 3 };
+        private static readonly (string feed, double kgDM)[] Diet =
+            { ("Corn Silage, Typical", 10), ("Corn Grain, Ground, Dry", 5), ("Soybean Meal, Solvent, 48% CP", 3) };
 
         /// <summary>
-        /// On a new simulation in metric units (File > New): enters the ration, sets the animal's inputs given as CPackage
-        /// field/value pairs, runs the model as Reports > Generate does, and puts CPackage's string inputs back afterwards.
+        /// On a new simulation (File > New): enters the ration, sets the animal's inputs given as CPackage field/value pairs
+        /// and runs the model as Reports > Generate does.
         /// </summary>
-        private static CModel RunModel(params string[] inputs)
+        private static CModel Run(params string[] inputs)
         {
-            var fields = typeof(CPackage).GetFields(BindingFlags.Static | BindingFlags.Public).Where(f => f.FieldType == typeof(string) && !f.IsLiteral && !f.IsInitOnly).ToList();
-            var saved = fields.ToDictionary(f => f, f => f.GetValue(null));
-            CModel model = new CModel();
-            try
+            CModel model = null;
+            Ui.Run(() =>
             {
-                Ui.Run(() =>
-                {
-                    FormMain form = Fixture.Start();
-                    Ui.Menu(form, "NewSimulationToolStripMenuItem");
-                    Ui.Get<RadioButton>(form, "RdoMetric").Checked = true;
-                    Ui.Click(form, "BtnFeeds");
-                    Fixture.AddFeeds(form, Feeds);
-                    Ui.Click(form, "BtnRation");
-                    DataGridView grid = Ui.Get<DataGridView>(form, "DataGridView_Ration");
-                    for (int i = 0; i < KgDM.Length; i++)
-                    {
-                        grid.CurrentCell = grid.Rows[i].Cells[2];
-                        grid.BeginEdit(true);
-                        grid.EditingControl.Text = KgDM[i].ToString();
-                        grid.EndEdit();
-                    }
-                    Ui.Click(form, "BtnSetTo100Pct");
-                    typeof(FormMain).GetMethod("Report_Calculate_Frequency_Used_Values", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-                    for (int i = 0; i + 1 < inputs.Length; i += 2)
-                        typeof(CPackage).GetField(inputs[i]).SetValue(null, inputs[i + 1]);
-                    model.MIBENIX2020_Run(false);
-                    Assert.Empty(Ui.Messages.Where(s => s.Contains("Error")));
-                });
-            }
-            finally
-            {
-                foreach (var kv in saved) kv.Key.SetValue(null, kv.Value);
-            }
+                FormMain form = Fixture.Start();
+                Ui.Menu(form, "NewSimulationToolStripMenuItem");
+                Fixture.Ration(form, "Lactating Cow", Diet);
+                for (int i = 0; i + 1 < inputs.Length; i += 2)
+                    typeof(CPackage).GetField(inputs[i]).SetValue(null, inputs[i + 1]);
+                model = Fixture.RunModel(form);
+                Assert.Empty(Ui.Messages.Where(s => s.Contains("Error")));
+            });
             return model;
-        }
-
-        private static void Near(double expected, double actual, double tolerance = 1e-6)
-        {
-            Assert.True(Math.Abs(expected - actual) <= tolerance * Math.Max(1, Math.Abs(expected)), $"expected {expected}, got {actual}");
         }
 
         [Fact]
         public void Known_ration_gives_the_hand_worked_AA_intakes_and_the_duodenal_flow_is_the_sum_of_its_sources()
         {
-            CModel m = RunModel();
+            CModel m = Run();
             var t4 = m.Tbl6_4_data_frame;
 
             // Σ kg DM × CP (% DM) × AA (% CP), g/d; RUP AA also × RUP (% CP), and digestible RUP AA × dRUP (% RUP).
@@ -105,7 +78,7 @@ namespace TelbeVan.Tests
         {
             foreach (string animal in new[] { "Lactating Cow", "Dry Cow" })
             {
-                CModel m = RunModel("CboAnimal_Type", animal, "TxtDays_Pregnant", animal == "Dry Cow" ? "250" : "50");
+                CModel m = Run("CboAnimal_Type", animal, "TxtDays_Pregnant", animal == "Dry Cow" ? "250" : "50");
                 var t4 = m.Tbl6_4_data_frame;
                 var t5 = m.Tbl6_5_data_frame;
                 foreach (string aa in AA)

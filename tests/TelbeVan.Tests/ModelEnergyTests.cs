@@ -1,10 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static TelbeVan.Tests.Fixture;
 
 namespace TelbeVan.Tests
 {
@@ -15,57 +15,20 @@ namespace TelbeVan.Tests
     public class ModelEnergyTests
     {
         // Corn silage 10, ground corn 5 and soybean meal 3 kg DM/d.
-        private static readonly string[] Feeds = { "Corn Silage, Typical", "Corn Grain, Ground, Dry", "Soybean Meal, Solvent, 48% CP" };
-        private static readonly double[] KgDM = { 10, 5, 3 };
-
-        /// <summary>The program started on a new simulation (File > New: the template's lactating cow, metric, DM basis).</summary>
-        private static FormMain StartNew()
-        {
-            FormMain form = Fixture.Start();
-            Ui.Menu(form, "NewSimulationToolStripMenuItem");
-            Ui.Messages.Clear();
-            return form;
-        }
-
-        /// <summary>Feeds > Add feeds, then Ration: types each DM amount into the Qty column and sets the ration to 100 %.</summary>
-        private static void EnterRation(FormMain form)
-        {
-            Ui.Click(form, "BtnFeeds");
-            Fixture.AddFeeds(form, Feeds);
-            Ui.Click(form, "BtnRation");
-            DataGridView grid = Ui.Get<DataGridView>(form, "DataGridView_Ration");
-            for (int i = 0; i < KgDM.Length; i++)
-            {
-                grid.CurrentCell = grid.Rows[i].Cells[2];
-                grid.BeginEdit(true);
-                grid.EditingControl.Text = KgDM[i].ToString();
-                grid.EndEdit();
-            }
-            Ui.Click(form, "BtnSetTo100Pct");
-        }
-
-        /// <summary>The model run as Reports > Generate makes it.</summary>
-        private static CModel RunModel(FormMain form)
-        {
-            typeof(FormMain).GetMethod("Report_Calculate_Frequency_Used_Values", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-            CModel model = new CModel();
-            model.MIBENIX2020_Run(false);
-            return model;
-        }
-
-        private static void Near(double expected, double actual, double tolerance = 1e-6)
-        {
-            Assert.True(Math.Abs(expected - actual) <= tolerance * Math.Max(1, Math.Abs(expected)), $"expected {expected}, got {actual}");
-        }
+        private static readonly (string feed, double kgDM)[] Diet =
+            { ("Corn Silage, Typical", 10), ("Corn Grain, Ground, Dry", 5), ("Soybean Meal, Solvent, 48% CP", 3) };
 
         [Fact]
         public void Known_ration_gives_the_hand_worked_intakes_and_the_energy_tables_keep_their_relations()
         {
             Ui.Run(() =>
             {
-                FormMain form = StartNew();
-                EnterRation(form);
-                CModel m = RunModel(form);
+                // A new simulation (File > New: the template's lactating cow, metric, DM basis).
+                FormMain form = Fixture.Start();
+                Ui.Menu(form, "NewSimulationToolStripMenuItem");
+                Ui.Messages.Clear();
+                Fixture.Ration(form, "Lactating Cow", Diet);
+                CModel m = Fixture.RunModel(form);
                 var dt = m.dt_data_frame;
 
                 // Plain sums from the library's composition (% DM unless noted), kg/d.
@@ -170,12 +133,14 @@ namespace TelbeVan.Tests
             {
                 Ui.Run(() =>
                 {
-                    FormMain form = StartNew();
+                    FormMain form = Fixture.Start();
+                    Ui.Menu(form, "NewSimulationToolStripMenuItem");
+                    Ui.Messages.Clear();
                     Ui.Click(form, "BtnReports");
                     Ui.Click(form, "BtnGenerate_Selected_Reports");
                     Assert.Contains("no feeds in the diet", Ui.Messages.Last());
 
-                    EnterRation(form);
+                    Fixture.Ration(form, "Lactating Cow", Diet);
                     Ui.Click(form, "BtnReports");
                     foreach (string box in new[] { "00", "01", "02", "03", "04", "05", "06", "07", "08", "09" })
                         Ui.Get<CheckBox>(form, "Chk_" + box + "_Report").Checked = false;

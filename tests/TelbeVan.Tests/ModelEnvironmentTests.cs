@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,36 +9,10 @@ namespace TelbeVan.Tests
     public class ModelEnvironmentTests
     {
         // Lactating cow (the start's defaults: 650 kg, 35 kg milk): kg DM/d of each feed and its CP % DM in the library.
-        static readonly string[] Feeds = { "Corn Silage, Typical", "Alfalfa Haylage, Mid-Maturity", "Corn Grain, Ground, Dry",
-                                           "Soybean Meal, Solvent, 48% CP", "Limestone, Ground", "Salt, Sodium Chloride" };
-        static readonly double[] Amounts = { 9, 6, 6, 2.5, 0.2, 0.1 };
+        static readonly (string feed, double kgDM)[] Diet = { ("Corn Silage, Typical", 9), ("Alfalfa Haylage, Mid-Maturity", 6),
+                                                              ("Corn Grain, Ground, Dry", 6), ("Soybean Meal, Solvent, 48% CP", 2.5),
+                                                              ("Limestone, Ground", 0.2), ("Salt, Sodium Chloride", 0.1) };
         static readonly double[] CP = { 8.8, 21, 9, 53, 0, 0 };
-
-        static void Call(FormMain form, string method, params object[] args) =>
-            typeof(FormMain).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
-
-        /// <summary>Adds the feeds, types their DM amounts in the ration grid and sets the total to 100 %, as a user does.</summary>
-        static void Ration(FormMain form)
-        {
-            Ui.Click(form, "BtnFeeds");
-            Fixture.AddFeeds(form, Feeds);
-            Ui.Click(form, "BtnRation");
-            DataGridView grid = Ui.Get<DataGridView>(form, "DataGridView_Ration");
-            for (int i = 0; i < Feeds.Length; i++)
-            {
-                grid.Rows[i].Cells[2].Value = Amounts[i].ToString();
-                Call(form, "DataGridView_Ration_CellEndEdit", grid, new DataGridViewCellEventArgs(2, i));
-            }
-            Ui.Click(form, "BtnSetTo100Pct");
-        }
-
-        static CModel RunModel(FormMain form)
-        {
-            Call(form, "Report_Calculate_Frequency_Used_Values");
-            CModel model = new CModel();
-            model.MIBENIX2020_Run(false);
-            return model;
-        }
 
         [Fact]
         public void Lactating_cow_methane_water_manure_and_excretion_follow_their_defining_relations()
@@ -47,8 +20,8 @@ namespace TelbeVan.Tests
             Ui.Run(() =>
             {
                 FormMain form = Fixture.Start();
-                Ration(form);
-                CModel m = RunModel(form);
+                Fixture.Ration(form, "Lactating Cow", Diet);
+                CModel m = Fixture.RunModel(form);
                 var t81 = m.rpt081_data_frame;
                 var t82 = m.rpt082_data_frame;
                 double milk = 35;
@@ -59,7 +32,7 @@ namespace TelbeVan.Tests
                 Assert.InRange(t81["CH4out_g"], 350, 650);
 
                 // Drinking water (Murphy et al. 1983) on DMI, milk, Na intake and temperature.
-                double dmi = Amounts.Sum();
+                double dmi = Diet.Sum(d => d.kgDM);
                 double temp = CPackage.ConvertToDouble(CPackage.TxtTemperature);
                 Assert.Equal(15.99 + 1.58 * dmi + 0.90 * milk + 0.05 * m.dt_data_frame["Dt_NaIn"] + 1.20 * temp, t81["An_WaIn"], 6);
                 Assert.Equal(2.63 * dmi + 9.4, t81["Man_out"], 6);
@@ -72,7 +45,7 @@ namespace TelbeVan.Tests
                 Assert.InRange(t81["ManWa_Milk"], 0.5, 3);
 
                 // N intake by hand from the feeds' CP; manure = intake - products; share in products.
-                double nIn = 1000 * Amounts.Zip(CP, (a, c) => a * c / 100).Sum() / 6.25;
+                double nIn = 1000 * Diet.Zip(CP, (d, c) => d.kgDM * c / 100).Sum() / 6.25;
                 Assert.Equal(nIn, t82["An_NIn_g"], 6);
                 Assert.Equal(m.excr_data_frame["An_Nprod_g"], t82["An_Nprod_g"]);
                 Assert.Equal(t82["An_NIn_g"] - t82["An_Nprod_g"], t82["Man_Nout_g"], 9);
@@ -87,8 +60,7 @@ namespace TelbeVan.Tests
 
                 // More milk: more drinking water (0.90 kg/kg milk), less methane per kg milk.
                 CPackage.TxtMilk_Production = "45";
-                CModel more = RunModel(form);
-                CPackage.TxtMilk_Production = "35";
+                CModel more = Fixture.RunModel(form);
                 Assert.Equal(t81["An_WaIn"] + 9, more.rpt081_data_frame["An_WaIn"], 6);
                 Assert.True(more.rpt081_data_frame["CH4g_Milk"] < t81["CH4g_Milk"]);
             });
@@ -107,7 +79,7 @@ namespace TelbeVan.Tests
                     Ui.Click(form, "BtnRation");
                     Ui.Click(form, "BtnDebug");
                     Assert.Equal(new[] { "Warning! Cannot proceed because there is no feeds in the diet." }, Ui.Messages.Skip(Ui.Messages.Count - 1));
-                    Ration(form);
+                    Fixture.Ration(form, "Lactating Cow", Diet);
                     int messages = Ui.Messages.Count;
                     string[] output = Directory.GetFiles(Path.Combine(Fixture.Dir, "output"));
                     Ui.Click(form, "BtnDebug");
@@ -129,10 +101,10 @@ namespace TelbeVan.Tests
                 FormMain form = Fixture.Start();
                 Ui.Get<CheckBox>(form, "ChkUse_Default_Results_Based_On_Animal_Type").Checked = false;
                 Ui.Get<ComboBox>(form, "CboRation_Results_14").SelectedItem = "Water Intake";
-                Ration(form);
+                Fixture.Ration(form, "Lactating Cow", Diet);
                 Ui.Click(form, "BtnRefreshSidebar");
                 DataGridViewRow row = Ui.Get<DataGridView>(form, "DataGridView_Sidebar").Rows[13];
-                double water = RunModel(form).rpt081_data_frame["An_WaIn"];
+                double water = Fixture.RunModel(form).rpt081_data_frame["An_WaIn"];
                 Assert.Equal("Water Intake", row.Cells[0].Value);
                 Assert.Equal(water.ToString("F1"), row.Cells[1].Value);
                 Assert.Equal("kg/d", row.Cells[2].Value);
@@ -147,8 +119,6 @@ namespace TelbeVan.Tests
                 Assert.Equal(sidebar["VALUE_ENGLISH"], row.Cells[1].Value);
                 Assert.Equal("lb/d", row.Cells[2].Value);
                 Assert.DoesNotContain(Ui.Messages, s => s.StartsWith("Error"));
-                Ui.Get<RadioButton>(form, "RdoMetric").Checked = true;
-                Ui.Get<CheckBox>(form, "ChkUse_Default_Results_Based_On_Animal_Type").Checked = true;
             });
         }
 
@@ -177,7 +147,6 @@ namespace TelbeVan.Tests
                     Assert.Equal("Water Intake", Ui.Get<ComboBox>(form, "CboRation_Results_14").Text);
                     Assert.False(Ui.Get<CheckBox>(form, "ChkUse_Default_Results_Based_On_Animal_Type").Checked);
                     Assert.DoesNotContain(Ui.Messages, s => s.StartsWith("Error"));
-                    Ui.Get<CheckBox>(form, "ChkUse_Default_Results_Based_On_Animal_Type").Checked = true;
                 });
             }
             finally

@@ -1,8 +1,7 @@
 using System;
 using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
 using Xunit;
+using static TelbeVan.Tests.Fixture;
 
 namespace TelbeVan.Tests
 {
@@ -15,37 +14,6 @@ namespace TelbeVan.Tests
         private static readonly string[] Macro = { "Ca", "P", "Mg", "Cl", "K", "Na" };
         private static readonly string[] Trace = { "Cu", "Fe", "Mn", "Zn" };
 
-        /// <summary>Feeds > Add feeds, then Ration: types each DM amount (kg/d) into the Qty column and sets the ration to 100 %.</summary>
-        private static void EnterRation(FormMain form, string[] feeds, double[] kgDM, string nonLiquidKgDM = null)
-        {
-            Ui.Click(form, "BtnFeeds");
-            Fixture.AddFeeds(form, feeds);
-            Ui.Click(form, "BtnRation");
-            if (nonLiquidKgDM != null) Ui.Get<TextBox>(form, "TxtTotal_Intake_NonLiquid").Text = nonLiquidKgDM;  // calf: dry feed total
-            DataGridView grid = Ui.Get<DataGridView>(form, "DataGridView_Ration");
-            for (int i = 0; i < kgDM.Length; i++)
-            {
-                grid.CurrentCell = grid.Rows[i].Cells[2];
-                grid.BeginEdit(true);
-                grid.EditingControl.Text = kgDM[i].ToString();
-                grid.EndEdit();
-            }
-            Ui.Click(form, "BtnSetTo100Pct");
-        }
-
-        private static CModel RunModel(FormMain form)
-        {
-            typeof(FormMain).GetMethod("Report_Calculate_Frequency_Used_Values", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-            CModel model = new CModel();
-            model.MIBENIX2020_Run(false);
-            return model;
-        }
-
-        private static void Near(double expected, double actual, double tolerance = 1e-6)
-        {
-            Assert.True(Math.Abs(expected - actual) <= tolerance * Math.Max(1, Math.Abs(expected)), $"expected {expected}, got {actual}");
-        }
-
         [Fact]
         public void Known_ration_gives_the_hand_worked_intakes_and_the_mineral_tables_keep_their_relations()
         {
@@ -53,9 +21,9 @@ namespace TelbeVan.Tests
             {
                 FormMain form = Fixture.Start();
                 // Default lactating Holstein: 650 kg, 35 kg milk/d, 50 days pregnant, 0.1 kg/d gain.
-                EnterRation(form, new[] { "Corn Silage, Typical", "Alfalfa Hay, Mid-Maturity", "Corn Grain, Ground, Dry", "Limestone, Ground" },
-                            new[] { 10, 5, 5, 0.2 });
-                CModel m = RunModel(form);
+                Fixture.Ration(form, "Lactating Cow", ("Corn Silage, Typical", 10), ("Alfalfa Hay, Mid-Maturity", 5),
+                               ("Corn Grain, Ground, Dry", 5), ("Limestone, Ground", 0.2));
+                CModel m = Fixture.RunModel(form);
                 var t1 = m.Tbl7_1_data_frame;
                 var t2 = m.Tbl7_2_data_frame;
                 var t3 = m.Tbl7_3_data_frame;
@@ -118,12 +86,9 @@ namespace TelbeVan.Tests
                 Assert.InRange(t2["Dt_ZnReq_DMI"], 40, 70);
 
                 // Late gestation adds the conceptus's minerals; more milk adds milk minerals.
-                string pregnant = CPackage.TxtDays_Pregnant, milk = CPackage.TxtMilk_Production;
                 CPackage.TxtDays_Pregnant = "260";
                 CPackage.TxtMilk_Production = "45";
-                CModel late;
-                try { late = RunModel(form); }
-                finally { CPackage.TxtDays_Pregnant = pregnant; CPackage.TxtMilk_Production = milk; }
+                CModel late = Fixture.RunModel(form);
                 Assert.InRange(late.Tbl7_1_data_frame["An_Ca_y"], 3, 15);                                         // g/d
                 Assert.True(late.Tbl7_2_data_frame["An_Zn_y"] > 0);
                 Near(1.22 * 45, late.Tbl7_1_data_frame["An_Ca_l"]);
@@ -138,31 +103,22 @@ namespace TelbeVan.Tests
             Ui.Run(() =>
             {
                 FormMain form = Fixture.Start();
-                // The inputs live in CPackage's static fields: keep them, to put back the lactating cow for later tests.
-                var inputs = typeof(CPackage).GetFields(BindingFlags.Static | BindingFlags.Public)
-                    .Where(f => !f.IsLiteral && !f.IsInitOnly && (f.FieldType == typeof(string) || f.FieldType == typeof(int)))
-                    .ToDictionary(f => f, f => f.GetValue(null));
-                ComboBox type = Ui.Get<ComboBox>(form, "CboAnimal_Type");
-                type.SelectedItem = "Young Calf";                                   // the program's defaults for a calf
-                try
-                {
-                    EnterRation(form, new[] { "Whole Milk, Holstein", "Calf Starter, Texturized, 20% CP" }, new[] { 0.8, 0.5 }, "0.5");
-                    CModel m = RunModel(form);
-                    var t1 = m.Tbl7_1_data_frame;
-                    var t2 = m.Tbl7_2_data_frame;
-                    double dmi = 1.3;
-                    Near(1.00 * 10 * dmi, t1["An_Ca_req"]);                         // 1.0 % DM of a milk-fed calf's diet
-                    Near(1.00, t1["Dt_CaReq_DMI"]);
-                    Near(100 * dmi, t2["An_Fe_req"]);                               // 100 mg/kg DM
-                    foreach (string x in Macro.Concat(new[] { "S" }))
-                        Near(t1["Dt_" + x + "In"] - t1["An_" + x + "_req"], t1["An_" + x + "_bal"]);
-                    foreach (string x in Trace.Concat(new[] { "Co", "I", "Se" }))
-                        Near(t2["Dt_" + x + "In"] - t2["An_" + x + "_req"], t2["An_" + x + "_bal"]);
-                    Assert.Equal(0, t1["An_Ca_y"] + t1["An_Ca_l"]);                 // no pregnancy, no milk
-                    Assert.True(t1["An_Ca_g"] > 0);
-                    Near(9000 * dmi, m.Tbl7_3_data_frame["An_VitA_req"]);           // IU/d
-                }
-                finally { foreach (var input in inputs) input.Key.SetValue(null, input.Value); }
+                // The program's defaults for a calf; the starter's 0.5 kg DM goes in the Total NonLiquid Intake box.
+                Fixture.Ration(form, "Young Calf", ("Whole Milk, Holstein", 0.8), ("Calf Starter, Texturized, 20% CP", 0.5));
+                CModel m = Fixture.RunModel(form);
+                var t1 = m.Tbl7_1_data_frame;
+                var t2 = m.Tbl7_2_data_frame;
+                double dmi = 1.3;
+                Near(1.00 * 10 * dmi, t1["An_Ca_req"]);                         // 1.0 % DM of a milk-fed calf's diet
+                Near(1.00, t1["Dt_CaReq_DMI"]);
+                Near(100 * dmi, t2["An_Fe_req"]);                               // 100 mg/kg DM
+                foreach (string x in Macro.Concat(new[] { "S" }))
+                    Near(t1["Dt_" + x + "In"] - t1["An_" + x + "_req"], t1["An_" + x + "_bal"]);
+                foreach (string x in Trace.Concat(new[] { "Co", "I", "Se" }))
+                    Near(t2["Dt_" + x + "In"] - t2["An_" + x + "_req"], t2["An_" + x + "_bal"]);
+                Assert.Equal(0, t1["An_Ca_y"] + t1["An_Ca_l"]);                 // no pregnancy, no milk
+                Assert.True(t1["An_Ca_g"] > 0);
+                Near(9000 * dmi, m.Tbl7_3_data_frame["An_VitA_req"]);           // IU/d
             });
         }
     }

@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
 using Xunit;
+using static TelbeVan.Tests.Fixture;
 
 namespace TelbeVan.Tests
 {
@@ -13,65 +11,9 @@ namespace TelbeVan.Tests
     /// </summary>
     public class ModelProteinTests
     {
-        /// <summary>Feeds > Add feeds, then Ration: types each feed's DM amount into its Qty cell and sets the ration to 100 %.</summary>
-        /// A young calf's non-liquid feeds are scaled to the Total Non-Liquid Intake box, so that box gets their sum first.
-        private static void EnterRation(FormMain form, Dictionary<string, double> kgDM, double calfNonLiquid = 0)
-        {
-            Ui.Click(form, "BtnFeeds");
-            Fixture.AddFeeds(form, kgDM.Keys.ToArray());
-            Ui.Click(form, "BtnRation");
-            DataGridView grid = Ui.Get<DataGridView>(form, "DataGridView_Ration");
-            foreach (DataGridViewRow row in grid.Rows)
-            {
-                string name = kgDM.Keys.FirstOrDefault(n => (row.Cells[1].Value ?? "").ToString() == n);
-                if (name == null) continue;                                                      // the totals row
-                grid.CurrentCell = row.Cells[2];
-                grid.BeginEdit(true);
-                grid.EditingControl.Text = kgDM[name].ToString();
-                grid.EndEdit();
-            }
-            if (calfNonLiquid > 0) Ui.Get<TextBox>(form, "TxtTotal_Intake_NonLiquid").Text = calfNonLiquid.ToString();
-            Ui.Click(form, "BtnSetTo100Pct");
-        }
-
-        /// <summary>
-        /// The program as File > New leaves it (metric), whatever earlier tests left in CPackage's static inputs; those
-        /// inputs are put back when the test ends, as this test changes some of them directly.
-        /// </summary>
-        private static void RunFresh(Action<Func<FormMain>> body)
-        {
-            var fields = typeof(CPackage).GetFields(BindingFlags.Static | BindingFlags.Public).Where(f => f.FieldType == typeof(string) && !f.IsLiteral && !f.IsInitOnly).ToList();
-            var saved = fields.ToDictionary(f => f, f => f.GetValue(null));
-            try
-            {
-                Ui.Run(() => body(() =>
-                {
-                    FormMain form = Fixture.Start();
-                    Ui.Menu(form, "NewSimulationToolStripMenuItem");
-                    Ui.Get<RadioButton>(form, "RdoMetric").Checked = true;
-                    Application.DoEvents();
-                    Ui.Messages.Clear();
-                    return form;
-                }));
-            }
-            finally
-            {
-                foreach (var kv in saved) kv.Key.SetValue(null, kv.Value);
-            }
-        }
-
-        private static CModel RunModel(FormMain form)
-        {
-            typeof(FormMain).GetMethod("Report_Calculate_Frequency_Used_Values", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-            CModel model = new CModel();
-            model.MIBENIX2020_Run(false);
-            return model;
-        }
-
-        private static void Near(double expected, double actual, double tolerance = 1e-6)
-        {
-            Assert.True(Math.Abs(expected - actual) <= tolerance * Math.Max(1, Math.Abs(expected)), $"expected {expected}, got {actual}");
-        }
+        // Corn silage 10, alfalfa hay 4, ground corn 6 and soybean meal 3 kg DM/d.
+        private static readonly (string feed, double kgDM)[] Diet = { ("Corn Silage, Typical", 10), ("Alfalfa Hay, Mid-Maturity", 4),
+                                                                      ("Corn Grain, Ground, Dry", 6), ("Soybean Meal, Solvent, 48% CP", 3) };
 
         // Every cell of the three tables is a finite number.
         private static void AllFinite(CModel m)
@@ -83,12 +25,13 @@ namespace TelbeVan.Tests
         [Fact]
         public void Known_ration_gives_the_hand_worked_protein_sums_and_the_protein_tables_keep_their_relations()
         {
-            RunFresh(start =>
+            Ui.Run(() =>
             {
-                FormMain form = start();
-                EnterRation(form, new Dictionary<string, double> { { "Corn Silage, Typical", 10 }, { "Alfalfa Hay, Mid-Maturity", 4 },
-                                                                    { "Corn Grain, Ground, Dry", 6 }, { "Soybean Meal, Solvent, 48% CP", 3 } });
-                CModel m = RunModel(form);
+                FormMain form = Fixture.Start();
+                Ui.Menu(form, "NewSimulationToolStripMenuItem");
+                Ui.Messages.Clear();
+                Fixture.Ration(form, "Lactating Cow", Diet);
+                CModel m = Fixture.RunModel(form);
                 var t1 = m.Tbl6_1_data_frame; var t2 = m.Tbl6_2_data_frame; var t3 = m.Tbl6_3_data_frame;
                 Assert.Equal(new[] { 10, 35, 49 }, new[] { t1.Count, t2.Count, t3.Count });          // every key the reports read
 
@@ -178,25 +121,26 @@ namespace TelbeVan.Tests
         [Fact]
         public void Each_animal_type_gets_its_protein_uses_and_inputs_move_the_dependent_cells()
         {
-            RunFresh(start =>
+            Ui.Run(() =>
             {
-                FormMain form = start();
-                EnterRation(form, new Dictionary<string, double> { { "Corn Silage, Typical", 10 }, { "Alfalfa Hay, Mid-Maturity", 4 },
-                                                                    { "Corn Grain, Ground, Dry", 6 }, { "Soybean Meal, Solvent, 48% CP", 3 } });
-                CModel cow = RunModel(form);
+                FormMain form = Fixture.Start();
+                Ui.Menu(form, "NewSimulationToolStripMenuItem");
+                Ui.Messages.Clear();
+                Fixture.Ration(form, "Lactating Cow", Diet);
+                CModel cow = Fixture.RunModel(form);
                 CPackage.TxtMilk_Production = "45";
-                CModel moreMilk = RunModel(form);
+                CModel moreMilk = Fixture.RunModel(form);
                 Assert.True(moreMilk.Tbl6_2_data_frame["Mlk_MPUse_g_Trg"] > cow.Tbl6_2_data_frame["Mlk_MPUse_g_Trg"]);
                 Assert.True(moreMilk.Tbl6_2_data_frame["An_MPBal_g_Trg"] < cow.Tbl6_2_data_frame["An_MPBal_g_Trg"]);
                 CPackage.TxtBody_Reserve_Replenishment_Rate = "-0.5";
-                CModel loss = RunModel(form);
+                CModel loss = Fixture.RunModel(form);
                 Near(-loss.Tbl6_2_data_frame["Rsrv_MPUse_g_Trg"] - loss.Tbl6_2_data_frame["Frm_MPUse_g_Trg"], 1000 * loss.Tbl6_1_data_frame["Body_MPUse_kg_Trg"]);
                 Assert.True(loss.Tbl6_1_data_frame["Body_MPUse_kg_Trg"] > 0);
 
                 CPackage.TxtBody_Reserve_Replenishment_Rate = "0";
                 CPackage.CboAnimal_Type = "Dry Cow";
                 CPackage.TxtDays_Pregnant = "250";
-                CModel dry = RunModel(form);
+                CModel dry = Fixture.RunModel(form);
                 Assert.Equal(0, dry.Tbl6_2_data_frame["Trg_Mlk_NP_g"]);
                 Assert.Equal(0, dry.Tbl6_2_data_frame["Mlk_NP_g"]);
                 Assert.True(dry.Tbl6_2_data_frame["Gest_MPUse_g_Trg"] > 5 * cow.Tbl6_2_data_frame["Gest_MPUse_g_Trg"]);   // 250 vs 50 d
@@ -204,7 +148,7 @@ namespace TelbeVan.Tests
 
                 CPackage.CboAnimal_Type = "Replacement Heifer";
                 CPackage.TxtBody_Weight = "400"; CPackage.TxtGrowth_Rate = "0.8"; CPackage.TxtDays_Pregnant = "0";
-                CModel heifer = RunModel(form);
+                CModel heifer = Fixture.RunModel(form);
                 Assert.InRange(heifer.Tbl6_2_data_frame["Frm_NPgain_g"], 60, 160);
                 Assert.Equal(0, heifer.Tbl6_2_data_frame["Gest_NPgain_g"]);
                 Assert.True(heifer.Tbl6_2_data_frame["Scrf_NP_g"] < cow.Tbl6_2_data_frame["Scrf_NP_g"]);
@@ -213,12 +157,11 @@ namespace TelbeVan.Tests
                 // Young calf on whole milk and starter: the milk's protein by-passes the rumen (all RUP, 95 % digested),
                 // microbial protein comes from the starter alone.
                 form.Dispose();
-                FormMain calfForm = start();
-                Ui.Menu(calfForm, "animalDescriptionToolStripMenuItem");
-                Ui.Get<ComboBox>(calfForm, "CboAnimal_Type").SelectedItem = "Young Calf";
-                Application.DoEvents();
-                EnterRation(calfForm, new Dictionary<string, double> { { "Whole Milk, Holstein", 0.8 }, { "Calf Starter, Texturized, 20% CP", 0.7 } }, 0.7);
-                CModel calf = RunModel(calfForm);
+                FormMain calfForm = Fixture.Start();
+                Ui.Menu(calfForm, "NewSimulationToolStripMenuItem");
+                Ui.Messages.Clear();
+                Fixture.Ration(calfForm, "Young Calf", ("Whole Milk, Holstein", 0.8), ("Calf Starter, Texturized, 20% CP", 0.7));
+                CModel calf = Fixture.RunModel(calfForm);
                 var c1 = calf.Tbl6_1_data_frame;
                 double milkCP = 0.8 * 0.256, starterCP = 0.7 * 0.22, starterRUP = starterCP * 0.34587;
                 Near(milkCP + starterRUP, c1["An_RUPIn"], 1e-4);
