@@ -35,7 +35,9 @@ namespace TelbeVan.Tests
                     timer.Start();
                     try { body(); }
                     catch (Exception ex) { failure = ex; }
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+                    // The dialogs it answered too: one left undisposed is disposed later by the finalizer thread, after
+                    // its owner, and that exception stops the whole run.
+                    foreach (Form form in Handled.Concat(Application.OpenForms.Cast<Form>()).ToList()) form.Dispose();
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
