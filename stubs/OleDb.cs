@@ -72,7 +72,8 @@ namespace System.Data.OleDb
 
         public OleDbDataReader ExecuteReader()
         {
-            return new OleDbDataReader(Build().ExecuteReader(CommandBehavior.Default));
+            SqliteCommand command = Build();
+            return new OleDbDataReader(command, command.ExecuteReader());
         }
 
         public int ExecuteNonQuery()
@@ -86,9 +87,16 @@ namespace System.Data.OleDb
 
     public class OleDbDataReader : IDisposable
     {
+        private readonly SqliteCommand command;
         private readonly SqliteDataReader reader;
 
-        internal OleDbDataReader(SqliteDataReader sqliteReader) { reader = sqliteReader; }
+        // Holds its command too, so that both are released when the code disposes the reader: a command left to the
+        // finalizer would free its statement after the connection is gone.
+        internal OleDbDataReader(SqliteCommand sqliteCommand, SqliteDataReader sqliteReader)
+        {
+            command = sqliteCommand;
+            reader = sqliteReader;
+        }
 
         public bool Read() { return reader.Read(); }
 
@@ -103,6 +111,10 @@ namespace System.Data.OleDb
             }
         }
 
-        public void Dispose() { reader.Dispose(); }
+        public void Dispose()
+        {
+            reader.Dispose();
+            command.Dispose();
+        }
     }
 }
