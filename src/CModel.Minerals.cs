@@ -6,8 +6,8 @@ namespace TelbeVan
    public partial class CModel
    {
       // Minerals and vitamins (tables 7.1 macro and 7.2 trace minerals, 7.3 vitamins) and the minerals in products for
-      // table 8.2. Factorial requirements of absorbed mineral (NRC 2001, Nutrient Requirements of Dairy Cattle, 7th ed.,
-      // with NASEM 2021 where noted): maintenance (faecal and urinary endogenous losses), gestation (from day 190),
+      // table 8.2. Factorial requirements of absorbed mineral (the published 2001 dairy
+      // requirements, with the 2021 revision where noted): maintenance (faecal and urinary endogenous losses), gestation (from day 190),
       // milk and growth. Macro minerals in g/d and % DM, trace minerals in mg/d and mg/kg DM, vitamins in IU or mg.
       // S, Co, I and Se, and all minerals of a calf fed liquid feeds, are required as a dietary concentration.
       partial void ModelMinerals()
@@ -32,11 +32,11 @@ namespace TelbeVan
          double milk = isLact ? Math.Max(0, mprod) : 0;                         // kg/d
          double gain = Math.Max(0, bw_gain);                                    // kg/d
          double mw = bw_max > 0 ? bw_max : bw;                                  // kg mature BW
-         double growScale = bw > 0 ? Math.Pow(CPackage.SafeDiv(mw, bw), 0.22) : 1; // NRC 2001 growth: (MW/BW)^0.22
+         double growScale = bw > 0 ? Math.Pow(CPackage.SafeDiv(mw, bw), 0.22) : 1; // growth (2001 requirements): (MW/BW)^0.22
          double t = isCalf ? 0 : Math.Max(0, dpreg);                            // d pregnant
          double late = t >= 190 ? 1 : 0;                                        // pregnancy needs counted from day 190
-         double gestScale = late * (bwbirth > 0 ? bwbirth / 45.0 : 1);          // NRC curves are for a 45 kg calf
-         // Conceptus mineral on day t is a·exp((b − c·t)·t) g (NRC 2001): the day's gain is that less the day before's.
+         double gestScale = late * (bwbirth > 0 ? bwbirth / 45.0 : 1);          // the published curves are for a 45 kg calf
+         // Conceptus mineral on day t is a·exp((b − c·t)·t) g (2001 requirements): the day's gain is that less the day before's.
          Func<double, double, double, double> gestExp = (a, b, c) =>
             gestScale * (a * Math.Exp((b - c * t) * t) - a * Math.Exp((b - c * (t - 1)) * (t - 1)));
          double milkCa = animal_breed == "Jersey" ? 1.45 : animal_breed == "Holstein" ? 1.22 : 1.37; // g Ca/kg milk
@@ -47,11 +47,11 @@ namespace TelbeVan
          var fact = new (string M, bool Macro, Headings_Index Col, Headings_Index Ac, double AcDef, double Fec, double Ur,
             double Gest, double Milk, double Grow, double Calf)[]
          {
-            ("Ca", true, Headings_Index.FD_CA, Headings_Index.FD_ACCA, 0.30, 0.9 * dmi, 0,        // faecal 0.9 g/kg DMI (NASEM 2021)
+            ("Ca", true, Headings_Index.FD_CA, Headings_Index.FD_ACCA, 0.30, 0.9 * dmi, 0,        // faecal 0.9 g/kg DMI (2021 requirements)
                gestExp(0.02456, 0.05581, 0.00007), milkCa, 9.83 * growScale, 1.00),
             ("P", true, Headings_Index.FD_P, Headings_Index.FD_ACPTOT, 0.64, (isCow ? 1.0 : 0.8) * dmi, 0.002 * bw,
                gestExp(0.02743, 0.05527, 0.000075), 0.90, 1.2 + 4.635 * growScale, 0.70),
-            ("Mg", true, Headings_Index.FD_MG, Headings_Index.FD_ACMG, 0.16, 0.003 * bw, 0.0007 * bw, // urinary: NASEM 2021
+            ("Mg", true, Headings_Index.FD_MG, Headings_Index.FD_ACMG, 0.16, 0.003 * bw, 0.0007 * bw, // urinary: 2021 requirements
                0.33 * gestScale, 0.15, 0.45, 0.07),
             ("Cl", true, Headings_Index.FD_CL, Headings_Index.FD_ACCL, 0.90, 0.0225 * bw, 0, 1.0 * gestScale, 1.15, 1.0, 0.25),
             ("K", true, Headings_Index.FD_K, Headings_Index.FD_ACK, 0.90, (isLact ? 6.1 : 2.6) * dmi, 0.038 * bw,
@@ -101,7 +101,7 @@ namespace TelbeVan
          }
 
          // Minerals required as a dietary concentration (S % DM; Co, I, Se mg/kg DM): S 0.20 % (0.29 % liquid-fed calf),
-         // Co 0.2 (NASEM 2021; 0.11 liquid-fed calf), I 0.5, Se 0.3 mg/kg DM.
+         // Co 0.2 (2021 requirements; 0.11 liquid-fed calf), I 0.5, Se 0.3 mg/kg DM.
          var diet = new (string M, bool Macro, Headings_Index Col, double Conc)[]
          {
             ("S", true, Headings_Index.FD_S, liquidCalf ? 0.29 : 0.20),
@@ -127,7 +127,7 @@ namespace TelbeVan
          Tbl7_2_data_frame["Abs_CoIn"] = 0.05 * Tbl7_2_data_frame["Dt_CoIn"];  // mg/d
 
          // Vitamins A, D, E (IU/d): cows A 110, D 30 IU/kg BW, E 0.8 (lactating) or 1.6 (dry) IU/kg BW; heifers A 80,
-         // D 30, E 0.8 IU/kg BW; calves A 9000, D 600, E 50 IU/kg DM (NRC 2001).
+         // D 30, E 0.8 IU/kg BW; calves A 9000, D 600, E 50 IU/kg DM (2001 requirements).
          var vit = new (string V, Headings_Index Col, double PerBW, double CalfPerDM)[]
          {
             ("VitA", Headings_Index.FD_VITA, isHeifer ? 80 : 110, 9000),

@@ -14,7 +14,7 @@ namespace TelbeVan
       private static readonly string[] protEAA = { "Arg", "His", "Ile", "Leu", "Lys", "Met", "Phe", "Thr", "Trp", "Val" };
       // Amino acid composition of microbial true protein, g AA/100 g MiTP.
       private static readonly double[] protMiTP_AA = { 5.47, 2.21, 6.99, 9.23, 9.44, 2.63, 6.30, 6.23, 1.37, 6.88 };
-      // Milk NP from absorbed AA (NASEM 2021 eqn 6.6): g NP per g absorbed AA; AA without an effect have 0.
+      // Milk NP from absorbed AA (2021 requirements, eqn 6.6): g NP per g absorbed AA; AA without an effect have 0.
       private static readonly double[] protMlkNP_kAA = { 0, 1.675, 0.885, 0.466, 1.153, 1.839, 0, 0, 0, 0 };
 
       private const double protMiTP_MiCP = 0.824;    // true protein share of microbial CP, g/g
@@ -64,7 +64,7 @@ namespace TelbeVan
          double Du_MiN_g;
          if (protCalf)   // starter only: 13 % of its TDN, at most 85 % of its RDP
             Du_MiN_g = Math.Min(0.13 * Dry_TDNIn, 0.85 * Dry_RDPIn) * 1000 / 6.25;
-         else            // RDP supply with saturation in rumen-digested NDF and starch (NASEM 2021)
+         else            // RDP supply with saturation in rumen-digested NDF and starch (2021 requirements)
             Du_MiN_g = (100.8 + 81.56 * An_RDPIn) / (1 + 0.0939 / Math.Max(Rum_DigNDFIn, 0.01) + 0.0274 / Math.Max(Rum_DigStIn, 0.01));
          Du_MiN_g = Math.Max(0, Du_MiN_g);
          double Du_MiCP = Du_MiN_g * 6.25 / 1000;

@@ -12,7 +12,7 @@
 -- Units of the feed columns are those in Headings.Fld_Unit: "% DM" of dry matter, "% AsFed" (DM itself),
 -- "% CP" of crude protein, "% FA" of total fatty acids, "% NDF", "% P", "% RUP", "% Starch",
 -- "%/h", "Mcal/kg" DM, "mg/kg" DM, "IU/kg" DM, "g/g" (absorption coefficients, 0-1).
--- Library composition values are typical feed-table values (NRC 2001 / NASEM 2021 style tables).
+-- Library composition values are typical feed-table values (published feed composition tables).
 -- Fd_RUP_Base and Fd_DE_Base are the program's own estimates (CPackage.Esimate_Feed_RUP and
 -- Esimate_Feed_DE as the edit form calls them; lactating-cow settings, in vitro NDF option off;
 -- calf liquid feeds with the young-calf equation).
