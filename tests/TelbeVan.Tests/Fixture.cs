@@ -146,6 +146,15 @@ namespace TelbeVan.Tests
             return form;
         }
 
+        /// <summary>Starts the program and takes File > New (answered Yes), so a test begins from the template.</summary>
+        public static FormMain StartNew()
+        {
+            FormMain form = Start();
+            Ui.Menu(form, "NewSimulationToolStripMenuItem");
+            Ui.Messages.Clear();
+            return form;
+        }
+
         /// <summary>Feeds > Add feeds: picks the named feeds in FormGetFeeds (all categories) and adds them.</summary>
         public static void AddFeeds(FormMain form, params string[] names)
         {

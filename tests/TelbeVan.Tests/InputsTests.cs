@@ -20,15 +20,6 @@ namespace TelbeVan.Tests
             return folder;
         }
 
-        /// <summary>Starts the program and takes File > New (answered Yes), so a test begins from the template.</summary>
-        private static FormMain StartNew()
-        {
-            FormMain form = Fixture.Start();
-            Ui.Menu(form, "NewSimulationToolStripMenuItem");
-            Ui.Messages.Clear();
-            return form;
-        }
-
         private static void SaveAs(FormMain form, string path)
         {
             Ui.OnFileDialog(path);
@@ -114,7 +105,7 @@ namespace TelbeVan.Tests
         {
             Ui.Run(() =>
             {
-                FormMain form = StartNew();
+                FormMain form = Fixture.StartNew();
                 Click(form, "RdoAs_Fed");
                 Ui.Enter(form, "TxtComments", "Herd A, summer");
                 Click(form, "ChkUse_Default_Results_Based_On_Animal_Type");
@@ -163,7 +154,7 @@ namespace TelbeVan.Tests
         {
             Ui.Run(() =>
             {
-                FormMain form = StartNew();
+                FormMain form = Fixture.StartNew();
                 string file = Path.Combine(NewFolder(), "Notes.nd8");
                 File.WriteAllText(file, "shopping list\nmilk\nbread\n");
                 Load(form, file);
@@ -184,7 +175,7 @@ namespace TelbeVan.Tests
             {
                     Ui.Run(() =>
                     {
-                        FormMain form = StartNew();
+                        FormMain form = Fixture.StartNew();
                         CPackage.Equation_Flag_mProd_eqn = 0;
                         string file = Path.Combine(NewFolder(), "Trial.nd8");
                         SaveAs(form, file);
@@ -206,7 +197,7 @@ namespace TelbeVan.Tests
         {
             Ui.Run(() =>
             {
-                FormMain form = StartNew();
+                FormMain form = Fixture.StartNew();
                 string lastOne = Path.Combine(CPackage.strCurDirectoryName, "LastOne Simulation.nd8");
                 if (File.Exists(lastOne)) { File.SetAttributes(lastOne, FileAttributes.Normal); File.Delete(lastOne); }
 
@@ -229,7 +220,7 @@ namespace TelbeVan.Tests
         {
             Ui.Run(() =>
             {
-                FormMain form = StartNew();
+                FormMain form = Fixture.StartNew();
                 Click(form, "RdoEnglish");
                 Ui.Menu(form, "productionToolStripMenuItem");
                 Ui.Enter(form, "TxtMilk_Production", "90");
@@ -238,7 +229,7 @@ namespace TelbeVan.Tests
                 Ui.Enter(form, "TxtMilk_Production", "95");
                 Ui.Menu(form, "SaveSimulationToolStripMenuItem");
                 form.Dispose();
-                form = StartNew();
+                form = Fixture.StartNew();
                 Click(form, "RdoMetric");
                 form.Dispose();
 
@@ -256,7 +247,7 @@ namespace TelbeVan.Tests
         {
             Ui.Run(() =>
             {
-                FormMain form = StartNew();
+                FormMain form = Fixture.StartNew();
                 TabControl tabs = Ui.Get<TabControl>(form, "tabControl1");
                 Click(form, "RdoAs_Fed");
                 Ui.Get<TextBox>(form, "TxtComments").Focus();
@@ -284,7 +275,7 @@ namespace TelbeVan.Tests
         {
             Ui.Run(() =>
             {
-                FormMain form = StartNew();
+                FormMain form = Fixture.StartNew();
                 Click(form, "RdoEnglish");
                 Assert.Equal("lb", Text(form, "UnitBody_Weight"));
                 Assert.Equal("1543.236", Text(form, "TxtBody_Weight"));
@@ -305,7 +296,7 @@ namespace TelbeVan.Tests
         {
             Ui.Run(() =>
             {
-                FormMain form = StartNew();
+                FormMain form = Fixture.StartNew();
                 Ui.Menu(form, "FeedsToolStripMenuItem");
                 AddAFeed(form);
                 Ui.Menu(form, "animalDescriptionToolStripMenuItem");
@@ -332,7 +323,7 @@ namespace TelbeVan.Tests
         {
             Ui.Run(() =>
             {
-                FormMain form = StartNew();
+                FormMain form = Fixture.StartNew();
                 Ui.Menu(form, "animalDescriptionToolStripMenuItem");
                 Ui.Enter(form, "TxtDays_in_Milk", "many");
                 Assert.Equal("150", CPackage.TxtDays_in_Milk);

@@ -24,9 +24,7 @@ namespace TelbeVan.Tests
             Ui.Run(() =>
             {
                 // A new simulation (File > New: the template's lactating cow, metric, DM basis).
-                FormMain form = Fixture.Start();
-                Ui.Menu(form, "NewSimulationToolStripMenuItem");
-                Ui.Messages.Clear();
+                FormMain form = Fixture.StartNew();
                 Fixture.Ration(form, "Lactating Cow", Diet);
                 CModel m = Fixture.RunModel(form);
                 var dt = m.dt_data_frame;
@@ -133,9 +131,7 @@ namespace TelbeVan.Tests
             {
                 Ui.Run(() =>
                 {
-                    FormMain form = Fixture.Start();
-                    Ui.Menu(form, "NewSimulationToolStripMenuItem");
-                    Ui.Messages.Clear();
+                    FormMain form = Fixture.StartNew();
                     Ui.Click(form, "BtnReports");
                     Ui.Click(form, "BtnGenerate_Selected_Reports");
                     Assert.Contains("no feeds in the diet", Ui.Messages.Last());

@@ -27,9 +27,7 @@ namespace TelbeVan.Tests
         {
             Ui.Run(() =>
             {
-                FormMain form = Fixture.Start();
-                Ui.Menu(form, "NewSimulationToolStripMenuItem");
-                Ui.Messages.Clear();
+                FormMain form = Fixture.StartNew();
                 Fixture.Ration(form, "Lactating Cow", Diet);
                 CModel m = Fixture.RunModel(form);
                 var t1 = m.Tbl6_1_data_frame; var t2 = m.Tbl6_2_data_frame; var t3 = m.Tbl6_3_data_frame;
@@ -123,9 +121,7 @@ namespace TelbeVan.Tests
         {
             Ui.Run(() =>
             {
-                FormMain form = Fixture.Start();
-                Ui.Menu(form, "NewSimulationToolStripMenuItem");
-                Ui.Messages.Clear();
+                FormMain form = Fixture.StartNew();
                 Fixture.Ration(form, "Lactating Cow", Diet);
                 CModel cow = Fixture.RunModel(form);
                 CPackage.TxtMilk_Production = "45";
