@@ -679,7 +679,7 @@ namespace TelbeVan
             // WordPad always pairs with "N/A" in ReadSetupDotTxt.
             if (CPackage.strRtfEditor == "wordpad.exe")
             {
-                string strMessage = "Warning! Your report viewer is WinWord and it does not have any companion program to view the generated Excel file. You must switch your report viewer to Microsoft Word to use its companion program, Excel, to view the generated Excel file. Or you can switch your report viewer to FreeOffice TextMaker to use its companion program, PlanMaker, to view the generated Excel file. You can download a free copy of TextMaker and PlanMaker from FreeOffice website at https://www.freeoffice.com";
+                string strMessage = "Warning! Your report viewer is WordPad and it does not have any companion program to view the generated Excel file. You must switch your report viewer to Microsoft Word to use its companion program, Excel, to view the generated Excel file. Or you can switch your report viewer to FreeOffice TextMaker to use its companion program, PlanMaker, to view the generated Excel file. You can download a free copy of TextMaker and PlanMaker from FreeOffice website at https://www.freeoffice.com";
                 string strCaption = "Warning";
                 MessageBox_OK_Exclamation(strMessage, strCaption);
                 return false;
