@@ -52,8 +52,8 @@ namespace TelbeVan
                double du_AAMic = DuodenalMicAA_g(aa);
                double du_IdAAMic = AbsorbedMicAA_g(aa);
                double du_AAEndP = du_EndTP_g * aaEndTP[a] / 100;
-               double du_AA = dt_AARUPIn + du_AAMic + du_AAEndP;                                    // total duodenal flow
-               double abs_AA = AbsorbedAA_g(aa);                                                    // RUP + microbial; endogenous AA is recycled
+               double du_AA = dt_AARUPIn + du_AAMic + du_AAEndP + Val(inf_data_frame, "Inf_" + aa + "RUPIn"); // total duodenal flow, infused AA included
+               double abs_AA = AbsorbedAA_g(aa);                                                    // RUP + microbial + infused; endogenous AA is recycled
 
                double ur_AAEnd = ur_EAAEnd_g * aaBodyTP[a] / bodyEAA;
                double fe_AAMet = fe_NPend_g * aaEndTP[a] / 100;

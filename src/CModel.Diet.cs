@@ -181,7 +181,52 @@ namespace TelbeVan
             dt_data_frame["Dt_" + a.Key + "RUPIn"] = inRUP;                              // g/d
             dt_data_frame["Dt_Id" + a.Key + "RUPIn"] = idInRUP;                          // g/d
          }
+         DietInfusion();
       } // ModelDiet
+
+      // The research module's infusions (g/d in the table) into inf_data_frame, kg/d (amino acids g/d). Inf_Location
+      // puts them in the rumen (1: counted as eaten), the small intestine (2: past the rumen) or, for any other value
+      // (the table's 3), the blood (absorbed whole); Inf_Rum, Inf_SI and Inf_Art hold these as shares. Infused CP is at
+      // least its amino acids; in the rumen it splits into RDP and RUP by its own fractions and Kd as a feed's does;
+      // RUP and the CP infused into the small intestine are digested at Inf_dcRUP, where 0 at the diet's RUP digestibility.
+      private void DietInfusion()
+      {
+         double loc = Val(inf, i_data_frame_Inf_Location, 3);
+         double rum = loc == 1 ? 1 : 0, si = loc == 2 ? 1 : 0, art = 1 - rum - si;
+         inf_data_frame[i_data_frame_Inf_Rum] = rum; inf_data_frame[i_data_frame_Inf_SI] = si; inf_data_frame[i_data_frame_Inf_Art] = art;
+         double named = 0;                                                          // named nutrients of the infused DM, kg/d
+         foreach (string n in new[] { "DM", "NPNCP", "NDF", "ADF", "St", "FA", "Ash", "Glc", "Acet", "Prop", "Butr", "VFA" })
+         {
+            inf_data_frame["Inf_" + n + "In"] = Val(inf, "Inf_" + n + "_g") / 1000;
+            if (n != "DM" && n != "NPNCP" && n != "ADF") named += inf_data_frame["Inf_" + n + "In"];
+         }
+         double aaIn = 0;
+         foreach (string aa in protEAA) aaIn += Val(inf, "Inf_" + aa + "_g");
+         double cp = Math.Max(Val(inf, i_data_frame_Inf_CP_g), aaIn) / 1000;      // kg/d
+         double rupShare = CPackage.Esimate_Feed_RUP("", "", 0, Val(inf, i_data_frame_Inf_CPARum_CP), Val(inf, i_data_frame_Inf_CPBRum_CP),
+            Val(inf, i_data_frame_Inf_CPCRum_CP), Val(inf, i_data_frame_Inf_KdCPB), 0, 100 * CPackage.SafeDiv(inf_data_frame[inf_Inf_NPNCPIn], cp)) / 100;
+         double dcRUP = Val(inf, i_data_frame_Inf_dcRUP) > 0 ? Val(inf, i_data_frame_Inf_dcRUP) / 100
+            : CPackage.SafeDiv(dt_data_frame["Dt_idRUPIn"], dt_data_frame["Dt_RUPIn"]);
+         double rupIn = rum * cp * rupShare + si * cp;                               // infused CP reaching the duodenum
+         inf_data_frame[inf_Inf_CPIn] = cp;
+         inf_data_frame[inf_InfRum_CPIn] = rum * cp;
+         inf_data_frame[inf_InfRum_RUPIn] = rum * cp * rupShare;
+         inf_data_frame[inf_InfRum_RDPIn] = rum * cp * (1 - rupShare);
+         inf_data_frame[inf_InfSI_CPIn] = si * cp;
+         inf_data_frame[inf_InfSI_idCPIn] = si * cp * dcRUP;
+         inf_data_frame[inf_InfArt_TPIn] = art * cp;
+         inf_data_frame["Inf_RUPIn"] = rupIn;
+         inf_data_frame["Inf_idRUPIn"] = rupIn * dcRUP;
+         foreach (string aa in protEAA)
+         {
+            double g = Val(inf, "Inf_" + aa + "_g"), du = g * (rum * rupShare + si);   // g/d reaching the duodenum
+            inf_data_frame["Inf_" + aa + "RUPIn"] = du;
+            inf_data_frame["Inf_Id" + aa + "In"] = du * dcRUP + art * g;            // absorbed
+         }
+         // Residual OM: infused DM that is not ash, CP or a named nutrient, at least the ether extract that is not FA.
+         inf_data_frame["Inf_rOMIn"] = Math.Max(Math.Max(0, Val(inf, i_data_frame_Inf_EE_g) / 1000 - inf_data_frame[inf_Inf_FAIn]),
+            inf_data_frame[inf_Inf_DMIn] - cp - named);
+      } // DietInfusion
 
       // Gross energy (Mcal/d) of intakes in kg/d; npnIn is CP equivalent and is part of cpIn.
       private static double GrossEnergy(double cpIn, double npnIn, double faIn, double stIn, double ndfIn, double rOMIn)

@@ -19,6 +19,8 @@ namespace TelbeVan
 
       // Heats of combustion of the digested nutrients, Mcal/kg.
       private const double En_NDF_Mcal = 4.2, En_St_Mcal = 4.23, En_FA_Mcal = 9.4, En_rOM_Mcal = 4.0, En_CP_Mcal = 5.65, En_NPN_Mcal = 0.89;
+      // Infused glucose, acetate, propionate, butyrate and mixed VFA (65:20:15 moles of the three), Mcal/kg.
+      private const double En_Glc_Mcal = 3.72, En_Acet_Mcal = 3.48, En_Prop_Mcal = 4.93, En_Butr_Mcal = 5.92, En_VFA_Mcal = 4.28;
 
       partial void ModelEnergy()
       {
@@ -68,18 +70,27 @@ namespace TelbeVan
          bool lact = model_stage == "Lactating Cow", dry = model_stage == "Dry Cow", calf = model_stage == "Young Calf";
          bool cow = lact || dry;
 
-         // Intakes, kg/d: diet plus infusions (g/d in the infusion table).
-         double dmIn = Val(dt_data_frame, dt_Dt_DMIn, 0) + Val(inf, "Inf_DM_g", 0) / 1000;
-         double cpIn = Val(dt_data_frame, dt_Dt_CPIn, 0) + Val(inf, "Inf_CP_g", 0) / 1000;
-         double npnIn = Val(dt_data_frame, "Dt_NPNIn", 0) + Val(inf, "Inf_NPNCP_g", 0) / 1000;
-         double ndfIn = Val(dt_data_frame, dt_Dt_NDFIn, 0) + Val(inf, "Inf_NDF_g", 0) / 1000;
-         double stIn = Val(dt_data_frame, dt_Dt_StIn, 0) + Val(inf, "Inf_St_g", 0) / 1000;
-         double faIn = Val(dt_data_frame, dt_Dt_FAIn, 0) + Val(inf, "Inf_FA_g", 0) / 1000;
-         double ashIn = Val(dt_data_frame, dt_Dt_AshIn, 0) + Val(inf, "Inf_Ash_g", 0) / 1000;
+         // Intakes, kg/d: diet plus infusions (inf_data_frame, see DietInfusion).
+         double dmIn = Val(dt_data_frame, dt_Dt_DMIn, 0) + Val(inf_data_frame, inf_Inf_DMIn);
+         double cpIn = Val(dt_data_frame, dt_Dt_CPIn, 0) + Val(inf_data_frame, inf_Inf_CPIn);
+         double npnIn = Val(dt_data_frame, "Dt_NPNIn", 0) + Val(inf_data_frame, inf_Inf_NPNCPIn);
+         double ndfIn = Val(dt_data_frame, dt_Dt_NDFIn, 0) + Val(inf_data_frame, inf_Inf_NDFIn);
+         double stIn = Val(dt_data_frame, dt_Dt_StIn, 0) + Val(inf_data_frame, inf_Inf_StIn);
+         double faIn = Val(dt_data_frame, dt_Dt_FAIn, 0) + Val(inf_data_frame, inf_Inf_FAIn);
+         double ashIn = Val(dt_data_frame, dt_Dt_AshIn, 0) + Val(inf_data_frame, inf_Inf_AshIn);
          double omIn = Math.Max(0, dmIn - ashIn);
-         double rOMIn = Math.Max(0, omIn - cpIn - ndfIn - stIn - faIn);                    // residual OM
-         double rupIn = Val(dt_data_frame, "Dt_RUPIn", 0), idRUPIn = Val(dt_data_frame, "Dt_idRUPIn", 0);
-         double rdpIn = Math.Max(0, cpIn - rupIn);
+         double rOMIn = Val(dt_data_frame, dt_Dt_rOMIn, 0) + Val(inf_data_frame, "Inf_rOMIn");     // residual OM
+         double rupIn = Val(dt_data_frame, "Dt_RUPIn", 0) + Val(inf_data_frame, "Inf_RUPIn");
+         double idRUPIn = Val(dt_data_frame, "Dt_idRUPIn", 0) + Val(inf_data_frame, "Inf_idRUPIn");
+         double rdpIn = Val(dt_data_frame, "Dt_RDPIn", 0) + Val(inf_data_frame, inf_InfRum_RDPIn);
+         // Infused glucose and VFA, digested in the rumen or absorbed whole: kg/d and their energy, Mcal/d.
+         double solIn = 0, deSol = 0;
+         foreach (var n in new[] { Tuple.Create(inf_Inf_GlcIn, En_Glc_Mcal), Tuple.Create(inf_Inf_AcetIn, En_Acet_Mcal),
+            Tuple.Create(inf_Inf_PropIn, En_Prop_Mcal), Tuple.Create(inf_Inf_ButrIn, En_Butr_Mcal), Tuple.Create(inf_Inf_VFAIn, En_VFA_Mcal) })
+         {
+            solIn += Val(inf_data_frame, n.Item1);
+            deSol += Val(inf_data_frame, n.Item1) * n.Item2;
+         }
          double liqDMIn = Val(dt_data_frame, "Dt_LiqDMIn", 0);
          double liqShare = CPackage.SafeDiv(liqDMIn, dmIn);                                  // liquid feeds, fraction of DM
          double dmiBW = 100 * CPackage.SafeDiv(dmIn, bw);                                    // intake, % BW
@@ -112,20 +123,27 @@ namespace TelbeVan
          double fe_RumMiCP = feRumMiCPgiven >= 0 ? feRumMiCPgiven : 0.824 * duMiCP * (1 - 0.80);
 
          // Digested amounts, kg/d: truly digested and apparently digested (truly less endogenous faecal losses).
-         double digNDFIn = ndfIn * ttdcNDF / 100, digStIn = stIn * ttdcSt / 100, digFAIn = faIn * ttdcFA / 100;
+         // Infused starch and FA: in the rumen and small intestine at Inf_ttdcSt and Inf_dcFA where above 0, else as
+         // the diet's; in the blood whole.
+         double infRumSI = Val(inf_data_frame, i_data_frame_Inf_Rum) + Val(inf_data_frame, i_data_frame_Inf_SI), infArt = Val(inf_data_frame, i_data_frame_Inf_Art);
+         double dcInfSt = Val(inf, i_data_frame_Inf_ttdcSt) > 0 ? Val(inf, i_data_frame_Inf_ttdcSt) : ttdcSt;
+         double dcInfFA = Val(inf, i_data_frame_Inf_dcFA) > 0 ? Val(inf, i_data_frame_Inf_dcFA) : ttdcFA;
+         double digNDFIn = ndfIn * ttdcNDF / 100;
+         double digStIn = Val(dt_data_frame, dt_Dt_StIn, 0) * ttdcSt / 100 + Val(inf_data_frame, inf_Inf_StIn) * (infRumSI * dcInfSt / 100 + infArt);
+         double digFAIn = Val(dt_data_frame, dt_Dt_FAIn, 0) * ttdcFA / 100 + Val(inf_data_frame, inf_Inf_FAIn) * (infRumSI * dcInfFA / 100 + infArt);
          double digrOMtIn = rOMIn * ttdcrOMt / 100;
          double fe_rOMend = 0.028 * dmIn;                                                      // endogenous faecal rOM, kg/d
          double digrOMaIn = digrOMtIn - fe_rOMend;
          double digCPtIn = Math.Max(0, cpIn - Math.Max(0, rupIn - idRUPIn));                   // RDP plus digested RUP
          double fe_CPend = (12 + 0.12 * 100 * CPackage.SafeDiv(ndfIn, dmIn)) * dmIn / 1000;    // endogenous faecal CP, kg/d
          double digCPaIn = digCPtIn - fe_CPend - fe_RumMiCP;
-         double digOMtIn = digNDFIn + digStIn + digFAIn + digrOMtIn + digCPtIn;
-         double digOMaIn = digNDFIn + digStIn + digFAIn + digrOMaIn + digCPaIn;
-         double digOMtBase = digNDFBase + Val(dt_data_frame, dig_Dt_DigStIn_Base, 0) + digFAIn + digrOMtIn + digCPtIn;
+         double digOMtIn = digNDFIn + digStIn + digFAIn + digrOMtIn + digCPtIn + solIn;
+         double digOMaIn = digNDFIn + digStIn + digFAIn + digrOMaIn + digCPaIn + solIn;
+         double digOMtBase = digNDFBase + Val(dt_data_frame, dig_Dt_DigStIn_Base, 0) + digFAIn + digrOMtIn + digCPtIn + solIn;
 
-         // Energy supply, Mcal/d.
-         double geIn = GrossEnergy(cpIn, npnIn, faIn, stIn, ndfIn, rOMIn);
-         double deNDF = digNDFIn * En_NDF_Mcal, deSt = digStIn * En_St_Mcal, deFA = digFAIn * En_FA_Mcal, derOM = digrOMaIn * En_rOM_Mcal;
+         // Energy supply, Mcal/d; infused glucose and VFA count with the residual OM's DE.
+         double geIn = GrossEnergy(cpIn, npnIn, faIn, stIn, ndfIn, rOMIn) + deSol;
+         double deNDF = digNDFIn * En_NDF_Mcal, deSt = digStIn * En_St_Mcal, deFA = digFAIn * En_FA_Mcal, derOM = digrOMaIn * En_rOM_Mcal + deSol;
          double deCP = Math.Max(0, digCPaIn * En_CP_Mcal - npnIn * (En_CP_Mcal - En_NPN_Mcal)); // NPN is digested but holds little energy
          double deIn = deNDF + deSt + deFA + derOM + deCP;
 

@@ -97,18 +97,21 @@ namespace TelbeVan
          Func<string, double> key = k => tables.Where(d => d.ContainsKey(k)).Select(d => d[k]).DefaultIfEmpty(double.NaN).First();
          Func<Headings_Index[], double> pctDM = cols => 100 * CPackage.SafeDiv(cols.Sum(c => CPackage.CalcNutAmountInRation(
             CPackage.DataTable_Ration, GridFeeds_Con, c)), key("Dt_DMIn"));                   // % DM
+         Func<double, double> pctAn = kg => 100 * CPackage.SafeDiv(kg, key("An_DMIn"));          // % of DM eaten and infused
          string[] eaa = { "Arg", "His", "Ile", "Leu", "Lys", "Met", "Phe", "Thr", "Trp", "Val" };
          var derived = new Dictionary<string, Func<double>>
          {
             { "Abs_EAA_g", () => eaa.Sum(a => key("Abs_" + a + "_g")) },                             // g/d
             { "An_305RHA_MlkTP", () => mpr },                                                           // kg
             { "An_BodConcgain_NEalow", () => key("Body_Gain_NEalow") + key("GrUter_BWgain") },          // kg/d
-            { "An_CP", () => key("Dt_CP") }, { "An_NDF", () => key("Dt_NDF") }, { "An_St", () => key("Dt_St") }, // % DM
-            { "An_FA", () => key("Dt_FA") }, { "An_RDP", () => key("Dt_RDP") }, { "An_RUP", () => key("Dt_RUP") },
-            { "An_DEnp", () => CPackage.SafeDiv(key("An_DEInp"), key("Dt_DMIn")) },                    // Mcal/kg DM
+            { "An_CP", () => pctAn(key("An_CPIn")) }, { "An_NDF", () => pctAn(key("An_NDFIn")) },     // % DM, diet and infusions
+            { "An_St", () => pctAn(key("An_StIn")) }, { "An_FA", () => pctAn(key("An_FAIn")) },
+            { "An_RDP", () => pctAn(key("Dt_RDPIn") + Val(inf_data_frame, "InfRum_RDPIn")) },
+            { "An_RUP", () => pctAn(key("Dt_RUPIn") + Val(inf_data_frame, "Inf_RUPIn")) },
+            { "An_DEnp", () => CPackage.SafeDiv(key("An_DEInp"), key("An_DMIn")) },                    // Mcal/kg DM
             { "An_MEbal", () => key("Trg_MEbal") }, { "An_NELbal", () => key("Trg_NELbal") },          // Mcal/d
             { "An_MEprod_Avail", () => key("An_MEIn") - key("An_MEmUse_NS") - key("An_MEmUse_Act") - key("An_MEmUse_Env") },
-            { "An_MP", () => 100 * CPackage.SafeDiv(key("An_MPIn"), key("Dt_DMIn")) },                 // % DM
+            { "An_MP", () => pctAn(key("An_MPIn")) },                                                   // % DM
             { "An_MP_ME", () => key("An_MPIn_MEIn") },                                                  // g/Mcal
             { "An_NPBal_g", () => key("An_MPBal_g") * key("Xprt_NP_MP") },                            // g/d
             { "K_MP_NP", () => key("Xprt_NP_MP") },

@@ -138,7 +138,7 @@ namespace TelbeVan
          return (table != null && table.TryGetValue(key, out value)) ? value : dflt;
       }
 
-      partial void ModelDiet();          // feeds and ration read once: dry matter and nutrient intakes
+      partial void ModelDiet();          // feeds, ration and infusions read once: dry matter and nutrient intakes
       partial void ModelEnergy();        // energy supply and use, production allowed (tables 1.2, 1.3, 2.1, 4.1-4.3)
       partial void ModelProtein();       // rumen, microbial and metabolizable protein (tables 6.1-6.3)
       partial void ModelAminoAcids();    // essential amino acids (tables 6.4, 6.5)

@@ -33,10 +33,11 @@ namespace TelbeVan
          protCalf = model_stage == "Young Calf";
          double Kmp = Val(Arg_Met_Lys_thr, "Trg_MP_NP", 0.69);   // target MP to NP efficiency (all but urine, gestation)
 
-         // ---- Intakes (kg/d) ----
-         double DMIn = Val(dt_data_frame, "Dt_DMIn");
-         double An_CPIn = Val(dt_data_frame, "Dt_CPIn");
-         double An_RUPIn = 0, An_idRUPIn = 0, Dry_RDPIn = 0, Dry_TDNIn = 0;
+         // ---- Intakes (kg/d): diet plus infusions (DietInfusion) ----
+         double DMIn = Val(dt_data_frame, "Dt_DMIn") + Val(inf_data_frame, K.inf_Inf_DMIn);
+         double An_CPIn = Val(dt_data_frame, "Dt_CPIn") + Val(inf_data_frame, K.inf_Inf_CPIn);
+         double An_RUPIn = Val(inf_data_frame, "Inf_RUPIn"), An_idRUPIn = Val(inf_data_frame, "Inf_idRUPIn");
+         double Dry_RDPIn = Val(inf_data_frame, K.inf_InfRum_RDPIn), Dry_TDNIn = 0;
          for (int i = 0; i < FeedCount; i++)
          {
             double CP_i = FeedDMIn(i) * FeedValue(i, Headings_Index.FD_CP) / 100;
@@ -49,14 +50,14 @@ namespace TelbeVan
                Dry_TDNIn += FeedDMIn(i) * FeedValue(i, Headings_Index.FD_DE_BASE) / 4.409;   // TDN kg = DE Mcal / 4.409
             }
          }
-         double An_RDPIn = An_CPIn - An_RUPIn;
+         double An_RDPIn = An_CPIn - An_RUPIn - Val(inf_data_frame, K.inf_InfArt_TPIn);   // blood CP by-passes the rumen and gut
 
          // ---- Rumen digestion (kg/d); total-tract digestion from the energy part (table 4.3) ----
          double Dt_St = Val(dt_data_frame, "Dt_St"), Dt_StIn = Val(dt_data_frame, "Dt_StIn");
          // rumen starch digestibility, % starch, at most the total-tract one
          double Rum_dcSt = 70.6 - 1.45 * DMIn + 0.424 * Val(dt_data_frame, "Dt_ForNDF") + 1.39 * Dt_St - 0.0219 * Dt_St * Dt_St;
          Rum_dcSt = Math.Max(0, Math.Min(Rum_dcSt, Val(Tbl4_3_data_frame, K.Tbl4_3_TT_dcSt)));
-         double Rum_DigStIn = Dt_StIn * Rum_dcSt / 100;
+         double Rum_DigStIn = (Dt_StIn + Val(inf_data_frame, K.inf_Inf_StIn) * Val(inf_data_frame, K.i_data_frame_Inf_Rum)) * Rum_dcSt / 100;
          double An_DigNDFIn = Val(Tbl4_3_data_frame, K.Tbl4_3_An_DigNDFIn);
          double Rum_DigNDFIn = 0.90 * An_DigNDFIn;                                         // about 9/10 of fibre digestion is ruminal
 
@@ -72,8 +73,8 @@ namespace TelbeVan
          double Du_idMiTP = protDcMiTP * Du_MiTP;
          double An_RDPbal_g = (An_RDPIn - Du_MiCP) * 1000;                                 // RDP supply - RDP captured as MiCP
 
-         // ---- MP supply ----
-         double An_MPIn = Du_idMiTP + An_idRUPIn;
+         // ---- MP supply (CP infused into the blood is absorbed whole) ----
+         double An_MPIn = Du_idMiTP + An_idRUPIn + Val(inf_data_frame, K.inf_InfArt_TPIn);
          double An_MPIn_g = An_MPIn * 1000;
 
          // ---- Protein use (g/d): net protein, CP and MP at target efficiencies ----
@@ -286,11 +287,11 @@ namespace TelbeVan
       } // ModelProtein
 
       // Absorbed amino acid aa (Arg, His, Ile, Leu, Lys, Met, Phe, Thr, Trp, Val), g/d: digested microbial AA +
-      // digested dietary RUP AA. Endogenous protein entering the duodenum is not counted: what of it is absorbed
+      // digested dietary RUP AA + absorbed infused AA. Endogenous protein entering the duodenum is not counted: what of it is absorbed
       // replaces what the gut secretes (metabolic faecal protein is a requirement in table 6.2). Needs ModelProtein.
       internal double AbsorbedAA_g(string aa)
       {
-         return AbsorbedMicAA_g(aa) + AbsorbedRupAA_g(aa);
+         return AbsorbedMicAA_g(aa) + AbsorbedRupAA_g(aa) + Val(inf_data_frame, "Inf_Id" + aa + "In");
       }
 
       // Duodenal flow of microbial AA aa, g/d (microbial true protein × its AA composition).
