@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 
 namespace TelbeVan
 {
@@ -13,13 +12,7 @@ namespace TelbeVan
       {
          try
          {
-            double Val(IDictionary<string, Double> d, string key) { return d.TryGetValue(key, out double v) ? v : 0; }
-
-            // Per-AA coefficients in the order of aaName; compositions in g AA/100 g true protein.
-            string[] aaName = { "Arg", "His", "Ile", "Leu", "Lys", "Met", "Phe", "Thr", "Trp", "Val" };
-            Headings_Index[] aaCol = { Headings_Index.FD_ARG_CP, Headings_Index.FD_HIS_CP, Headings_Index.FD_ILE_CP,
-               Headings_Index.FD_LEU_CP, Headings_Index.FD_LYS_CP, Headings_Index.FD_MET_CP, Headings_Index.FD_PHE_CP,
-               Headings_Index.FD_THR_CP, Headings_Index.FD_TRP_CP, Headings_Index.FD_VAL_CP };            // feed AA, % CP
+            // Per-AA coefficients in the order of protEAA; compositions in g AA/100 g true protein.
             double[] rec24h = { 0.94, 0.93, 0.86, 0.94, 0.93, 0.92, 0.92, 0.93, 0.89, 0.88 };       // share recovered by 24-h hydrolysis
             double[] aaEndTP = { 4.61, 2.90, 4.09, 7.67, 6.23, 1.26, 3.98, 5.18, 1.29, 5.29 };      // endogenous (gut secretions) protein
             double[] aaScrfTP = { 9.60, 1.75, 2.96, 6.93, 5.64, 1.40, 3.61, 4.01, 0.73, 4.66 };     // scurf (skin, hair)
@@ -42,13 +35,11 @@ namespace TelbeVan
             double mlk_NP_g = lactating ? 1000 * Val(mlk_data_frame, "Mlk_NP") : 0;                 // nutrient allowable milk protein, g/d
             double trg_Mlk_NP_g = lactating ? Val(Tbl6_2_data_frame, Constants.Tbl6_2_Trg_Mlk_NP_g) : 0; // user-entered milk protein, g/d
 
-            for (int a = 0; a < aaName.Length; a++)
+            for (int a = 0; a < protEAA.Length; a++)
             {
-               string aa = aaName[a];
-               double dt_AARUPIn = 0;                                                               // AA in RUP: kg DM × CP % DM × RUP share × AA % CP
-               for (int i = 0; i < FeedCount; i++)
-                  dt_AARUPIn += FeedDMIn(i) * FeedValue(i, Headings_Index.FD_CP) / 100 * ProtFeedRUP_CP(i) * FeedValue(i, aaCol[a]) / 100 * 1000;
-               double dt_IdAARUPIn = AbsorbedRupAA_g(aa);
+               string aa = protEAA[a];
+               double dt_AARUPIn = RupAA_g(aa, false);                                              // AA in RUP
+               double dt_IdAARUPIn = RupAA_g(aa, true);
                double du_AAMic = DuodenalMicAA_g(aa);
                double du_IdAAMic = AbsorbedMicAA_g(aa);
                double du_AAEndP = du_EndTP_g * aaEndTP[a] / 100;

@@ -160,7 +160,7 @@ namespace TelbeVan
             dt_data_frame["Dt_" + t.Key] = CPackage.SafeDiv(amount, dmIn);               // mg/kg or IU/kg DM
          }
 
-         // Essential amino acids (% CP in the library): total, in RUP and digestible in RUP, g/d.
+         // Essential amino acids (% CP in the library), g/d; those in RUP are the amino acid part's (RupAA_g).
          var aa = new Dictionary<string, Headings_Index>
          {
             { "Arg", Headings_Index.FD_ARG_CP }, { "His", Headings_Index.FD_HIS_CP }, { "Ile", Headings_Index.FD_ILE_CP },
@@ -169,18 +169,7 @@ namespace TelbeVan
             { "Val", Headings_Index.FD_VAL_CP }
          };
          foreach (var a in aa)
-         {
-            double inRUP = 0, idInRUP = 0;
-            for (int i = 0; i < FeedCount; i++)
-            {
-               double fdAARUP = FeedDMIn(i) * FeedValue(i, Headings_Index.FD_CP) * FeedValue(i, Headings_Index.FD_RUP_BASE) * FeedValue(i, a.Value) / 1000; // g/d
-               inRUP += fdAARUP;
-               idInRUP += fdAARUP * FeedValue(i, Headings_Index.FD_DCRUP) / 100;
-            }
             dt_data_frame["Dt_" + a.Key + "In"] = 1000 * DtSum(a.Value);                 // g/d
-            dt_data_frame["Dt_" + a.Key + "RUPIn"] = inRUP;                              // g/d
-            dt_data_frame["Dt_Id" + a.Key + "RUPIn"] = idInRUP;                          // g/d
-         }
          DietInfusion();
       } // ModelDiet
 
@@ -231,7 +220,7 @@ namespace TelbeVan
       // Gross energy (Mcal/d) of intakes in kg/d; npnIn is CP equivalent and is part of cpIn.
       private static double GrossEnergy(double cpIn, double npnIn, double faIn, double stIn, double ndfIn, double rOMIn)
       {
-         return 5.65 * Math.Max(0, cpIn - npnIn) + 0.89 * npnIn + 9.4 * faIn + 4.23 * stIn + 4.2 * ndfIn + 4.0 * rOMIn;
+         return En_CP_Mcal * Math.Max(0, cpIn - npnIn) + En_NPN_Mcal * npnIn + En_FA_Mcal * faIn + En_St_Mcal * stIn + En_NDF_Mcal * ndfIn + En_rOM_Mcal * rOMIn;
       }
    }
 }

@@ -120,7 +120,7 @@ namespace TelbeVan
          for (int i = 0; i < FeedCount; i++)
             if (!FeedIsLiquid(i)) solidDEIn += FeedDMIn(i) * FeedValue(i, Headings_Index.FD_DE_BASE);
          double duMiCP = Math.Min(0.13 * solidDEIn / 4.409, 0.85 * rdpIn * (1 - liqShare));  // kg/d
-         double fe_RumMiCP = feRumMiCPgiven >= 0 ? feRumMiCPgiven : 0.824 * duMiCP * (1 - 0.80);
+         double fe_RumMiCP = feRumMiCPgiven >= 0 ? feRumMiCPgiven : protMiTP_MiCP * duMiCP * (1 - protDcMiTP);
 
          // Digested amounts, kg/d: truly digested and apparently digested (truly less endogenous faecal losses).
          // Infused starch and FA: in the rumen and small intestine at Inf_ttdcSt and Inf_dcFA where above 0, else as

@@ -291,7 +291,7 @@ namespace TelbeVan
       // replaces what the gut secretes (metabolic faecal protein is a requirement in table 6.2). Needs ModelProtein.
       internal double AbsorbedAA_g(string aa)
       {
-         return AbsorbedMicAA_g(aa) + AbsorbedRupAA_g(aa) + Val(inf_data_frame, "Inf_Id" + aa + "In");
+         return AbsorbedMicAA_g(aa) + RupAA_g(aa, true) + Val(inf_data_frame, "Inf_Id" + aa + "In");
       }
 
       // Duodenal flow of microbial AA aa, g/d (microbial true protein × its AA composition).
@@ -307,15 +307,15 @@ namespace TelbeVan
          return protDcMiTP * DuodenalMicAA_g(aa);
       }
 
-      // Digested AA aa of the rumen-undegraded feed protein, g/d: Σ feeds CP × RUP share × AA (% CP) × RUP digestibility.
-      internal double AbsorbedRupAA_g(string aa)
+      // AA aa of the rumen-undegraded feed protein, g/d: Σ feeds CP × RUP share × AA (% CP), × RUP digestibility when digested.
+      internal double RupAA_g(string aa, bool digested)
       {
          int a = Array.IndexOf(protEAA, aa);
          if (a < 0) return 0;
          Headings_Index col = Headings_Index.FD_ARG_CP + a;                                 // FD_ARG_CP … FD_VAL_CP, % CP
          double g = 0;
          for (int i = 0; i < FeedCount; i++)
-            g += FeedDMIn(i) * FeedValue(i, Headings_Index.FD_CP) / 100 * ProtFeedRUP_CP(i) * ProtFeedDcRUP(i) * FeedValue(i, col) / 100 * 1000;
+            g += FeedDMIn(i) * FeedValue(i, Headings_Index.FD_CP) / 100 * ProtFeedRUP_CP(i) * (digested ? ProtFeedDcRUP(i) : 1) * FeedValue(i, col) / 100 * 1000;
          return g;
       }
 

@@ -79,8 +79,8 @@ namespace TelbeVan.Tests
 
                 // Table 6.3: predicted milk NP = intercept + the contributions; each = variable x coefficient; absorbed AA =
                 // digested microbial AA (Lys 9.44 % of MiTP) + digested RUP AA; the squared term over His, Ile, Leu, Lys, Met.
-                Near(m.dt_data_frame["Dt_IdLysRUPIn"] + 0.80 * 0.0944 * 1000 * m.micr_data_frame["Du_MiTP"], t3["Abs_Lys_g"]);
-                Near(rup.Select((r, i) => 1000 * r * dc[i] * lys[i] / 100).Sum(), m.dt_data_frame["Dt_IdLysRUPIn"], 1e-4);
+                Near(m.Tbl6_4_data_frame["Dt_IdLysRUPIn"] + 0.80 * 0.0944 * 1000 * m.micr_data_frame["Du_MiTP"], t3["Abs_Lys_g"]);
+                Near(rup.Select((r, i) => 1000 * r * dc[i] * lys[i] / 100).Sum(), m.Tbl6_4_data_frame["Dt_IdLysRUPIn"], 1e-4);
                 Near(new[] { "His", "Ile", "Leu", "Lys", "Met" }.Sum(a => t3["Abs_" + a + "_g"] * t3["Abs_" + a + "_g"]), t3["Abs_EAA2b_g"]);
                 string[] aas = { "Arg", "His", "Ile", "Leu", "Lys", "Met", "Phe", "Thr", "Trp", "Val" };
                 foreach (string a in aas)
