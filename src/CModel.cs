@@ -365,20 +365,6 @@ namespace TelbeVan
             double bw_gain_target = CPackage.ConvertToMetric_StrVal(CPackage.TxtGrowth_Rate, "kg/d");           // For spreadsheet until form edits allow it
             double reserves_fat_dy = CPackage.ConvertToMetric_StrVal(CPackage.TxtBody_Reserve_Replenishment_Rate, "kg/d");   // body reserve replenishment rate
 
-            // These fixed assignments overwrite every equation flag read from CPackage above, so
-            // the model always runs with these options whatever the user selected; mpr is also
-            // forced to 280 here, discarding the rolling herd average and its 0.951 adjustment.
-            neqn_dmi = 0;
-            neqn_rup = 1;
-            neqn_min = 1;
-            neqn_mprod = 1;
-            neqn_mlac = 0;
-            neqn_mprot = 1;
-            mpr = 280;
-            neqn_mfat = 1;
-            neqn_frmgain = 0;
-            neqn_rsrvgain = 0;
-
             // Target efficiencies of absorbed amino acid to net protein; each key must match the
             // name the model looks up, and Arg has no entry.
             IDictionary<string, Double> Arg_Met_Lys_thr = new Dictionary<string, Double>();
