@@ -459,78 +459,45 @@ namespace TelbeVan
                 }
                 else if (strUnit == "g/g" && NutIndex == Headings_Index.FD_NA)
                 {
-                    // These g/g branches pass the same index back in. If that column's unit is
-                    // still "g/g" the call re-enters this same branch, so the recursion ends only
-                    // if the unit read on re-entry differs.
+                    // These g/g branches keep the same index, whose value was already parsed
+                    // above, so that value is returned unscaled.
                     NutIndex = Headings_Index.FD_NA;
-                    return CalcNutConcentrationInOneFeed(row: row,
-                            dgvNUT: dgvNUT,
-                            NutIndex: NutIndex,
-                            strFilter_FD_TYPE: strFilter_FD_TYPE,
-                            strFilter_FD_CATEGORY: strFilter_FD_CATEGORY);
+                    return dblNut;
                 }
                 else if (strUnit == "g/g" && NutIndex == Headings_Index.FD_CL)
                 {
                     NutIndex = Headings_Index.FD_CL;
-                    return CalcNutConcentrationInOneFeed(row: row,
-                            dgvNUT: dgvNUT,
-                            NutIndex: NutIndex,
-                            strFilter_FD_TYPE: strFilter_FD_TYPE,
-                            strFilter_FD_CATEGORY: strFilter_FD_CATEGORY);
+                    return dblNut;
                 }
                 else if (strUnit == "g/g" && NutIndex == Headings_Index.FD_K)
                 {
                     NutIndex = Headings_Index.FD_K;
-                    return CalcNutConcentrationInOneFeed(row: row,
-                            dgvNUT: dgvNUT,
-                            NutIndex: NutIndex,
-                            strFilter_FD_TYPE: strFilter_FD_TYPE,
-                            strFilter_FD_CATEGORY: strFilter_FD_CATEGORY);
+                    return dblNut;
                 }
                 else if (strUnit == "g/g" && NutIndex == Headings_Index.FD_CU)
                 {
                     NutIndex = Headings_Index.FD_CU;
-                    return CalcNutConcentrationInOneFeed(row: row,
-                            dgvNUT: dgvNUT,
-                            NutIndex: NutIndex,
-                            strFilter_FD_TYPE: strFilter_FD_TYPE,
-                            strFilter_FD_CATEGORY: strFilter_FD_CATEGORY);
+                    return dblNut;
                 }
                 else if (strUnit == "g/g" && NutIndex == Headings_Index.FD_FE)
                 {
                     NutIndex = Headings_Index.FD_FE;
-                    return CalcNutConcentrationInOneFeed(row: row,
-                            dgvNUT: dgvNUT,
-                            NutIndex: NutIndex,
-                            strFilter_FD_TYPE: strFilter_FD_TYPE,
-                            strFilter_FD_CATEGORY: strFilter_FD_CATEGORY);
+                    return dblNut;
                 }
                 else if (strUnit == "g/g" && NutIndex == Headings_Index.FD_MG)
                 {
                     NutIndex = Headings_Index.FD_MG;
-                    return CalcNutConcentrationInOneFeed(row: row,
-                            dgvNUT: dgvNUT,
-                            NutIndex: NutIndex,
-                            strFilter_FD_TYPE: strFilter_FD_TYPE,
-                            strFilter_FD_CATEGORY: strFilter_FD_CATEGORY);
+                    return dblNut;
                 }
                 else if (strUnit == "g/g" && NutIndex == Headings_Index.FD_MN)
                 {
                     NutIndex = Headings_Index.FD_MN;
-                    return CalcNutConcentrationInOneFeed(row: row,
-                            dgvNUT: dgvNUT,
-                            NutIndex: NutIndex,
-                            strFilter_FD_TYPE: strFilter_FD_TYPE,
-                            strFilter_FD_CATEGORY: strFilter_FD_CATEGORY);
+                    return dblNut;
                 }
                 else if (strUnit == "g/g" && NutIndex == Headings_Index.FD_ZN)
                 {
                     NutIndex = Headings_Index.FD_ZN;
-                    return CalcNutConcentrationInOneFeed(row: row,
-                            dgvNUT: dgvNUT,
-                            NutIndex: NutIndex,
-                            strFilter_FD_TYPE: strFilter_FD_TYPE,
-                            strFilter_FD_CATEGORY: strFilter_FD_CATEGORY);
+                    return dblNut;
                 }
                 else if (strUnit == "N/A")
                 {
