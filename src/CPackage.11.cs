@@ -186,7 +186,7 @@ namespace TelbeVan
                     }
 
                     string strQuery = string.Format("INSERT INTO {0} ({1}) VALUES ({2}) ", strTable, strFields, strPlaceholders);
-                    MessageBox.Show(strQuery);
+                    System.Diagnostics.Debug.WriteLine(strQuery);
                     command.CommandText = strQuery;
                     command.ExecuteNonQuery();
                 }
