@@ -112,7 +112,7 @@ namespace TelbeVan
 
                         // see http://msdn.microsoft.com/en-us/library/ms233824.aspx for more
 
-                        sqlInsert = string.Format("UPDATE {0} SET Fd_Locked = 0 WHERE {1} = ?", StrDstTable, "Fd_Name");
+                        sqlInsert = string.Format("UPDATE {0} SET Fd_Locked = 1 WHERE {1} = ?", StrDstTable, "Fd_Name");
                         cmd.CommandText = sqlInsert;
                         cmd.Parameters.AddWithValue("@Fd_Name", StrFd_Name ?? "");
                         cmd.ExecuteNonQuery();
@@ -444,7 +444,7 @@ namespace TelbeVan
                     }
                 }
                 // no comma after the last one
-                if (intRow != dgv.Rows.Count - 1)
+                if (IntColCount != CPackage.ArrFdHeadings.GetLength(0) - 1)
                 {
                     strSET += @",";
                 }
@@ -900,8 +900,8 @@ namespace TelbeVan
                             workRow["Fd_Name"] = reader["Fd_Name"].ToString();
                             // The text value goes into the double column "Fd_Dm". DataTable column
                             // lookup falls back to a case-insensitive match, and the string is
-                            // converted to a double. An empty string fails that conversion.
-                            workRow["Fd_DM"] = reader["Fd_DM"].ToString();
+                            // converted to a double. An empty value is stored as 0.
+                            workRow["Fd_DM"] = String.IsNullOrEmpty(reader["Fd_DM"].ToString()) ? (object)0.0 : reader["Fd_DM"].ToString();
                             workRow["Fd_Amount_DM"] = 0.0;
                             workRow["Fd_Percent_DM"] = 0.0;
                             workRow["Fd_Amount_AF"] = 0.0;
