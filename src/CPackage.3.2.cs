@@ -23,8 +23,7 @@ namespace TelbeVan
 			string sValues = "";
 			string strOneField = "";
 
-			// Delete all records first
-			DeleteAllFeedsInFeedList();
+			// Delete all records first (done below, in the same transaction as the inserts)
 
 			// Use SQL
 			string strAccessConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" +
@@ -36,10 +35,15 @@ namespace TelbeVan
 
 
 			OleDbConnection conn = new OleDbConnection(strAccessConn);
+			OleDbTransaction trans = null;
 
 			try
 			{
 				conn.Open();
+				trans = conn.BeginTransaction();
+
+				OleDbCommand cmdDel = new OleDbCommand(string.Format("DELETE FROM {0};", sTblName), conn, trans);
+				cmdDel.ExecuteNonQuery();
 
 				// for the 1st param: fields
 				sFieldNames = "";
@@ -93,14 +97,22 @@ namespace TelbeVan
 					cmd2.CommandText = string.Format("INSERT INTO {0} ({1}) VALUES({2});",
 										sTblName, sFieldNames, sValues);
 					cmd2.Connection = conn;
+					cmd2.Transaction = trans;
 					cmd2.ExecuteNonQuery();
 				}
+
+				trans.Commit();
+				trans = null;
 
 
 			}                            // end of try-block
 
 			catch (Exception eSQL)
 			{
+				if (trans != null)
+				{
+					try { trans.Rollback(); } catch (Exception) { }
+				}
 				string sMsg = "Error in function SQLFeedList_ReCreate()  " + eSQL.Message;
 				string sProcName = "Error";
 				MessageBox_OK_Error(sMsg, sProcName);
