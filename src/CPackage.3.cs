@@ -51,7 +51,7 @@ namespace TelbeVan
                             {
                                 DataRow DRow;
                                 DRow = DataTable_Ration.Rows[Index];
-                                DRow["FD_DM"] = reader["Fd_DM"].ToString();
+                                DRow["FD_DM"] = String.IsNullOrEmpty(reader["Fd_DM"].ToString()) ? (object)0.0 : reader["Fd_DM"].ToString();
                                 DRow["FD_NAME"] = reader["Fd_Name"].ToString();
                                  
                             }
@@ -111,7 +111,7 @@ namespace TelbeVan
                 CPackage.flg_CellValidating_Pause = true;
                 DataGridView_Ration.Rows.Clear();
                 DataGridView_Ration.Columns.Clear();
-                CPackage.flg_CellValidating_Pause = true;
+                CPackage.flg_CellValidating_Pause = false;
                 DataGridView_Ration.Refresh();
 
                 // Create columns with header text:
@@ -1131,7 +1131,7 @@ namespace TelbeVan
                     if (strFilter_FD_TYPE == "All Feed Types" || dgvNUT.Rows[R].Cells[5].Value.ToString() == strFilter_FD_TYPE)
                     {
                         // Check the feed cat:
-                        if (dgvNUT.Rows[R].Cells[4].Value.ToString().Contains(strFilter_FD_CATEGORY) || strFilter_FD_CATEGORY == "All Feed Categories")
+                        if (dgvNUT.Rows[R].Cells[4].Value.ToString() == strFilter_FD_CATEGORY || strFilter_FD_CATEGORY == "All Feed Categories")
                         {
                             Qty = ConvertToDouble(dgvQTY.Rows[R][3].ToString());
                             DM = ConvertToDouble(dgvNUT.Rows[R].Cells[6].Value.ToString());
@@ -1156,7 +1156,7 @@ namespace TelbeVan
                                 else
                                 {
                                     // Sum the bottom value
-                                    Nut_sum_bot = Nut_sum_bot + (Qty * (FD_DM / 100.0));
+                                    Nut_sum_bot = Nut_sum_bot + (Qty * (FD_DM / 100.0) * (FD_PCT / 100.0));
                                 } //end if
 
 
