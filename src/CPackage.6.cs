@@ -480,11 +480,15 @@ namespace TelbeVan
                         boolFoundEnd = true;
                         break;
                     }
+                    else if (xmlReader.NodeType == XmlNodeType.Element)
+                    {
+                        strTxt = "";
+                    }
                     else if (xmlReader.NodeType == XmlNodeType.Text)
                     {
                         // Remembers only the latest text node; the next closing field tag takes
-                        // it. An empty field such as <Value></Value> has no text node, so it picks
-                        // up the previous field's text instead of an empty string.
+                        // it. An empty field such as <Value></Value> has no text node, so it keeps
+                        // the empty string set when its opening tag was read.
                         strTxt = xmlReader.Value;
                     }
                     else if (xmlReader.NodeType == XmlNodeType.EndElement && xmlReader.Name == "Display_Name")
@@ -1031,8 +1035,7 @@ namespace TelbeVan
 
         /// <summary>
         /// Builds an untyped table with one column for each visible grid column, then copies every
-        /// cell of every row by position. When some columns are hidden, a row has more values than
-        /// the table has columns, and DataRowCollection.Add throws. The shared buffer is safe to
+        /// visible cell of every row by position. Cells of hidden columns are skipped. The shared buffer is safe to
         /// reuse because Add copies the values into the new row. The grid's new-row placeholder, if
         /// present, is copied as well.
         /// </summary>
@@ -1047,12 +1050,16 @@ namespace TelbeVan
                 }
             }
 
-            object[] cellValues = new object[dgv.Columns.Count];
+            object[] cellValues = new object[dt.Columns.Count];
             foreach (DataGridViewRow row in dgv.Rows)
             {
+                int intV = 0;
                 for (int i = 0; i < row.Cells.Count; i++)
                 {
-                    cellValues[i] = row.Cells[i].Value;
+                    if (dgv.Columns[i].Visible)
+                    {
+                        cellValues[intV++] = row.Cells[i].Value;
+                    }
                 }
                 dt.Rows.Add(cellValues);
             }
