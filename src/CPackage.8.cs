@@ -237,6 +237,7 @@ namespace TelbeVan
         //[Total_Intake]
         i_NO++; strName = "Dry Matter Intake"; dblValue = ConvertToDouble3Decimals(TxtTotal_Intake);
         dblValue = DIET_TOTAL_AMT_DM_METRIC;
+        if (!bIsMetric) dblValue /= dblConversion_Factor_lb_kg;
         strUnit = bIsMetric ? "kg" : "lb";
         PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
 
