@@ -658,9 +658,9 @@ namespace TelbeVan
             string strWordEditor = strRtfEditor;
             try
             {
-                // The path is passed as a single unquoted argument string, so paths containing
-                // spaces may be split by the editor.
-                System.Diagnostics.Process.Start(new ProcessStartInfo(strWordEditor) { WindowStyle = ProcessWindowStyle.Normal, Arguments = strFullPath });
+                // The path is passed as a single quoted argument string, so paths containing
+                // spaces reach the editor whole.
+                System.Diagnostics.Process.Start(new ProcessStartInfo(strWordEditor) { WindowStyle = ProcessWindowStyle.Normal, Arguments = "\"" + strFullPath + "\"" });
                 return;
             }
             catch (Exception e)
@@ -693,7 +693,7 @@ namespace TelbeVan
             }
             try
             {
-                Process.Start(new ProcessStartInfo(strXlsEditor) { WindowStyle = ProcessWindowStyle.Normal, Arguments = strFullPath });
+                Process.Start(new ProcessStartInfo(strXlsEditor) { WindowStyle = ProcessWindowStyle.Normal, Arguments = "\"" + strFullPath + "\"" });
                 return true;
             }
             catch (Exception e)
@@ -710,7 +710,7 @@ namespace TelbeVan
             string strXlsEditor = "PlanMaker.exe";
             try
             {
-                Process.Start(new ProcessStartInfo(strXlsEditor) { WindowStyle = ProcessWindowStyle.Normal, Arguments = strFullPath });
+                Process.Start(new ProcessStartInfo(strXlsEditor) { WindowStyle = ProcessWindowStyle.Normal, Arguments = "\"" + strFullPath + "\"" });
                 return true;
             }
             catch (Exception e)
