@@ -17,7 +17,7 @@ namespace TelbeVan
     public string strInputPath { get; set; }
 
     [Option('o', "output", Required = false, HelpText = "Dairy simulation output file")]
-    public float strOutputPath { get; set; }
+    public string strOutputPath { get; set; }
   }
 
 
