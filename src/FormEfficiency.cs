@@ -100,7 +100,7 @@ namespace TelbeVan
                     if ((i == 9) || (i == 19) || (i == 29))
                     {
                         Lower_left_Y = 100;
-                        Lower_left_X = Lower_left_X + Lbl_Width;
+                        Lower_left_X = Lower_left_X + UntXLocation + Unt_Width;
                     }
                 }
 
@@ -226,7 +226,14 @@ namespace TelbeVan
         private void BtnDefault_Click(object sender, EventArgs e)
         {
             // The table is reset to defaults first, then column 2 is copied into the boxes by row
-            // index.
+            // index. The previous column 2 values are then put back, so the table changes only on Save.
+            int OldRows = CPackage.dataTable_Efficiency.Tables[0].Rows.Count;
+            object[] OldValues = new object[OldRows];
+            for (int i = 0; i < OldRows; i++)
+            {
+                OldValues[i] = CPackage.dataTable_Efficiency.Tables[0].Rows[i][2];
+            }
+
             CPackage.InitDataTable_Efficiency();
 
             string str;
@@ -237,6 +244,11 @@ namespace TelbeVan
             {
                 str = CPackage.dataTable_Efficiency.Tables[0].Rows[i].ItemArray[2].ToString();
                 ArrTextBoxes[i].Text = str;
+            }
+
+            for (int i = 0; i < OldRows && i < NumberOfRows; i++)
+            {
+                CPackage.dataTable_Efficiency.Tables[0].Rows[i][2] = OldValues[i];
             }
         }
 
