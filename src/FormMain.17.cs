@@ -143,10 +143,10 @@ namespace TelbeVan
 
                 // Other Vitamins
                 cell_1_content = "Other Vitamins";
-                // These unit labels stay mg/kg in both systems, while the values in column 2 below
-                // are still multiplied by the per-lb multiplier in imperial mode.
-                cell_2_content = "mg/kg";
-                cell_3_content = "mg/kg";
+                // These unit labels follow the diet system, matching the values in column 2 below,
+                // which are multiplied by the per-lb multiplier in imperial mode.
+                cell_2_content = (CPackage.DIET_SYSTEM == "METRIC") ? "mg/kg" : "mg/lb";
+                cell_3_content = (CPackage.DIET_SYSTEM == "METRIC") ? "mg/kg" : "mg/lb";
                 cell_4_content = "mg/d";
                 cell_5_content = "mg/d";
                 cell_6_content = "mg/d";
