@@ -594,7 +594,7 @@ namespace TelbeVan
                 double Cost = CPackage.CalcDtCost_Per_Day(DataGridView_Ration, CPackage.GridFeeds_Con);
                 double DietAF = CPackage.DIET_TOTAL_AMT_DM_METRIC;
                 double DietDM = CPackage.DIET_TOTAL_DM_PCT;
-                double DietDMFr = CPackage.SafeDiv(100 * DietAF, DietAF);
+                double DietDMFr = CPackage.SafeDiv(100 * DietAF, DietDM);
                 ANum = CPackage.SafeDiv(1000 * Cost, DietDMFr);
 
                 AUnit = "$/ton As Fed";
