@@ -529,11 +529,12 @@ public partial class FormMain : Form
         DP = CPackage.ConvertToDouble(CPackage.TxtDays_Pregnant); //days of pregnancy. assumes 280 days gestation
 
 
-        // Only body weight and milk are converted to kg. The other inputs are used as entered.
+        // Only body weight, mature weight and milk are converted to kg. The other inputs are used as entered.
         if (CPackage.RdoMetric != "true")
         {
             //Change body wieghts to Metric (kilograms)
             dblBW *= CPackage.dblConversion_Factor_lb_kg;
+            dblMature_Weight *= CPackage.dblConversion_Factor_lb_kg;
             Milk_Prod *= CPackage.dblConversion_Factor_lb_kg;
         }
 
