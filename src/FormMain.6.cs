@@ -980,11 +980,11 @@ namespace TelbeVan
 
             //Convert to As fed (AF) or CURRENT = As fed (AF)
             double dblConvAF = 1;
-            if (strSystem == "AS FED")
+            if (strBasis == "AS FED")
             {
                 dblConvAF = CPackage.SafeDiv(1, CPackage.DIET_TOTAL_DM_PCT);
             }
-            else if (strSystem == "CURRENT" && CPackage.DIET_BASIS == "AS FED")
+            else if (strBasis == "CURRENT" && CPackage.DIET_BASIS == "AS FED")
             {
                 dblConvAF = CPackage.SafeDiv(1, CPackage.DIET_TOTAL_DM_PCT);
             }
