@@ -450,7 +450,7 @@ namespace TelbeVan
                                                     // Inside a Col, the last text node read is held in
                                                     // strVal and assigned when the closing tag of the
                                                     // field element is met. An empty field element
-                                                    // leaves strVal holding the previous field's text.
+                                                    // leaves strVal empty, as its opening tag clears it.
                                                     while (xmlReader.Read())
                                                     {
                                                         if (xmlReader.NodeType == XmlNodeType.EndElement)
@@ -459,6 +459,11 @@ namespace TelbeVan
                                                             {
                                                                 break;
                                                             }
+                                                        }
+
+                                                        if (xmlReader.NodeType == XmlNodeType.Element)
+                                                        {
+                                                            strVal = "";
                                                         }
 
                                                         if (xmlReader.NodeType == XmlNodeType.Text)
@@ -591,6 +596,7 @@ namespace TelbeVan
 
                                 if (xmlReader.NodeType == XmlNodeType.Element)
                                 {
+                                    strVal = "";
                                     if (xmlReader.Name == strSubElementName)
                                     {
                                         if (boolAction)
