@@ -132,6 +132,8 @@ namespace TelbeVan.Tests
                 CModel loss = Fixture.RunModel(form);
                 Near(-loss.Tbl6_2_data_frame["Rsrv_MPUse_g_Trg"] - loss.Tbl6_2_data_frame["Frm_MPUse_g_Trg"], 1000 * loss.Tbl6_1_data_frame["Body_MPUse_kg_Trg"]);
                 Assert.True(loss.Tbl6_1_data_frame["Body_MPUse_kg_Trg"] > 0);
+                CPackage.TxtRolling_Herd_Average = "300";                                  // kg true protein per 305 d
+                Assert.Equal(300, Fixture.RunModel(form).mlk_data_frame["An_305RHA_MlkTP"]);
 
                 CPackage.TxtBody_Reserve_Replenishment_Rate = "0";
                 CPackage.CboAnimal_Type = "Dry Cow";
