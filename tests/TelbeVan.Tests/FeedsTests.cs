@@ -387,6 +387,21 @@ namespace TelbeVan.Tests
         }
 
         [Fact]
+        public void A_heifers_estimated_intake_is_the_same_in_English_units()
+        {
+            Ui.Run(() =>
+            {
+                FormMain form = Fixture.Start();
+                Fixture.Ration(form, "Replacement Heifer", Cow);
+                double kg = double.Parse(Text(form, "TxtEstimated_Intake_Animal"));
+                Ui.Click(form, "BtnInputs");
+                Ui.Get<RadioButton>(form, "RdoEnglish").Checked = true;
+                Ui.Click(form, "BtnRation");
+                Assert.Equal(kg, double.Parse(Text(form, "TxtEstimated_Intake_Animal")) * CPackage.dblConversion_Factor_lb_kg, 2);
+            });
+        }
+
+        [Fact]
         public void A_calfs_estimated_intake_sets_the_non_liquid_feeds_and_keeps_the_milk()
         {
             Ui.Run(() =>
