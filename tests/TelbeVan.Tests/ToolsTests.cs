@@ -245,6 +245,16 @@ namespace TelbeVan.Tests
                     Assert.StartsWith("1\tCorn Silage, Typical\t35\t12\t60\t", intake[2]);
                     Assert.StartsWith("2\tCorn Grain, Ground, Dry\t88\t8\t40\t", intake[3]);
                     Assert.Contains(book.SkipWhile(line => line != "[Input]"), line => line.StartsWith("1\tSimulation File Name\t"));
+
+                    // In English units the intake is given in lb.
+                    Ui.Click(form, "BtnInputs");
+                    Ui.Get<RadioButton>(form, "RdoEnglish").Checked = true;
+                    Ui.Click(form, "BtnReports");
+                    Ui.Click(form, "BtmGenerateXls");
+                    string[] intakeRow = File.ReadAllLines(Directory.GetFiles(Path.Combine(Fixture.Dir, "xls")).Except(before).OrderBy(File.GetLastWriteTime).Last())
+                        .Last(line => line.Contains("\tDry Matter Intake\t")).Split('\t');
+                    Assert.Equal("lb", intakeRow[3]);
+                    Assert.Equal(20 / CPackage.dblConversion_Factor_lb_kg, double.Parse(intakeRow[2]), 3);
                 });
             }
             finally
