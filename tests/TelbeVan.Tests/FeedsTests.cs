@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -418,6 +419,23 @@ namespace TelbeVan.Tests
                 Assert.Equal(estimate, Text(form, "TxtTotal_Intake_NonLiquid"));
                 Assert.Equal(new[] { 0.6, double.Parse(estimate) }, Column(form, 2).Take(2).Select(double.Parse), new Comparer());
                 Assert.Equal(0.6 + double.Parse(estimate), double.Parse(Text(form, "TxtTotal_Intake")), 3);
+            });
+        }
+
+        [Fact]
+        public void Report_2_gives_the_rations_cost_per_ton_as_fed()
+        {
+            Ui.Run(() =>
+            {
+                FormMain form = Fixture.Start();
+                Fixture.Ration(form, "Lactating Cow", Cow);
+                DataGridView grid = Ui.Get<DataGridView>(form, "DataGridView_Ration");
+                for (int row = 0; row < 3; row++)
+                    Fixture.Type(grid, row, 4, "200");
+                CModel model = Fixture.RunModel(form);
+                typeof(FormMain).GetMethod("Report_02", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { model });
+                string report = File.ReadAllText(Path.Combine(Fixture.Dir, "output", "Report_02.rtf"));
+                Assert.Matches(@"Cost, \$/ton As Fed\\cell\s*\\intbl\\qr 200\.00\\cell", report);
             });
         }
 
