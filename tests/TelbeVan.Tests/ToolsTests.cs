@@ -182,7 +182,16 @@ namespace TelbeVan.Tests
                     Ui.Click(form, "BtnEdit_Efficiency");
 
                     form.Dispose();
-                    Fixture.Start();
+                    form = Fixture.Start();
+                    Assert.Equal("0.8", CPackage.dataTable_Efficiency.Tables[0].Rows[0]["Value"]);
+
+                    // Default then Cancel leaves the saved values in force.
+                    Ui.OnDialog<FormEfficiency>(dialog =>
+                    {
+                        Ui.Click(dialog, "BtnDefault");
+                        ClickLater(dialog, "BtnCancel");
+                    });
+                    Ui.Click(form, "BtnEdit_Efficiency");
                     Assert.Equal("0.8", CPackage.dataTable_Efficiency.Tables[0].Rows[0]["Value"]);
                 });
             }
