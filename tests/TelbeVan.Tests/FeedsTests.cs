@@ -331,6 +331,10 @@ namespace TelbeVan.Tests
                 Assert.Equal("11.300", Text(form, "TxtTotal_Intake"));
                 Assert.Equal(new[] { "62.831858", "35.398230", "1.769912", "100.000" }, Column(form, 3));
                 Assert.Equal(7.1 / 0.35, (double)CPackage.DataTable_Ration.Rows[0]["Fd_Amount_AF"], 3);
+
+                // An emptied amount is refused.
+                Fixture.Type(grid, 1, 2, "");
+                Assert.Equal("Feed amount, feed percentage, and feed cost must not be empty", grid.Rows[1].ErrorText);
             });
         }
 
