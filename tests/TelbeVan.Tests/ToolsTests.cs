@@ -119,6 +119,7 @@ namespace TelbeVan.Tests
                     Ui.OnFileDialog(copy);
                     Ui.Click(form, "BtnRestoreFeedLibrary");
                     Assert.Equal(1, CPackage.SQLDoesFeedExistsandLocked("Wheat Straw", "Library"));
+                    Assert.DoesNotContain(Ui.Messages, message => message.StartsWith("INSERT"));
                 });
             }
             finally { if (copy != null) File.Delete(copy); }
