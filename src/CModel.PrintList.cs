@@ -11,7 +11,7 @@ namespace TelbeVan
         /// Takes a list and a label for it; the body is empty, so a call prints nothing and changes
         /// no state.
         /// </summary>
-        private void PrintList_Boro_Baba(List<double> list, string listName)
+        private void PrintList(List<double> list, string listName)
         {
         }
 

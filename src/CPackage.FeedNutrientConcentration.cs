@@ -570,7 +570,7 @@ namespace TelbeVan
 
             return strResult;
         }
-        public static void Foo()
+        public static void Trial_CalcNutAmountInManyFeeds()
         {
             Headings_Index NutIndex = Headings_Index.FD_NDF;
             CPackage.CalcNutAmountInManyFeeds(dtQTY: DataTable_Ration, dgvNUT: GridFeeds_Con, NutIndex: NutIndex
