@@ -159,13 +159,13 @@ namespace TelbeVan
             {
                // Casts throw if a cell is DBNull or of another type, which ends the check through
                // the catch below.
-               int ModelID = (int)(DataTable_Ration.Rows[i][0]);
-               string NutritionixCommonName = (string)(DataTable_Ration.Rows[i][1]);
-               double AsFedAmount = (double)(DataTable_Ration.Rows[i][2]);
-               double ApparentCPDeg = (double)(DataTable_Ration.Rows[i][3]);
-               double RUPTBL = (double)(DataTable_Ration.Rows[i][4]);
-               double CHOATBL = (double)(DataTable_Ration.Rows[i][5]);
-               double ChoBTbl = (double)(DataTable_Ration.Rows[i][6]);
+               int intNo = (int)(DataTable_Ration.Rows[i][0]);
+               string strFd_Name = (string)(DataTable_Ration.Rows[i][1]);
+               double dblFd_Dm = (double)(DataTable_Ration.Rows[i][2]);
+               double dblFd_Amount_DM = (double)(DataTable_Ration.Rows[i][3]);
+               double dblFd_Percent_DM = (double)(DataTable_Ration.Rows[i][4]);
+               double dblFd_Amount_AF = (double)(DataTable_Ration.Rows[i][5]);
+               double dblFd_Percent_AF = (double)(DataTable_Ration.Rows[i][6]);
             }
             string inAnimalGroup = "All Feed Types";
             string inComponent = "All Feed Categories";
@@ -269,7 +269,7 @@ namespace TelbeVan
             // When protein is not entered as true protein, the value is scaled by 0.951 to convert
             // it, e.g. 3.20 becomes about 3.04.
             if (CPackage.RdoTrue_Protein != "true")
-               mpr *= 0.951;
+               mpr *= Constants.CONVERSION_FACTOR_MILK_CRUDE_PROTEIN_TO_MILK_TRUE_PROTEIN;
             double bwbirth = CPackage.ConvertToMetric_StrVal(CPackage.TxtCalf_Birth_Weight, "kg");
             double MilkDMIn = CPackage.ConvertToMetric_StrVal(CPackage.TxtTotal_Intake, "kg");
             // MilkDMIn is immediately replaced by the ration's total metric dry matter amount, so
@@ -282,7 +282,7 @@ namespace TelbeVan
             // Same 0.951 conversion as for mpr; both milk protein inputs must be scaled together
             // or they disagree in basis.
             if (CPackage.RdoTrue_Protein != "true")
-               mprot *= 0.951;
+               mprot *= Constants.CONVERSION_FACTOR_MILK_CRUDE_PROTEIN_TO_MILK_TRUE_PROTEIN;
             double Xovg = 217;
             // The model works on a copy of the feed grid, so changes made during the run do not
             // alter the grid CPackage holds.
@@ -328,13 +328,13 @@ namespace TelbeVan
             // into the catch below.
             for (int row = 0; row < CPackage.DataTable_Ration.Rows.Count; row++)
             {
-               int intID = (int)(DataTable_Ration.Rows[row][0]);
+               int intNo = (int)(DataTable_Ration.Rows[row][0]);
                string strName = (string)(DataTable_Ration.Rows[row][1]);
-               double dblAmt = (double)(DataTable_Ration.Rows[row][2]);
-               double dblrupTbl = (double)(DataTable_Ration.Rows[row][3]);
+               double dblFd_Dm = (double)(DataTable_Ration.Rows[row][2]);
+               double dblFd_Amount_DM = (double)(DataTable_Ration.Rows[row][3]);
                dblValue = (double)(DataTable_Ration.Rows[row][4]);
-               double dblchoaTbl = (double)(DataTable_Ration.Rows[row][5]);
-               double dblchobTbl = (double)(DataTable_Ration.Rows[row][6]);
+               double dblFd_Amount_AF = (double)(DataTable_Ration.Rows[row][5]);
+               double dblFd_Percent_AF = (double)(DataTable_Ration.Rows[row][6]);
                feed_code.Add(dblValue);
             }
 

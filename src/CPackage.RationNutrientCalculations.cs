@@ -268,25 +268,25 @@ namespace TelbeVan
                 objSum_Fd_Percent_AF = DataTable_Ration.Compute("Sum(Fd_Percent_AF)", "");
 
                 // average price
-                int divisor_grams = 1000;
+                int units_per_ton = 1000;
                 double value = 0;
                 double daily_cost = 0;
 
                 for (int intIndex = 0; intIndex < DataTable_Ration.Rows.Count; intIndex++)
                 {
                     // Reads column 5 (as-fed amount) and column 7 (price), since prices are per
-                    // ton as fed, even though the names index_price/index_qty are swapped.
-                    int index_price = 5;
-                    int index_qty = 7;
+                    // ton as fed.
+                    int index_qty = 5;
+                    int index_price = 7;
                     if (RdoMetric == "true")
-                    { divisor_grams = 1000; }
+                    { units_per_ton = 1000; }
                     else
-                    { divisor_grams = 2000; }
+                    { units_per_ton = 2000; }
 
                    // price * amount / 1000 g/MT
 
-                    value = ConvertToDouble(DataTable_Ration.Rows[intIndex][index_price].ToString())
-                        * ConvertToDouble(DataTable_Ration.Rows[intIndex][index_qty].ToString()) / divisor_grams;
+                    value = ConvertToDouble(DataTable_Ration.Rows[intIndex][index_qty].ToString())
+                        * ConvertToDouble(DataTable_Ration.Rows[intIndex][index_price].ToString()) / units_per_ton;
                     
                     daily_cost += value;
                 } // end of for loop

@@ -955,21 +955,21 @@ namespace TelbeVan
             string strName = "";
             string strCategory = "";
             string strForageType = "";
-            double Fd_TDN_1x = 1.0;
-            double Fd_Conc = 1.0;
+            double Fd_Ash = 1.0;
+            double Fd_CP = 1.0;
             double Fd_DE = 1.0;
             double Fd_Fat = 1.0;
-            double Fd_u = 1.0;
-            double Fd_d = 1.0;
-            double Fd_l = 1.0;
-            double Fd_pctNDIP = 1.0;
+            double Fd_dRUP = 1.0;
+            double Fd_FatDigest = 1.0;
+            double Fd_FatDig = 1.0;
+            double Fd_Lig = 1.0;
             double Fd_aNDFom = 1.0;
             double Fd_DNDF48 = 1.0;
-            double Fd_pctUIP = 1.0;
-            double Fd_pctNDF = 1.0;
-            double Fd_pctFor = 1.0;
-            double Fd_pctConc = 1.0;
-            double Fd_CrudeFat = 1.0;
+            double Fd_RUP = 1.0;
+            double Fd_RDP = 1.0;
+            double Fd_Starch = 1.0;
+            double Fd_StarchDig = 1.0;
+            double Fd_TFA = 1.0;
 
             string strConnection = string.Format("{0}{1}{2}", "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=", Application.StartupPath, Path.DirectorySeparatorChar + FeedLibraryFolder + Path.DirectorySeparatorChar + FeedLibraryName);
             string strSqlCommand = String.Format("SELECT * FROM {0} WHERE  {1} = ?", StrDstTable, "Fd_Name");
@@ -984,24 +984,24 @@ namespace TelbeVan
                     {
                         for (int Iter = 0; myReader.Read() && Iter < CPackage.ArrFdHeadings_Size; ++Iter)
                         {
-                            Fd_TDN_1x = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_ASH].Fld_Name.ToString()].ToString());
-                            Fd_Conc = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CP].Fld_Name.ToString()].ToString());
+                            Fd_Ash = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_ASH].Fld_Name.ToString()].ToString());
+                            Fd_CP = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CP].Fld_Name.ToString()].ToString());
                             Fd_DE = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_DE_BASE].Fld_Name.ToString()].ToString());
                             Fd_Fat = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_FA].Fld_Name.ToString()].ToString());
-                            Fd_u = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_DCRUP].Fld_Name.ToString()].ToString());
-                            Fd_d = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_DCFA].Fld_Name.ToString()].ToString());
-                            Fd_l = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_DCFA].Fld_Name.ToString()].ToString());
-                            Fd_pctNDIP = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_LG].Fld_Name.ToString()].ToString());
+                            Fd_dRUP = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_DCRUP].Fld_Name.ToString()].ToString());
+                            Fd_FatDigest = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_DCFA].Fld_Name.ToString()].ToString());
+                            Fd_FatDig = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_DCFA].Fld_Name.ToString()].ToString());
+                            Fd_Lig = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_LG].Fld_Name.ToString()].ToString());
                             Fd_aNDFom = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_NDF].Fld_Name.ToString()].ToString());
                             Fd_DNDF48 = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_DNDF48_NDF].Fld_Name.ToString()].ToString());
-                            Fd_pctUIP = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_RUP_BASE].Fld_Name.ToString()].ToString());
-                            Fd_pctFor = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_ST].Fld_Name.ToString()].ToString());
-                            Fd_pctConc = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_DCST].Fld_Name.ToString()].ToString());
-                            Fd_CrudeFat = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_FA].Fld_Name.ToString()].ToString());
+                            Fd_RUP = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_RUP_BASE].Fld_Name.ToString()].ToString());
+                            Fd_Starch = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_ST].Fld_Name.ToString()].ToString());
+                            Fd_StarchDig = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_DCST].Fld_Name.ToString()].ToString());
+                            Fd_TFA = CPackage.ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_FA].Fld_Name.ToString()].ToString());
 
                             // Derived from the RUP column, not read from the table. For example, a
-                            // UIP of 35 gives 100 - 35 = 65.
-                            Fd_pctNDF = 100.0 - Fd_pctUIP;
+                            // RUP of 35 gives 100 - 35 = 65.
+                            Fd_RDP = 100.0 - Fd_RUP;
 
                             strName = myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_NAME].Fld_Name.ToString()].ToString();
                             strCategory = myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CATEGORY].Fld_Name.ToString()].ToString();
@@ -1018,7 +1018,7 @@ namespace TelbeVan
             }
             // This runs even when the read failed or no row matched. In that case most inputs keep
             // their 1.0 starting values and the names stay empty.
-            Fd_DE = Esimate_Feed_DE(strName, strCategory, strForageType, Fd_TDN_1x, Fd_Conc, Fd_DE, Fd_Fat, Fd_u, Fd_d, Fd_l, Fd_pctNDIP, Fd_aNDFom, Fd_DNDF48, Fd_pctUIP, Fd_pctNDF, Fd_pctFor, Fd_pctConc, Fd_CrudeFat);
+            Fd_DE = Esimate_Feed_DE(strName, strCategory, strForageType, Fd_Ash, Fd_CP, Fd_DE, Fd_Fat, Fd_dRUP, Fd_FatDigest, Fd_FatDig, Fd_Lig, Fd_aNDFom, Fd_DNDF48, Fd_RUP, Fd_RDP, Fd_Starch, Fd_StarchDig, Fd_TFA);
 
             return Fd_DE;
         }
@@ -1027,13 +1027,13 @@ namespace TelbeVan
             string strForageType = "";
             string strCategory = "";
             double FdRUP = 1.0;
-            double Fd_Conc = 1.0;
-            double Fd_Lignin = 1.0;
-            double Fd_aNDFom_WMW = 0.0;
+            double Fd_CP = 1.0;
+            double Fd_CPA = 1.0;
+            double Fd_NPN = 0.0;
 
-            double Fd_Fat = 1.0;
-            double Fd_KD = 1.0;
-            double Fd_Starch = 1.0;
+            double Fd_CPB = 1.0;
+            double Fd_CPC = 1.0;
+            double Fd_KdRUP = 1.0;
             string strConnection = string.Format("{0}{1}{2}", "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=", Application.StartupPath, Path.DirectorySeparatorChar + FeedLibraryFolder + Path.DirectorySeparatorChar + FeedLibraryName);
             string strSqlCommand = String.Format("SELECT * FROM {0} WHERE  {1} = ?", StrDstTable, "Fd_Name");
             try
@@ -1049,12 +1049,12 @@ namespace TelbeVan
                         {
                             strForageType = myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_TYPE].Fld_Name.ToString()].ToString();
                             strCategory = myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CATEGORY].Fld_Name.ToString()].ToString();
-                            Fd_Conc = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CP].Fld_Name.ToString()].ToString());
-                            Fd_aNDFom_WMW = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_NPN_CP].Fld_Name.ToString()].ToString());
-                            Fd_Lignin = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CPARU].Fld_Name.ToString()].ToString());
-                            Fd_Fat = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CPBRU].Fld_Name.ToString()].ToString());
-                            Fd_KD = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CPCRU].Fld_Name.ToString()].ToString());
-                            Fd_Starch = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_KDRUP].Fld_Name.ToString()].ToString());
+                            Fd_CP = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CP].Fld_Name.ToString()].ToString());
+                            Fd_NPN = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_NPN_CP].Fld_Name.ToString()].ToString());
+                            Fd_CPA = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CPARU].Fld_Name.ToString()].ToString());
+                            Fd_CPB = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CPBRU].Fld_Name.ToString()].ToString());
+                            Fd_CPC = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_CPCRU].Fld_Name.ToString()].ToString());
+                            Fd_KdRUP = ConvertToDouble(myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_KDRUP].Fld_Name.ToString()].ToString());
                             FdRUP = ConvertToDouble((myReader[CPackage.ArrFdHeadings[(int)Headings_Index.FD_RUP_BASE].Fld_Name.ToString()].ToString()));
                         }
                     }
@@ -1068,8 +1068,8 @@ namespace TelbeVan
             }
 
             // This runs even when the read failed or no row matched. Most inputs then keep their
-            // 1.0 starting values, Fd_aNDFom_WMW stays 0.0 and the type strings stay empty.
-            FdRUP = Esimate_Feed_RUP(strForageType, strCategory, Fd_Conc, Fd_Lignin, Fd_Fat, Fd_KD, Fd_Starch, FdRUP, Fd_aNDFom_WMW);
+            // 1.0 starting values, Fd_NPN stays 0.0 and the type strings stay empty.
+            FdRUP = Esimate_Feed_RUP(strForageType, strCategory, Fd_CP, Fd_CPA, Fd_CPB, Fd_CPC, Fd_KdRUP, FdRUP, Fd_NPN);
             return FdRUP;
 
         }

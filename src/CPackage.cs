@@ -268,16 +268,16 @@ namespace TelbeVan
             double dblVal;
 
             dblVal = ConvertToDouble(str);
-            if (dblVal == -1111.0)
+            if (dblVal == Constants.DOUBLE_BLANK)
             {
                 str = "";
             }
 
-            else if (dblVal == -9999.0)
+            else if (dblVal == Constants.DOUBLE_NA)
             {
                 str = "N/A";
             }
-            else if (dblVal == -2222.0)
+            else if (dblVal == Constants.DOUBLE_QUESTION_MARK)
             {
                 str = "??";
             }
@@ -294,32 +294,32 @@ namespace TelbeVan
         /// </summary>
         public static string ToStringSpecial(double dblVal, string strVal)
         {
-            if (dblVal == -1111.0)
+            if (dblVal == Constants.DOUBLE_BLANK)
             {
                 strVal = "";
             }
 
-            if (dblVal == -9999.0)
+            if (dblVal == Constants.DOUBLE_NA)
             {
                 strVal = "N/A";
             }
 
-            if (dblVal == -99990.0)
+            if (dblVal == Constants.DOUBLE_NA0)
             {
                 strVal = "N/A";                
             }
 
-            if (dblVal == -999900)
+            if (dblVal == Constants.DOUBLE_NA00)
             {
                 strVal = "N/A";
             }
 
-            if (dblVal == -9999000)
+            if (dblVal == Constants.DOUBLE_NA000)
             {
                 strVal = "N/A";
             }
 
-            if (dblVal == -2222)
+            if (dblVal == Constants.DOUBLE_QUESTION_MARK)
             {
                 strVal = "??";
             }
@@ -798,19 +798,19 @@ namespace TelbeVan
             double dblMature_Weight = ConvertToDouble(TxtMature_Weight_Text);
             // Example: with a mature weight of 700, the 0.063 factor gives 44.1 and the 0.058
             // factor gives 40.6.
-            double dblHeifer_Percent = 0.063  * dblMature_Weight;
-            double dblCow_Percent = 0.058 * dblMature_Weight;
+            double dblCalfBW_Cow = 0.063  * dblMature_Weight;
+            double dblCalfBW_Heifer = 0.058 * dblMature_Weight;
 
-            double dblCalf_Birth_Weight = dblHeifer_Percent;
+            double dblCalf_Birth_Weight = dblCalfBW_Cow;
             string strCalf_Birth_Weight;
 
             if (CboAnimal_Type_Text == "Replacement Heifer")
             {
-                dblCalf_Birth_Weight = dblCow_Percent;
+                dblCalf_Birth_Weight = dblCalfBW_Heifer;
             }
             else if (CboAnimal_Type_Text == "Lactating Cow")
             {
-                dblCalf_Birth_Weight = dblHeifer_Percent;
+                dblCalf_Birth_Weight = dblCalfBW_Cow;
             }
             else if (CboAnimal_Type_Text == "Dry Cow")
             {
@@ -818,11 +818,11 @@ namespace TelbeVan
                 // A weighted blend of the two factors by the share of first-parity animals.
                 // Example: with 700 and 33, the result is 0.33*40.6 + 0.67*44.1 = 42.945.
                 double dblCows = 100.0 - dblHeifers;
-                dblCalf_Birth_Weight = (dblHeifers / 100.0) * dblCow_Percent + (dblCows / 100.0) * dblHeifer_Percent;
+                dblCalf_Birth_Weight = (dblHeifers / 100.0) * dblCalfBW_Heifer + (dblCows / 100.0) * dblCalfBW_Cow;
             }
             else
             {
-                dblCalf_Birth_Weight = dblHeifer_Percent;
+                dblCalf_Birth_Weight = dblCalfBW_Cow;
             }
 
             // The value is formatted to three decimals, so 42.945 becomes "42.945". A special code
