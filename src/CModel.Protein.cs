@@ -21,7 +21,7 @@ namespace TelbeVan
       private const double protDcMiTP = 0.80;        // intestinal digestibility of microbial true protein, g/g
       private const double protNP_CP_Body = 0.86;    // net (true) protein per CP of body, scurf and conceptus tissue
       private const double protNP_CP_FeEnd = 0.73;   // true protein per CP of metabolic faecal protein
-      private const double protMlkTP_CP = 0.951;     // milk true protein per milk CP
+      private const double protMlkTP_CP = Constants.CONVERSION_FACTOR_MILK_CRUDE_PROTEIN_TO_MILK_TRUE_PROTEIN;     // milk true protein per milk CP
       private const double protKgest_MP_NP = 0.33;   // MP to NP efficiency for the gravid uterus
       private const double protAA_MP = 1.15;         // g free (hydrated) AA per g MP protein
 

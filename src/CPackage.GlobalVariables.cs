@@ -600,16 +600,16 @@ namespace TelbeVan
 
         // Currency Conversions
         // X2Y --> X to Y
-        public static double dblConversion_Factor_Currency_kg2Currency_lb = 0.45359237;
+        public static double dblConversion_Factor_Currency_kg2Currency_lb = dblConversion_Factor_lb_kg;
         /// <summary>
         /// A price per kg times 0.45359237 gives the price per lb. Example: 2.00 per kg ≈ 0.907 per
         /// lb.
         /// </summary>
-        public static double dblConversion_Factor_Currency_100kg2Currency_100lb = 0.45359237;
+        public static double dblConversion_Factor_Currency_100kg2Currency_100lb = dblConversion_Factor_lb_kg;
 
         public static double dblConversion_Factor_Currency_Metrc_ton2Currency_English_ton = 0.907185;
-        public static double dblConversion_Factor_Currency_lb2Currency_kg = 2.2046226218487757;
-        public static double dblConversion_Factor_Currency_100lb2Currency_100kg = 2.2046226218487757;
+        public static double dblConversion_Factor_Currency_lb2Currency_kg = dblConversion_Factor_kg_lb;
+        public static double dblConversion_Factor_Currency_100lb2Currency_100kg = dblConversion_Factor_kg_lb;
 
         /// <summary>
         /// Reciprocal of 0.907185, within rounding. Example: 1 / 0.907185 ≈ 1.10231.
@@ -624,7 +624,7 @@ namespace TelbeVan
 
         //----------------------------------
         // B. NUTRIENT HEADINGS
-        public static int ArrFdHeadings_Size = 87;
+        public static int ArrFdHeadings_Size = (int)Headings_Index.ArrFdHeadings_Size;
         /// <summary>
         /// ArrFdHeadings_Size must be declared above this line. Otherwise it reads as 0 at
         /// initialisation and the array is created empty. The array starts with null entries until
@@ -632,7 +632,7 @@ namespace TelbeVan
         /// </summary>
         public static CFdHeading[] ArrFdHeadings = new CFdHeading[ArrFdHeadings_Size];
 
-        public static int ArrFdCategories_Size = 13;
+        public static int ArrFdCategories_Size = Constants.FD_CATEGORY_COUNT;
         /// <summary>
         /// Created with ArrFdCategories_Size entries, all null until filled.
         /// </summary>

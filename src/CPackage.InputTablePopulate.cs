@@ -132,7 +132,7 @@ namespace TelbeVan
 				if (RdoTrue_Protein != "true")           // MIDELIO 2021 uses MILK TRUE PROTEIN
 				{
 					// Convert from Crude True Protein
-					dValue *= 0.951;
+					dValue *= Constants.CONVERSION_FACTOR_MILK_CRUDE_PROTEIN_TO_MILK_TRUE_PROTEIN;
 				}
 				sUnit = "kg";
 				PopulateDataTable_Input_OneRow(iNo.ToString(), sName, dValue.ToString(), sUnit);
@@ -520,7 +520,7 @@ namespace TelbeVan
 				if (RdoTrue_Protein != "true")           // MIDELIO 2021 uses MILK TRUE PROTEIN
 				{
 					// Convert from Crude True Protein
-					dValue *= 0.951;
+					dValue *= Constants.CONVERSION_FACTOR_MILK_CRUDE_PROTEIN_TO_MILK_TRUE_PROTEIN;
 				}
 				sUnit = "%";
 				PopulateDataTable_Input_OneRow(iNo.ToString(), sName, dValue.ToString(), sUnit);

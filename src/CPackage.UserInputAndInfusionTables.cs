@@ -357,7 +357,7 @@ namespace TelbeVan
     public static double Calc_Energy_Corected_Milk(double dblMilk_Production, double dblMilk_Fat_Pct, double dblMilk_Protein_Pct, bool RdoTrue_Protein_Checked)
     {
       //Convert from crude protein to true protein
-      if (!RdoTrue_Protein_Checked) dblMilk_Protein_Pct *= 0.951;
+      if (!RdoTrue_Protein_Checked) dblMilk_Protein_Pct *= Constants.CONVERSION_FACTOR_MILK_CRUDE_PROTEIN_TO_MILK_TRUE_PROTEIN;
       double dblMilk_Fat = dblMilk_Production * (dblMilk_Fat_Pct / 100);
       double dblMilk_Protein = dblMilk_Production * (dblMilk_Protein_Pct / 100);
 
@@ -371,11 +371,11 @@ namespace TelbeVan
     /// </summary>
     public static double Calc_Milk_True_Protein_Pct(string TxtMilk_Crude_Protein_Pct)
     {
-      return ConvertToDouble(TxtMilk_Crude_Protein_Pct) * 0.951;
+      return ConvertToDouble(TxtMilk_Crude_Protein_Pct) * Constants.CONVERSION_FACTOR_MILK_CRUDE_PROTEIN_TO_MILK_TRUE_PROTEIN;
     }
     public static double Calc_Milk_Crude_Protein_Pct(string TxtMilk_True_Protein_Pct)
     {
-      return ConvertToDouble(TxtMilk_True_Protein_Pct) / 0.951;
+      return ConvertToDouble(TxtMilk_True_Protein_Pct) / Constants.CONVERSION_FACTOR_MILK_CRUDE_PROTEIN_TO_MILK_TRUE_PROTEIN;
     }
 
     public static double Calc_Milk_Fat_Amt(string TxtMilk_Production, string TxtMilk_Fat_Pct)
@@ -394,7 +394,7 @@ namespace TelbeVan
       double dblMilk_Production = ConvertToDouble(TxtMilk_Production);
       double dblMilk_Protein_Pct = ConvertToDouble(TxtMilk_Protein_Pct);
       //Convert from crude protein to true protein
-      if (!RdoTrue_Protein_Checked) dblMilk_Protein_Pct *= 0.951;
+      if (!RdoTrue_Protein_Checked) dblMilk_Protein_Pct *= Constants.CONVERSION_FACTOR_MILK_CRUDE_PROTEIN_TO_MILK_TRUE_PROTEIN;
 
       //Amount=Production x Fraction
       return dblMilk_Production * (dblMilk_Protein_Pct / 100);
