@@ -592,7 +592,7 @@ namespace TelbeVan
         /// </summary>
         public static double dblConversion_Factor_kg_lb = (1 / dblConversion_Factor_lb_kg);
 
-        public static double dblConversion_Factor_km_mile = 1.60934;
+        public static double dblConversion_Factor_km_mile = (1 / 1.60934);
         public static double dblConversion_Factor_mile_km = (1 / dblConversion_Factor_km_mile);
 
         public static double dblConversion_Factor_m_ft = 3.28084;

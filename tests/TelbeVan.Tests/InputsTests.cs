@@ -276,7 +276,12 @@ namespace TelbeVan.Tests
             Ui.Run(() =>
             {
                 FormMain form = Fixture.StartNew();
+                Ui.Menu(form, "animalDescriptionToolStripMenuItem");
+                Click(form, "RdoGrazing");
+                Ui.Enter(form, "TxtDistance_Pasture_Milking_Center", "2");
+                Ui.Menu(form, "programSettingToolStripMenuItem");
                 Click(form, "RdoEnglish");
+                Assert.Equal("1.243", CPackage.TxtDistance_Pasture_Milking_Center);      // miles
                 Assert.Equal("lb", Text(form, "UnitBody_Weight"));
                 Assert.Equal("1543.236", Text(form, "TxtBody_Weight"));
                 Assert.Equal("71.600", Text(form, "TxtTemperature"));
