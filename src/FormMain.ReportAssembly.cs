@@ -765,39 +765,39 @@ namespace TelbeVan
         {
             try
             {
-                string file2开 = Report_Get_FullPath(strFileName1);
-                string file2兴 = Report_Get_FullPath(strFileName2);
-                string fileXX = Report_Get_FullPath(strFileName);
-                StreamReader 开sr = new StreamReader(file2开);
-                StreamReader 兴sr = new StreamReader(file2兴);
-                StreamWriter XXsw = new StreamWriter(fileXX);
+                string strLeftPath = Report_Get_FullPath(strFileName1);
+                string strRightPath = Report_Get_FullPath(strFileName2);
+                string strOutPath = Report_Get_FullPath(strFileName);
+                StreamReader srLeft = new StreamReader(strLeftPath);
+                StreamReader srRight = new StreamReader(strRightPath);
+                StreamWriter swOut = new StreamWriter(strOutPath);
 
-                Report_Head(XXsw);
-                string str开 = "";
-                string str兴 = "";
-                string strXX = "";
-                string str开Space = CPackage.Format_Spaces(width1);
-                string str兴Space = CPackage.Format_Spaces(width2);
+                Report_Head(swOut);
+                string strLeft = "";
+                string strRight = "";
+                string strJoined = "";
+                string strLeftPad = CPackage.Format_Spaces(width1);
+                string strRightPad = CPackage.Format_Spaces(width2);
                 int i = 0;
                 while (true)
                 {
-                    str开 = 开sr.ReadLine();
-                    str兴 = 兴sr.ReadLine();
+                    strLeft = srLeft.ReadLine();
+                    strRight = srRight.ReadLine();
                     i += 1;
                     // The document close of each file is treated the same as end of file, so the
                     // shorter side gets padding from that point on and the closing brace is never
                     // copied into the body.
-                    if (str开 == @"}")
+                    if (strLeft == @"}")
                     {
-                        str开 = null;
+                        strLeft = null;
                     }
-                    if (str兴 == @"}")
+                    if (strRight == @"}")
                     {
-                        str兴 = null;
+                        strRight = null;
                     }
                     // The loop ends only when both sides have run out, so the longer file decides
                     // how many lines are written.
-                    if (str开 == null && str兴 == null)
+                    if (strLeft == null && strRight == null)
                     {
                         break;
                     }
@@ -808,42 +808,42 @@ namespace TelbeVan
                         // written.
                         if (i > 3)
                         {// skip first 3 lines
-                            if (str开 != null && str兴 != null)
+                            if (strLeft != null && strRight != null)
                             {
                                 // When both sides have text, the left side's paragraph end is
                                 // removed so that the two halves print as one paragraph, ended by
                                 // the right side's own \par.
-                                str开 = str开.Replace(@"\par", @"");
+                                strLeft = strLeft.Replace(@"\par", @"");
                             }
                             // When the left file has run out, spaces of the left width are put in
                             // its place so that the right column keeps its position.
-                            if (str开 == null && str兴 != null)
+                            if (strLeft == null && strRight != null)
                             {
-                                str开 = str开Space;
+                                strLeft = strLeftPad;
                             }
                             // When the right file has run out, the paragraph end is moved from the
                             // left text onto the end of the padding that replaces the right side,
                             // so each output line still ends with exactly one \par.
-                            if (str开 != null && str兴 == null)
+                            if (strLeft != null && strRight == null)
                             {
-                                str开 = str开.Replace(@"\par", @"");
-                                str兴 = str兴Space + @"\par";
+                                strLeft = strLeft.Replace(@"\par", @"");
+                                strRight = strRightPad + @"\par";
                             }
-                            strXX = string.Format("{0} {1}", str开, str兴);
-                            XXsw.WriteLine(strXX);
+                            strJoined = string.Format("{0} {1}", strLeft, strRight);
+                            swOut.WriteLine(strJoined);
                         }//if(i > 3)
-                    }//if(str开 == null && str兴 == null)
+                    }//if(strLeft == null && strRight == null)
 
                 }//while
-                Report_Tail(XXsw);
+                Report_Tail(swOut);
 
-                开sr.Close();
-                兴sr.Close();
-                XXsw.Close();
+                srLeft.Close();
+                srRight.Close();
+                swOut.Close();
 
-                Report_Set_Readoly(file2开);
-                Report_Set_Readoly(file2兴);
-                Report_Set_Readoly(fileXX);
+                Report_Set_Readoly(strLeftPath);
+                Report_Set_Readoly(strRightPath);
+                Report_Set_Readoly(strOutPath);
             }
 
             catch (Exception ex)
@@ -872,21 +872,21 @@ namespace TelbeVan
         {
             try
             {
-                string file2开 = Report_Get_FullPath(strFileName1);
-                string file2兴 = Report_Get_FullPath(strFileName2);
-                string fileXX = Report_Get_FullPath(strFileName);
+                string strFirstPath = Report_Get_FullPath(strFileName1);
+                string strSecondPath = Report_Get_FullPath(strFileName2);
+                string strOutPath = Report_Get_FullPath(strFileName);
 
-                StreamReader 开sr = new StreamReader(file2开);
-                StreamReader 兴sr = new StreamReader(file2兴);
-                StreamWriter XXsw = new StreamWriter(fileXX);
+                StreamReader srFirst = new StreamReader(strFirstPath);
+                StreamReader srSecond = new StreamReader(strSecondPath);
+                StreamWriter swOut = new StreamWriter(strOutPath);
 
-                Report_Head(XXsw);
+                Report_Head(swOut);
 
                 string line = "";
                 int i = 0;
                 while (true)
                 {
-                    line = 开sr.ReadLine();
+                    line = srFirst.ReadLine();
                     if (line == null)
                         break;
                     i += 1;
@@ -899,21 +899,21 @@ namespace TelbeVan
                         // on a line of its own.
                         if (line != @"}")
                         {
-                            XXsw.WriteLine(line);
+                            swOut.WriteLine(line);
                         }
                     }
                 }
                 // An empty paragraph group goes between the two sections so that the second table
                 // starts on a fresh paragraph instead of joining onto the last row of the first.
                 line = @"{\pard\par}";
-                XXsw.WriteLine(line);
+                swOut.WriteLine(line);
                 line = "";
                 i = 0;
                 // The second file is read the same way as the first: its three header lines and
                 // its lone closing braces are left out.
                 while (true)
                 {
-                    line = 兴sr.ReadLine();
+                    line = srSecond.ReadLine();
                     if (line == null)
                         break;
                     i += 1;
@@ -921,19 +921,19 @@ namespace TelbeVan
                     {// skip first 3 lines
                         if (line != @"}")
                         {
-                            XXsw.WriteLine(line);
+                            swOut.WriteLine(line);
                         }
                     }
                 }
-                Report_Tail(XXsw);
+                Report_Tail(swOut);
 
-                开sr.Close();
-                兴sr.Close();
-                XXsw.Close();
+                srFirst.Close();
+                srSecond.Close();
+                swOut.Close();
 
-                Report_Set_Readoly(file2开);
-                Report_Set_Readoly(file2兴);
-                Report_Set_Readoly(fileXX);
+                Report_Set_Readoly(strFirstPath);
+                Report_Set_Readoly(strSecondPath);
+                Report_Set_Readoly(strOutPath);
             }
 
             catch (Exception ex)
