@@ -88,7 +88,7 @@ namespace TelbeVan
             CPackage.DataTable_Ration_SetTo100Pct();
             // Rebuilding the grid from the table that was just normalised keeps the grid and the
             // table in agreement before the grid's own percentages are set to 100 %.
-            CPackage.InitDataGridView_Ration(DataGridView_Ration);  // 23.3.7
+            CPackage.InitDataGridView_Ration(DataGridView_Ration);
             DataGridView_Ration_SetTo100Pct();
 
             Report_Calculate_Frequency_Used_Values( );
@@ -710,7 +710,7 @@ namespace TelbeVan
         {
             FormMain f = this;
 
-            //  23.3.7    Mineral and Vitamin never show for Young Calf
+            // Mineral and Vitamin never show for Young Calf
 
             if (CPackage.CboAnimal_Type == "Young Calf")
             {

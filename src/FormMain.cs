@@ -237,10 +237,8 @@ namespace TelbeVan
             // that closes the form on purpose can clear it first to skip the prompt and the save.
             CPackage.ProgramIsXClicked = true;
 
-            // 23.1.1
             this.Text = CPackage.ProgramShortName + ": " + CPackage.ProgramLongName + " " + CPackage.ProgramVersion + " [" + CPackage.SimulationFileName + "]";
 
-            // 23.1.1
             TabPageProgramSettings.Text = "Program Settings";
             TabPageAnimalDescription.Text = "Animal Description/Management";
             TabPageProduction.Text = "Production";
@@ -284,7 +282,7 @@ namespace TelbeVan
 
                 // Feeds, Ration and Reports each show a single page, so that page is also made the
                 // selected one.
-                case Module.FEEDS:      // 18.4.28.1 Kludge1 - The Feeds tab was not showing in this case.
+                case Module.FEEDS:      // Kludge1 - The Feeds tab was not showing in this case.
                     tabControl1.TabPages.Add(TabPageFeeds);
                     tabControl1.SelectedTab = TabPageFeeds;
                     break;
@@ -308,7 +306,6 @@ namespace TelbeVan
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (CPackage.ProgramIsXClicked)
-                // 23.1.1
             {
                 String strMsg = "Are you sure you want to exit Dairy program?";
                 String strMessageBox = "Exit Program?";
@@ -317,7 +314,6 @@ namespace TelbeVan
 
                 if (result == DialogResult.Yes)
                 {
-                    // 23.1.1
                     CPackage.SaveSimulation(CPackage.SimulationFileName_Default, false);
 
                     // Marks the module as EXIT_PROGRAM so whatever runs after this form closes can
@@ -342,7 +338,6 @@ namespace TelbeVan
                 if (!BtnInputs.Focus())
                     return;
 
-                // 19.1.0
                 CPackage.PreviousProgramModuleEnum = CPackage.ProgramModuleEnum;
 
                 CPackage.ProgramModuleEnum = Module.INPUTS;
@@ -382,7 +377,6 @@ namespace TelbeVan
                 if (!BtnFeeds.Focus())
                     return;
 
-                // 19.1.0
                 CPackage.PreviousProgramModuleEnum = CPackage.ProgramModuleEnum;
 
                 CPackage.ProgramModuleEnum = Module.FEEDS;
@@ -403,7 +397,6 @@ namespace TelbeVan
                 if (!BtnRation.Focus())
                     return;
 
-                // 19.1.0
                 CPackage.PreviousProgramModuleEnum = CPackage.ProgramModuleEnum;
 
                 CPackage.ProgramModuleEnum = Module.RATION;
@@ -424,7 +417,6 @@ namespace TelbeVan
                 if (!BtnReports.Focus())
                     return;
 
-                // 19.1.0
                 CPackage.PreviousProgramModuleEnum = CPackage.ProgramModuleEnum;
 
                 CPackage.ProgramModuleEnum = Module.REPORTS;
@@ -535,10 +527,10 @@ namespace TelbeVan
             CPackage.ComboBoxSetText(CboAnimal_Type, CPackage.CboAnimal_Type);
             // The animal type and breed are applied before the other fields because the fields
             // after them depend on the selected indexes.
-            CPackage.SetIndex_Animal_Type();							// 11.12.1  Do this here since below is affected
+            CPackage.SetIndex_Animal_Type();							// Do this here since below is affected
 
             CPackage.ComboBoxSetText(CboAnimal_Breed, CPackage.CboAnimal_Breed);
-            CPackage.SetIndex_Animal_Breed();							// 18.5.1  Do this here since below is affected
+            CPackage.SetIndex_Animal_Breed();							// Do this here since below is affected
 
             TxtMature_Weight.Text = CPackage.TxtMature_Weight;
             UnitMature_Weight.Text = CPackage.UnitMature_Weight;
@@ -591,7 +583,7 @@ namespace TelbeVan
 
             // This must run after every text box is filled, because each read-only flag is derived
             // from the box's current text.
-            InitReadOnlyAnimalDescription();            // 21.1.1
+            InitReadOnlyAnimalDescription();
 
         }
 
@@ -599,7 +591,7 @@ namespace TelbeVan
         /// Locks inputs that do not apply to the current animal type. Mature weight is locked while
         /// it is being computed.
         /// </summary>
-        private void InitReadOnlyAnimalDescription()    // 21.1.1
+        private void InitReadOnlyAnimalDescription()
         {
             //Animal Description Textboxes are readonly when it is same for all animal types.
             TxtMature_Weight.ReadOnly = ChkCompute_Mature_Weight.Checked;
@@ -690,11 +682,11 @@ namespace TelbeVan
 
             TxtMilk_Production.Text = CPackage.TxtMilk_Production;
             UnitMilk_Production.Text = CPackage.UnitMilk_Production;
-            TxtMilk_Production.ReadOnly = CPackage.IsNotApp(TxtMilk_Production.Text);		// 11.8.3
+            TxtMilk_Production.ReadOnly = CPackage.IsNotApp(TxtMilk_Production.Text);
 
             TxtTimes_Milked_per_Day.Text = CPackage.TxtTimes_Milked_per_Day;
             UnitTimes_Milked_per_Day.Text = CPackage.UnitTimes_Milked_per_Day;
-            TxtTimes_Milked_per_Day.ReadOnly = CPackage.IsNotApp(TxtTimes_Milked_per_Day.Text);		// 11.8.3
+            TxtTimes_Milked_per_Day.ReadOnly = CPackage.IsNotApp(TxtTimes_Milked_per_Day.Text);
 
             ChkCompute_Milk_Components.Checked = CPackage.Str2Boolean(CPackage.ChkCompute_Milk_Components);
 
@@ -711,7 +703,7 @@ namespace TelbeVan
 
             TxtMilk_Lactose.Text = CPackage.TxtMilk_Lactose;
             UnitMilk_Lactose.Text = CPackage.UnitMilk_Lactose;
-            TxtMilk_Lactose.ReadOnly = CPackage.IsNotApp(TxtMilk_Lactose.Text);		// 11.8.3
+            TxtMilk_Lactose.ReadOnly = CPackage.IsNotApp(TxtMilk_Lactose.Text);
 
             TxtRolling_Herd_Average.Text = CPackage.TxtRolling_Herd_Average;
             UnitRolling_Herd_Average.Text = CPackage.UnitRolling_Herd_Average;
@@ -722,16 +714,16 @@ namespace TelbeVan
 
             // Runs after all milk fields are loaded so the compute setting can adjust the fat,
             // protein and lactose boxes after the IsNotApp read-only states were set.
-            MyChkCompute_Milk_Components_CheckedChanged();				// 12.3.6
+            MyChkCompute_Milk_Components_CheckedChanged();
         }
 
-        // 9.8.4  When user starts a new file, clear Feed Lib
+        // When user starts a new file, clear Feed Lib
 
-        private void InitFeeds()	// 9.8.4
+        private void InitFeeds()
         {
             // Empties both the feed library and the ration before the list box is cleared. Nothing
             // from the previous simulation stays in either.
-            CPackage.DeleteAllFeedsInFeedList();		// 12.6.1 clear feed library
+            CPackage.DeleteAllFeedsInFeedList();		// clear feed library
             CPackage.DataTable_Ration_Clear();
 
             LstFeeds.Items.Clear();
