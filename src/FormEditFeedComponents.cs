@@ -1151,18 +1151,18 @@ namespace TelbeVan
         {
             string forage_or_concen = TxtType.Text.ToString();
             string cat = CPackage.ComboBoxGetText(CboCategories);
-            double fd_RUP_pct = CPackage.ConvertToDouble(ArrTextBoxes[14].Text.ToString());
-            double ne_nd46 = CPackage.ConvertToDouble(ArrTextBoxes[25].Text.ToString());
+            double fd_CP = CPackage.ConvertToDouble(ArrTextBoxes[14].Text.ToString());
+            double fd_NPN = CPackage.ConvertToDouble(ArrTextBoxes[25].Text.ToString());
             double fd_pfrA = CPackage.ConvertToDouble(ArrTextBoxes[18].Text.ToString());
             double fd_pfrB = CPackage.ConvertToDouble(ArrTextBoxes[19].Text.ToString());
             double fd_pfrC = CPackage.ConvertToDouble(ArrTextBoxes[20].Text.ToString());
-            double ff_NDFd = CPackage.ConvertToDouble(ArrTextBoxes[23].Text.ToString());
-            double iu_gpL_b = CPackage.ConvertToDouble(ArrTextBoxes[24].Text.ToString());
+            double fd_KdRUP = CPackage.ConvertToDouble(ArrTextBoxes[23].Text.ToString());
+            double fd_RUP = CPackage.ConvertToDouble(ArrTextBoxes[24].Text.ToString());
             double dbl_RUP;
 
-            // Arguments are not passed in the order they are read: ne_nd46 (box 25) goes last,
-            // after iu_gpL_b (box 24).
-            dbl_RUP = CPackage.Esimate_Feed_RUP(forage_or_concen, cat, fd_RUP_pct, fd_pfrA, fd_pfrB, fd_pfrC, ff_NDFd, iu_gpL_b, ne_nd46);
+            // Arguments are not passed in the order they are read: fd_NPN (box 25) goes last,
+            // after fd_RUP (box 24).
+            dbl_RUP = CPackage.Esimate_Feed_RUP(forage_or_concen, cat, fd_CP, fd_pfrA, fd_pfrB, fd_pfrC, fd_KdRUP, fd_RUP, fd_NPN);
 
             return dbl_RUP;
         }
@@ -1170,41 +1170,41 @@ namespace TelbeVan
 
         private double Extrcat_and_Estimate_Feed_DE()
         {
-            double nutrient41 = CPackage.ConvertToDouble(ArrTextBoxes[41].Text.ToString());
-            double FE = CPackage.ConvertToDouble(ArrTextBoxes[14].Text.ToString());
-            double MFE = CPackage.ConvertToDouble(ArrTextBoxes[9].Text.ToString());
-            double propSolNDF = CPackage.ConvertToDouble(ArrTextBoxes[40].Text.ToString());
-            double SolFA = CPackage.ConvertToDouble(ArrTextBoxes[21].Text.ToString());
-            double NonFA =CPackage.ConvertToDouble(ArrTextBoxes[39].Text.ToString());
-            double NDFIP = CPackage.ConvertToDouble(ArrTextBoxes[39].Text.ToString());
-            double FD_DNDF48_NDF = CPackage.ConvertToDouble(ArrTextBoxes[13].Text.ToString());
-            double NDF_Dig_RumenPred = CPackage.ConvertToDouble(ArrTextBoxes[11].Text.ToString());
-            double CP = CPackage.ConvertToDouble(ArrTextBoxes[12].Text.ToString());
-            double ADICP = CPackage.ConvertToDouble(ArrTextBoxes[24].Text.ToString());
+            double Ash = CPackage.ConvertToDouble(ArrTextBoxes[41].Text.ToString());
+            double CP = CPackage.ConvertToDouble(ArrTextBoxes[14].Text.ToString());
+            double DE = CPackage.ConvertToDouble(ArrTextBoxes[9].Text.ToString());
+            double Fat = CPackage.ConvertToDouble(ArrTextBoxes[40].Text.ToString());
+            double dRUP = CPackage.ConvertToDouble(ArrTextBoxes[21].Text.ToString());
+            double FatDigest =CPackage.ConvertToDouble(ArrTextBoxes[39].Text.ToString());
+            double FatDig = CPackage.ConvertToDouble(ArrTextBoxes[39].Text.ToString());
+            double Lig = CPackage.ConvertToDouble(ArrTextBoxes[13].Text.ToString());
+            double NDF = CPackage.ConvertToDouble(ArrTextBoxes[11].Text.ToString());
+            double IVNDFD = CPackage.ConvertToDouble(ArrTextBoxes[12].Text.ToString());
+            double RUP = CPackage.ConvertToDouble(ArrTextBoxes[24].Text.ToString());
             // Derived as 100 minus box 24; for example, 35 gives 65.
-            double RUP = 100 - ADICP;
-            double iNDF = CPackage.ConvertToDouble(ArrTextBoxes[15].Text.ToString());
-            double uNDF = CPackage.ConvertToDouble(ArrTextBoxes[16].Text.ToString());
-            double ME = CPackage.ConvertToDouble(ArrTextBoxes[40].Text.ToString());
+            double RDP = 100 - RUP;
+            double Starch = CPackage.ConvertToDouble(ArrTextBoxes[15].Text.ToString());
+            double StarchDig = CPackage.ConvertToDouble(ArrTextBoxes[16].Text.ToString());
+            double TFA = CPackage.ConvertToDouble(ArrTextBoxes[40].Text.ToString());
             string feedName = TxtName.Text.ToString();
             string categoryName = "";
             // If no valid category can be read, the current box 9 value is returned, so DE keeps
             // its previous value.
             if (CPackage.ComboBoxGetTextRobust(CboCategories, out categoryName) < 0)
             {
-                return MFE;
+                return DE;
             }
             string type = TxtType.Text.ToString();
 
             // For "Young Calf", both fat digestibilities are forced to 81 whatever the boxes hold.
             if (CPackage.CboAnimal_Type == "Young Calf")
             {
-                NDFIP = 81;
-                NonFA = 81;
+                FatDig = 81;
+                FatDigest = 81;
             }
 
-            MFE = CPackage.Esimate_Feed_DE(feedName, categoryName, type, nutrient41, FE, MFE, propSolNDF, SolFA, NonFA, NDFIP, FD_DNDF48_NDF, NDF_Dig_RumenPred, CP, ADICP, RUP, iNDF, uNDF, ME);
-            return MFE;
+            DE = CPackage.Esimate_Feed_DE(feedName, categoryName, type, Ash, CP, DE, Fat, dRUP, FatDigest, FatDig, Lig, NDF, IVNDFD, RUP, RDP, Starch, StarchDig, TFA);
+            return DE;
         }
 
 
@@ -1250,20 +1250,20 @@ namespace TelbeVan
             // chosen by the Type text: Forage gives 48.3 and Concentrate gives 65, while any other
             // text keeps 0. The result is written back to box 12, so after one recalculation the
             // default is what the box holds.
-            double fd_NDF = CPackage.ConvertToDouble(ArrTextBoxes[12].Text.ToString());
+            double fd_dNDF48_NDF = CPackage.ConvertToDouble(ArrTextBoxes[12].Text.ToString());
             string forage_or_consentrate = TxtType.Text.ToString();
 
             // use the default values
-            if ((fd_NDF == 0) && (forage_or_consentrate == "Forage"))
+            if ((fd_dNDF48_NDF == 0) && (forage_or_consentrate == "Forage"))
             {
-                fd_NDF = 48.3;
+                fd_dNDF48_NDF = 48.3;
             }
 
-            if ((fd_NDF == 0) && (forage_or_consentrate == "Concentrate"))
+            if ((fd_dNDF48_NDF == 0) && (forage_or_consentrate == "Concentrate"))
             {
-                fd_NDF = 65;
+                fd_dNDF48_NDF = 65;
             }
-            return fd_NDF;
+            return fd_dNDF48_NDF;
         }
 
         protected override void Dispose(bool disposing)

@@ -209,8 +209,8 @@ namespace TelbeVan
                 Close();
                 return;
             }
-            string Lib_TabNum = "Library";
-            string Rat_TabNum = "FeedList";
+            string strLibraryTable = "Library";
+            string strRationTable = "FeedList";
             // Column 3 holds the feed name, as in SearchGridFeeds.
             int index = 3;
             string text = "";
@@ -219,10 +219,10 @@ namespace TelbeVan
                 text = row.Cells[index].Value.ToString();
                 formMain.LstFeeds.Items.Add(text);
                 // For each feed these four calls run in this order, with the unlock last.
-                CPackage.SQLInsert(text, Rat_TabNum, Lib_TabNum);
-                CPackage.SQLEstimate_Feed_Energy(text, Rat_TabNum);
-                CPackage.SQLAddFeedFromFeedList2DataTable_Ration(text, Rat_TabNum);
-                CPackage.SQLUnlock(text, Rat_TabNum);
+                CPackage.SQLInsert(text, strRationTable, strLibraryTable);
+                CPackage.SQLEstimate_Feed_Energy(text, strRationTable);
+                CPackage.SQLAddFeedFromFeedList2DataTable_Ration(text, strRationTable);
+                CPackage.SQLUnlock(text, strRationTable);
             }
             // At least one feed was added above, so index 0 exists.
             formMain.LstFeeds.SelectedIndex = 0;

@@ -271,17 +271,17 @@ namespace TelbeVan
             }
 
 
-            // Index 3 is the young calf (SetIndex_Animal_Type), despite the flag's name. The ration
-            // is cleared when switching to that type or away from it.
-            bool boolAnimalTypeWasOrbIsDryCow = false;
+            // Index 3 is the young calf (SetIndex_Animal_Type). The ration is cleared when
+            // switching to that type or away from it.
+            bool boolAnimalTypeWasOrIsYoungCalf = false;
             if (CboAnimal_Type.SelectedIndex == 3)
             {
-                boolAnimalTypeWasOrbIsDryCow = true;
+                boolAnimalTypeWasOrIsYoungCalf = true;
             }
 
             if (CPackage.CboAnimal_Type_Index == 3)
             {
-                boolAnimalTypeWasOrbIsDryCow = true;
+                boolAnimalTypeWasOrIsYoungCalf = true;
             }
 
 
@@ -300,7 +300,7 @@ namespace TelbeVan
 
             InitProducation();
 
-            if (boolAnimalTypeWasOrbIsDryCow == true)
+            if (boolAnimalTypeWasOrIsYoungCalf == true)
             {
                 // clear the ration
 

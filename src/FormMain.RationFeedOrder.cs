@@ -171,20 +171,20 @@ namespace TelbeVan
             int maxValue = 0;
             int Fd_SeqNo_Src = 0;
             string Fd_Name_Src = "";
-            double Fd_Amount_As_Fed_kg_Src = 0;
+            double Fd_Dm_Src = 0;
             double Fd_Amount_DM_kg_Src = 0;
-            double Fd_DMI_Actual_kg_Src = 0;
-            double Fd_DMI_Actual_percent_BW_Src = 0;
-            double Fd_DMI_Actual_percent_DMI_kg_Src = 0;
-            double Fd_DMI_Actual_percent_DMI_Percent_Src = 0;
+            double Fd_Percent_DM_Src = 0;
+            double Fd_Amount_AF_Src = 0;
+            double Fd_Percent_AF_Src = 0;
+            double Fd_Price_Src = 0;
             int Fd_SeqNo_Dst = 0;
             string Fd_Name_Dst = "";
-            double Fd_Amount_As_Fed_kg_Dst = 0;
+            double Fd_Dm_Dst = 0;
             double Fd_Amount_DM_kg_Dst = 0;
-            double Fd_DMI_Actual_kg_Dst = 0;
-            double Fd_DMI_Actual_percent_BW_Dst = 0;
-            double Fd_DMI_Actual_percent_DMI_kg_Dst = 0;
-            double Fd_DMI_Actual_percent_DMI_Percent_Dst = 0;
+            double Fd_Percent_DM_Dst = 0;
+            double Fd_Amount_AF_Dst = 0;
+            double Fd_Percent_AF_Dst = 0;
+            double Fd_Price_Dst = 0;
 
             tableCount = CPackage.DataTable_Ration.Rows.Count;
             minValue = 0;
@@ -203,41 +203,41 @@ namespace TelbeVan
             // Save source items ---------------------------------------------------
             Fd_SeqNo_Src = CPackage.ConvertToInteger(CPackage.DataTable_Ration.Rows[srcIndex][0].ToString());
             Fd_Name_Src = CPackage.DataTable_Ration.Rows[srcIndex][1].ToString();
-            Fd_Amount_As_Fed_kg_Src = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[srcIndex][2].ToString());
+            Fd_Dm_Src = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[srcIndex][2].ToString());
             Fd_Amount_DM_kg_Src = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[srcIndex][3].ToString());
-            Fd_DMI_Actual_kg_Src = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[srcIndex][4].ToString());
-            Fd_DMI_Actual_percent_BW_Src = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[srcIndex][5].ToString());
-            Fd_DMI_Actual_percent_DMI_kg_Src = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[srcIndex][6].ToString());
-            Fd_DMI_Actual_percent_DMI_Percent_Src = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[srcIndex][7].ToString());
+            Fd_Percent_DM_Src = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[srcIndex][4].ToString());
+            Fd_Amount_AF_Src = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[srcIndex][5].ToString());
+            Fd_Percent_AF_Src = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[srcIndex][6].ToString());
+            Fd_Price_Src = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[srcIndex][7].ToString());
 
             // Save destination items -----------------------------------------------
             Fd_SeqNo_Dst = CPackage.ConvertToInteger(CPackage.DataTable_Ration.Rows[dstIndex][0].ToString());
             Fd_Name_Dst = CPackage.DataTable_Ration.Rows[dstIndex][1].ToString();
-            Fd_Amount_As_Fed_kg_Dst = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[dstIndex][2].ToString());
+            Fd_Dm_Dst = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[dstIndex][2].ToString());
             Fd_Amount_DM_kg_Dst = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[dstIndex][3].ToString());
-            Fd_DMI_Actual_kg_Dst = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[dstIndex][4].ToString());
-            Fd_DMI_Actual_percent_BW_Dst = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[dstIndex][5].ToString());
-            Fd_DMI_Actual_percent_DMI_kg_Dst = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[dstIndex][6].ToString());
-            Fd_DMI_Actual_percent_DMI_Percent_Dst = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[dstIndex][7].ToString());
+            Fd_Percent_DM_Dst = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[dstIndex][4].ToString());
+            Fd_Amount_AF_Dst = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[dstIndex][5].ToString());
+            Fd_Percent_AF_Dst = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[dstIndex][6].ToString());
+            Fd_Price_Dst = CPackage.ConvertToDouble(CPackage.DataTable_Ration.Rows[dstIndex][7].ToString());
 
             //-------------------------------------------------------------------
             //Respectively, let destination_value be the source_value and Let source_value be destination_value
             CPackage.DataTable_Ration.Rows[srcIndex][0] = Fd_SeqNo_Dst;
             CPackage.DataTable_Ration.Rows[srcIndex][1] = Fd_Name_Dst;
-            CPackage.DataTable_Ration.Rows[srcIndex][2] = Fd_Amount_As_Fed_kg_Dst;
+            CPackage.DataTable_Ration.Rows[srcIndex][2] = Fd_Dm_Dst;
             CPackage.DataTable_Ration.Rows[srcIndex][3] = Fd_Amount_DM_kg_Dst;
-            CPackage.DataTable_Ration.Rows[srcIndex][4] = Fd_DMI_Actual_kg_Dst;
-            CPackage.DataTable_Ration.Rows[srcIndex][5] = Fd_DMI_Actual_percent_BW_Dst;
-            CPackage.DataTable_Ration.Rows[srcIndex][6] = Fd_DMI_Actual_percent_DMI_kg_Dst;
-            CPackage.DataTable_Ration.Rows[srcIndex][7] = Fd_DMI_Actual_percent_DMI_Percent_Dst;
+            CPackage.DataTable_Ration.Rows[srcIndex][4] = Fd_Percent_DM_Dst;
+            CPackage.DataTable_Ration.Rows[srcIndex][5] = Fd_Amount_AF_Dst;
+            CPackage.DataTable_Ration.Rows[srcIndex][6] = Fd_Percent_AF_Dst;
+            CPackage.DataTable_Ration.Rows[srcIndex][7] = Fd_Price_Dst;
             CPackage.DataTable_Ration.Rows[dstIndex][0] = Fd_SeqNo_Src;
             CPackage.DataTable_Ration.Rows[dstIndex][1] = Fd_Name_Src;
-            CPackage.DataTable_Ration.Rows[dstIndex][2] = Fd_Amount_As_Fed_kg_Src;
+            CPackage.DataTable_Ration.Rows[dstIndex][2] = Fd_Dm_Src;
             CPackage.DataTable_Ration.Rows[dstIndex][3] = Fd_Amount_DM_kg_Src;
-            CPackage.DataTable_Ration.Rows[dstIndex][4] = Fd_DMI_Actual_kg_Src;
-            CPackage.DataTable_Ration.Rows[dstIndex][5] = Fd_DMI_Actual_percent_BW_Src;
-            CPackage.DataTable_Ration.Rows[dstIndex][6] = Fd_DMI_Actual_percent_DMI_kg_Src;
-            CPackage.DataTable_Ration.Rows[dstIndex][7] = Fd_DMI_Actual_percent_DMI_Percent_Src;
+            CPackage.DataTable_Ration.Rows[dstIndex][4] = Fd_Percent_DM_Src;
+            CPackage.DataTable_Ration.Rows[dstIndex][5] = Fd_Amount_AF_Src;
+            CPackage.DataTable_Ration.Rows[dstIndex][6] = Fd_Percent_AF_Src;
+            CPackage.DataTable_Ration.Rows[dstIndex][7] = Fd_Price_Src;
             // After the swap, row srcIndex is renumbered to its 1-based position. Because the sync
             // loop moves upward, every row it reaches is numbered this way. Example: k=0 gives
             // sequence number 1.

@@ -102,7 +102,7 @@ public partial class FormMain : Form
     }
 
     /// <summary>
-    /// Fills the totals row with the summed quantities, the summed shares and the NDF amount, then
+    /// Fills the totals row with the summed quantities, the summed shares and the total cost, then
     /// copies the grid into DataTable_Ration. Expects the totals row to exist.
     /// </summary>
     private void DataGridView_Ration_CalctRowTotals()
@@ -111,10 +111,10 @@ public partial class FormMain : Form
         double dblTotalQty = 0.0;
         double dblThisPct = 0.0;
         double dblTotalPct = 0.0;
-        double dblThisDM = 0d;
-        double dblThisNDFPct = 0d;
-        double dblThisNDF = 0d;
-        double dblTotalNDF = 0d;
+        double dblThisAsFed = 0d;
+        double dblThisPrice = 0d;
+        double dblThisCost = 0d;
+        double dblTotalCost = 0d;
 
         int row_count_less_total_row = DataGridView_Ration.Rows.Count - 1;
         for (int row = 0; row < row_count_less_total_row; row++)
@@ -129,7 +129,7 @@ public partial class FormMain : Form
 
             if (CPackage.RdoAs_Fed == "true")
             {
-                dblThisDM = dblQty;
+                dblThisAsFed = dblQty;
             }
             else
             {
@@ -138,23 +138,23 @@ public partial class FormMain : Form
                 double dblThisDMPct = CPackage
                     .ConvertToDouble(CPackage.GridFeeds_Con.Rows[row].Cells[6].Value
                         .ToString());
-                dblThisDM = CPackage.SafeDiv(100 * dblQty, dblThisDMPct);
+                dblThisAsFed = CPackage.SafeDiv(100 * dblQty, dblThisDMPct);
             }
 
-            dblThisNDFPct = CPackage
+            dblThisPrice = CPackage
                 .ConvertToDouble(DataGridView_Ration.Rows[row].Cells[4].Value.ToString());
             // The divisor depends on the unit system: 1000 for metric and 2000 otherwise. For
-            // example, 10 DM units at an NDF value of 300 give 3.0 in metric and 1.5 otherwise.
+            // example, 10 as-fed units at a price of 300 give 3.0 in metric and 1.5 otherwise.
             if (CPackage.RdoMetric == "true")
             {
-                dblThisNDF = dblThisDM * dblThisNDFPct / 1000.0;
+                dblThisCost = dblThisAsFed * dblThisPrice / 1000.0;
             }
             else
             {
-                dblThisNDF = dblThisDM * dblThisNDFPct / 2000.0;
+                dblThisCost = dblThisAsFed * dblThisPrice / 2000.0;
             }
 
-            dblTotalNDF += dblThisNDF;
+            dblTotalCost += dblThisCost;
         }
 
         DataGridView_Ration.Rows[row_count_less_total_row].Cells[2].Value =
@@ -162,7 +162,7 @@ public partial class FormMain : Form
         DataGridView_Ration.Rows[row_count_less_total_row].Cells[3].Value =
             CPackage.ToString3Decimals(dblTotalPct);
         DataGridView_Ration.Rows[row_count_less_total_row].Cells[4].Value =
-            CPackage.ToString1Decimals(dblTotalNDF);
+            CPackage.ToString1Decimals(dblTotalCost);
 
         // Runs after the totals are written, so the table receives the updated totals row.
         Copy_DataGridView_Tation_To_DataTable_Ration();
@@ -652,7 +652,7 @@ public partial class FormMain : Form
 
             double dblTemperature_Comfortable_On_C = 25.0;
 
-            double DMIThisFeed_g;
+            double DMIThisFeed_kg;
             double dblOneFeedkg;
             double dblMilk_Replacer_kg_As_Fed = 0.0;
             double dblMilk_Replacer_kg_DM = 0.0;
@@ -660,7 +660,7 @@ public partial class FormMain : Form
             int row_count_less_total_row = DataGridView_Ration.Rows.Count - 1;
             for (int row = 0; row < row_count_less_total_row; row++)
             {
-                DMIThisFeed_g =
+                DMIThisFeed_kg =
                     CPackage.ConvertToDouble(DataGridView_Ration.Rows[row].Cells[2].Value
                         .ToString());
                 double dblOneFeedPctDM = CPackage
@@ -672,18 +672,18 @@ public partial class FormMain : Form
                 if (CPackage.RdoAs_Fed == "true")
                 {
                     //if "As fed", adjust the amount fed to "Dry Matter"  
-                    DMIThisFeed_g *= dblOneFeedPctDM / 100.0;
+                    DMIThisFeed_kg *= dblOneFeedPctDM / 100.0;
                 }
 
                 if (CPackage.RdoMetric != "true")
                 {
-                    DMIThisFeed_g *= CPackage.dblConversion_Factor_lb_kg;
+                    DMIThisFeed_kg *= CPackage.dblConversion_Factor_lb_kg;
                 }
 
                 // dblOneFeedkg becomes the column 9 value multiplied by this feed's DM quantity.
                 // Only rows whose column 4 text contains "Calf Liquid Feed" add to the milk
                 // replacer total, scaled by 0.96.
-                dblOneFeedkg *= DMIThisFeed_g;
+                dblOneFeedkg *= DMIThisFeed_kg;
 
                 if (CPackage.GridFeeds_Con.Rows[row].Cells[4].Value.ToString()
                     .Contains("Calf Liquid Feed"))

@@ -592,10 +592,10 @@ namespace TelbeVan
             {
                 AName = "Cost";
                 double Cost = CPackage.CalcDtCost_Per_Day(DataGridView_Ration, CPackage.GridFeeds_Con);
-                double DietAF = CPackage.DIET_TOTAL_AMT_DM_METRIC;
-                double DietDM = CPackage.DIET_TOTAL_DM_PCT;
-                double DietDMFr = CPackage.SafeDiv(100 * DietAF, DietDM);
-                ANum = CPackage.SafeDiv(1000 * Cost, DietDMFr);
+                double DietDM_kg = CPackage.DIET_TOTAL_AMT_DM_METRIC;
+                double DietDM_Pct = CPackage.DIET_TOTAL_DM_PCT;
+                double DietAF_kg = CPackage.SafeDiv(100 * DietDM_kg, DietDM_Pct);
+                ANum = CPackage.SafeDiv(1000 * Cost, DietAF_kg);
 
                 AUnit = "$/ton As Fed";
                 if (CPackage.DIET_SYSTEM == "ENGLISH")

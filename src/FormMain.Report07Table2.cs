@@ -38,11 +38,11 @@ namespace TelbeVan
                 CRtfCell[] cells = Report_07_2_Body_Heading(sw);
 
                 // Declare and explicitly initialize local variables
-                double biotin_intake = 0.0D;
-                double choline_intake = 0.0D;
-                double dt_niacin = 0.0D;
-                double an_niacin_req = 0.0D;
-                double an_niacin_bal = 0.0D;
+                double dblConc = 0.0D;
+                double dblReqConc = 0.0D;
+                double dblIntake = 0.0D;
+                double dblReq = 0.0D;
+                double dblBal = 0.0D;
 
                 // Vitamin A section headers
                 cell_1_content = "Fat-soluble Vitamins";
@@ -74,18 +74,18 @@ namespace TelbeVan
                 // A key missing from the table shows as 0 instead of raising a
                 // KeyNotFoundException. That keeps one absent model output from aborting the whole
                 // page.
-                biotin_intake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_VitA") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_VitA"]) : 0.0D;
-                choline_intake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_VitAReq_DMI") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_VitAReq_DMI"]) : 0.0D;
+                dblConc = cModel.Tbl7_3_data_frame.ContainsKey("Dt_VitA") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_VitA"]) : 0.0D;
+                dblReqConc = cModel.Tbl7_3_data_frame.ContainsKey("Dt_VitAReq_DMI") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_VitAReq_DMI"]) : 0.0D;
                 // Intake, requirement and balance are daily totals in IU/d, so they skip the unit
                 // multiplier and are shown with no decimals.
-                dt_niacin = cModel.Tbl7_3_data_frame.ContainsKey("Dt_VitAIn") ? cModel.Tbl7_3_data_frame["Dt_VitAIn"] : 0.0D;
-                an_niacin_req = cModel.Tbl7_3_data_frame.ContainsKey("An_VitA_req") ? cModel.Tbl7_3_data_frame["An_VitA_req"] : 0.0D;
-                an_niacin_bal = cModel.Tbl7_3_data_frame.ContainsKey("An_VitA_bal") ? cModel.Tbl7_3_data_frame["An_VitA_bal"] : 0.0D;
-                cell_2_content = CPackage.ToString1Decimals(biotin_intake.ToString());
-                cell_3_content = CPackage.ToString1Decimals(choline_intake.ToString());
-                cell_4_content = CPackage.ToStringNoDecimals(dt_niacin.ToString());
-                cell_5_content = CPackage.ToStringNoDecimals(an_niacin_req.ToString());
-                cell_6_content = CPackage.ToStringNoDecimals(an_niacin_bal.ToString());
+                dblIntake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_VitAIn") ? cModel.Tbl7_3_data_frame["Dt_VitAIn"] : 0.0D;
+                dblReq = cModel.Tbl7_3_data_frame.ContainsKey("An_VitA_req") ? cModel.Tbl7_3_data_frame["An_VitA_req"] : 0.0D;
+                dblBal = cModel.Tbl7_3_data_frame.ContainsKey("An_VitA_bal") ? cModel.Tbl7_3_data_frame["An_VitA_bal"] : 0.0D;
+                cell_2_content = CPackage.ToString1Decimals(dblConc.ToString());
+                cell_3_content = CPackage.ToString1Decimals(dblReqConc.ToString());
+                cell_4_content = CPackage.ToStringNoDecimals(dblIntake.ToString());
+                cell_5_content = CPackage.ToStringNoDecimals(dblReq.ToString());
+                cell_6_content = CPackage.ToStringNoDecimals(dblBal.ToString());
                 cells[0].strCellContent = cell_1_content;
                 cells[1].strCellContent = cell_2_content;
                 cells[2].strCellContent = cell_3_content;
@@ -97,16 +97,16 @@ namespace TelbeVan
 
                 // Vitamin D section
                 cell_1_content = "D";
-                biotin_intake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_VitD") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_VitD"]) : 0.0D;
-                choline_intake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_VitDReq_DMI") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_VitDReq_DMI"]) : 0.0D;
-                dt_niacin = cModel.Tbl7_3_data_frame.ContainsKey("Dt_VitDIn") ? cModel.Tbl7_3_data_frame["Dt_VitDIn"] : 0.0D;
-                an_niacin_req = cModel.Tbl7_3_data_frame.ContainsKey("An_VitD_req") ? cModel.Tbl7_3_data_frame["An_VitD_req"] : 0.0D;
-                an_niacin_bal = cModel.Tbl7_3_data_frame.ContainsKey("An_VitD_bal") ? cModel.Tbl7_3_data_frame["An_VitD_bal"] : 0.0D;
-                cell_2_content = CPackage.ToString1Decimals(biotin_intake.ToString());
-                cell_3_content = CPackage.ToString1Decimals(choline_intake.ToString());
-                cell_4_content = CPackage.ToStringNoDecimals(dt_niacin.ToString());
-                cell_5_content = CPackage.ToStringNoDecimals(an_niacin_req.ToString());
-                cell_6_content = CPackage.ToStringNoDecimals(an_niacin_bal.ToString());
+                dblConc = cModel.Tbl7_3_data_frame.ContainsKey("Dt_VitD") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_VitD"]) : 0.0D;
+                dblReqConc = cModel.Tbl7_3_data_frame.ContainsKey("Dt_VitDReq_DMI") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_VitDReq_DMI"]) : 0.0D;
+                dblIntake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_VitDIn") ? cModel.Tbl7_3_data_frame["Dt_VitDIn"] : 0.0D;
+                dblReq = cModel.Tbl7_3_data_frame.ContainsKey("An_VitD_req") ? cModel.Tbl7_3_data_frame["An_VitD_req"] : 0.0D;
+                dblBal = cModel.Tbl7_3_data_frame.ContainsKey("An_VitD_bal") ? cModel.Tbl7_3_data_frame["An_VitD_bal"] : 0.0D;
+                cell_2_content = CPackage.ToString1Decimals(dblConc.ToString());
+                cell_3_content = CPackage.ToString1Decimals(dblReqConc.ToString());
+                cell_4_content = CPackage.ToStringNoDecimals(dblIntake.ToString());
+                cell_5_content = CPackage.ToStringNoDecimals(dblReq.ToString());
+                cell_6_content = CPackage.ToStringNoDecimals(dblBal.ToString());
                 cells[0].strCellContent = cell_1_content;
                 cells[1].strCellContent = cell_2_content;
                 cells[2].strCellContent = cell_3_content;
@@ -118,16 +118,16 @@ namespace TelbeVan
 
                 // Vitamin E section
                 cell_1_content = "E";
-                biotin_intake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_VitE") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_VitE"]) : 0.0D;
-                choline_intake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_VitEReq_DMI") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_VitEReq_DMI"]) : 0.0D;
-                dt_niacin = cModel.Tbl7_3_data_frame.ContainsKey("Dt_VitEIn") ? cModel.Tbl7_3_data_frame["Dt_VitEIn"] : 0.0D;
-                an_niacin_req = cModel.Tbl7_3_data_frame.ContainsKey("An_VitE_req") ? cModel.Tbl7_3_data_frame["An_VitE_req"] : 0.0D;
-                an_niacin_bal = cModel.Tbl7_3_data_frame.ContainsKey("An_VitE_bal") ? cModel.Tbl7_3_data_frame["An_VitE_bal"] : 0.0D;
-                cell_2_content = CPackage.ToString1Decimals(biotin_intake.ToString());
-                cell_3_content = CPackage.ToString1Decimals(choline_intake.ToString());
-                cell_4_content = CPackage.ToStringNoDecimals(dt_niacin.ToString());
-                cell_5_content = CPackage.ToStringNoDecimals(an_niacin_req.ToString());
-                cell_6_content = CPackage.ToStringNoDecimals(an_niacin_bal.ToString());
+                dblConc = cModel.Tbl7_3_data_frame.ContainsKey("Dt_VitE") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_VitE"]) : 0.0D;
+                dblReqConc = cModel.Tbl7_3_data_frame.ContainsKey("Dt_VitEReq_DMI") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_VitEReq_DMI"]) : 0.0D;
+                dblIntake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_VitEIn") ? cModel.Tbl7_3_data_frame["Dt_VitEIn"] : 0.0D;
+                dblReq = cModel.Tbl7_3_data_frame.ContainsKey("An_VitE_req") ? cModel.Tbl7_3_data_frame["An_VitE_req"] : 0.0D;
+                dblBal = cModel.Tbl7_3_data_frame.ContainsKey("An_VitE_bal") ? cModel.Tbl7_3_data_frame["An_VitE_bal"] : 0.0D;
+                cell_2_content = CPackage.ToString1Decimals(dblConc.ToString());
+                cell_3_content = CPackage.ToString1Decimals(dblReqConc.ToString());
+                cell_4_content = CPackage.ToStringNoDecimals(dblIntake.ToString());
+                cell_5_content = CPackage.ToStringNoDecimals(dblReq.ToString());
+                cell_6_content = CPackage.ToStringNoDecimals(dblBal.ToString());
                 cells[0].strCellContent = cell_1_content;
                 cells[1].strCellContent = cell_2_content;
                 cells[2].strCellContent = cell_3_content;
@@ -165,23 +165,23 @@ namespace TelbeVan
 
                 // Beta Carotene
                 cell_1_content = "Beta Carotene";
-                biotin_intake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_B_Carotene") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_B_Carotene"]) : 0.0D;
+                dblConc = cModel.Tbl7_3_data_frame.ContainsKey("Dt_B_Carotene") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_B_Carotene"]) : 0.0D;
                 // Only the concentration in column 2 and the intake in column 4 come from the
                 // model for the other vitamins. The requirement-related columns get -9999 and are
                 // left for the formatter to render.
-                choline_intake = -9999.0D;
-                dt_niacin = cModel.Tbl7_3_data_frame.ContainsKey("Dt_B_CaroteneIn") ? cModel.Tbl7_3_data_frame["Dt_B_CaroteneIn"] : 0.0D;
+                dblReqConc = -9999.0D;
+                dblIntake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_B_CaroteneIn") ? cModel.Tbl7_3_data_frame["Dt_B_CaroteneIn"] : 0.0D;
                 // Same -9999 value as column 3. No requirement or balance is looked up for the
                 // other vitamins.
-                an_niacin_req = -9999.0D;
-                an_niacin_bal = -9999.0D;
+                dblReq = -9999.0D;
+                dblBal = -9999.0D;
                 // The other vitamins use two decimals in the concentration columns, where A, D and
                 // E use one, because mg/kg values are much smaller.
-                cell_2_content = CPackage.ToString2Decimals(biotin_intake.ToString());
-                cell_3_content = CPackage.ToString2Decimals(choline_intake.ToString());
-                cell_4_content = CPackage.ToStringNoDecimals(dt_niacin.ToString());
-                cell_5_content = CPackage.ToStringNoDecimals(an_niacin_req.ToString());
-                cell_6_content = CPackage.ToStringNoDecimals(an_niacin_bal.ToString());
+                cell_2_content = CPackage.ToString2Decimals(dblConc.ToString());
+                cell_3_content = CPackage.ToString2Decimals(dblReqConc.ToString());
+                cell_4_content = CPackage.ToStringNoDecimals(dblIntake.ToString());
+                cell_5_content = CPackage.ToStringNoDecimals(dblReq.ToString());
+                cell_6_content = CPackage.ToStringNoDecimals(dblBal.ToString());
                 cells[0].strCellContent = cell_1_content;
                 cells[1].strCellContent = cell_2_content;
                 cells[2].strCellContent = cell_3_content;
@@ -195,16 +195,16 @@ namespace TelbeVan
 
                 // Biotin
                 cell_1_content = "Biotin";
-                biotin_intake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_Biotin") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_Biotin"]) : 0.0D;
-                choline_intake = -9999.0D;
-                dt_niacin = cModel.Tbl7_3_data_frame.ContainsKey("Dt_BiotinIn") ? cModel.Tbl7_3_data_frame["Dt_BiotinIn"] : 0.0D;
-                an_niacin_req = -9999.0D;
-                an_niacin_bal = -9999.0D;
-                cell_2_content = CPackage.ToString2Decimals(biotin_intake.ToString());
-                cell_3_content = CPackage.ToString2Decimals(choline_intake.ToString());
-                cell_4_content = CPackage.ToStringNoDecimals(dt_niacin.ToString());
-                cell_5_content = CPackage.ToStringNoDecimals(an_niacin_req.ToString());
-                cell_6_content = CPackage.ToStringNoDecimals(an_niacin_bal.ToString());
+                dblConc = cModel.Tbl7_3_data_frame.ContainsKey("Dt_Biotin") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_Biotin"]) : 0.0D;
+                dblReqConc = -9999.0D;
+                dblIntake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_BiotinIn") ? cModel.Tbl7_3_data_frame["Dt_BiotinIn"] : 0.0D;
+                dblReq = -9999.0D;
+                dblBal = -9999.0D;
+                cell_2_content = CPackage.ToString2Decimals(dblConc.ToString());
+                cell_3_content = CPackage.ToString2Decimals(dblReqConc.ToString());
+                cell_4_content = CPackage.ToStringNoDecimals(dblIntake.ToString());
+                cell_5_content = CPackage.ToStringNoDecimals(dblReq.ToString());
+                cell_6_content = CPackage.ToStringNoDecimals(dblBal.ToString());
                 cells[0].strCellContent = cell_1_content;
                 cells[1].strCellContent = cell_2_content;
                 cells[2].strCellContent = cell_3_content;
@@ -218,16 +218,16 @@ namespace TelbeVan
 
                 // Choline
                 cell_1_content = "Choline";
-                biotin_intake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_Choline") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_Choline"]) : 0.0D;
-                choline_intake = -9999.0D;
-                dt_niacin = cModel.Tbl7_3_data_frame.ContainsKey("Dt_CholineIn") ? cModel.Tbl7_3_data_frame["Dt_CholineIn"] : 0.0D;
-                an_niacin_req = -9999.0D;
-                an_niacin_bal = -9999.0D;
-                cell_2_content = CPackage.ToString2Decimals(biotin_intake.ToString());
-                cell_3_content = CPackage.ToString2Decimals(choline_intake.ToString());
-                cell_4_content = CPackage.ToStringNoDecimals(dt_niacin.ToString());
-                cell_5_content = CPackage.ToStringNoDecimals(an_niacin_req.ToString());
-                cell_6_content = CPackage.ToStringNoDecimals(an_niacin_bal.ToString());
+                dblConc = cModel.Tbl7_3_data_frame.ContainsKey("Dt_Choline") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_Choline"]) : 0.0D;
+                dblReqConc = -9999.0D;
+                dblIntake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_CholineIn") ? cModel.Tbl7_3_data_frame["Dt_CholineIn"] : 0.0D;
+                dblReq = -9999.0D;
+                dblBal = -9999.0D;
+                cell_2_content = CPackage.ToString2Decimals(dblConc.ToString());
+                cell_3_content = CPackage.ToString2Decimals(dblReqConc.ToString());
+                cell_4_content = CPackage.ToStringNoDecimals(dblIntake.ToString());
+                cell_5_content = CPackage.ToStringNoDecimals(dblReq.ToString());
+                cell_6_content = CPackage.ToStringNoDecimals(dblBal.ToString());
                 cells[0].strCellContent = cell_1_content;
                 cells[1].strCellContent = cell_2_content;
                 cells[2].strCellContent = cell_3_content;
@@ -241,16 +241,16 @@ namespace TelbeVan
 
                 // Niacin
                 cell_1_content = "Niacin";
-                biotin_intake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_Niacin") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_Niacin"]) : 0.0D;
-                choline_intake = -9999.0D;
-                dt_niacin = cModel.Tbl7_3_data_frame.ContainsKey("Dt_NiacinIn") ? cModel.Tbl7_3_data_frame["Dt_NiacinIn"] : 0.0D;
-                an_niacin_req = -9999.0D;
-                an_niacin_bal = -9999.0D;
-                cell_2_content = CPackage.ToString2Decimals(biotin_intake.ToString());
-                cell_3_content = CPackage.ToString2Decimals(choline_intake.ToString());
-                cell_4_content = CPackage.ToStringNoDecimals(dt_niacin.ToString());
-                cell_5_content = CPackage.ToStringNoDecimals(an_niacin_req.ToString());
-                cell_6_content = CPackage.ToStringNoDecimals(an_niacin_bal.ToString());
+                dblConc = cModel.Tbl7_3_data_frame.ContainsKey("Dt_Niacin") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_Niacin"]) : 0.0D;
+                dblReqConc = -9999.0D;
+                dblIntake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_NiacinIn") ? cModel.Tbl7_3_data_frame["Dt_NiacinIn"] : 0.0D;
+                dblReq = -9999.0D;
+                dblBal = -9999.0D;
+                cell_2_content = CPackage.ToString2Decimals(dblConc.ToString());
+                cell_3_content = CPackage.ToString2Decimals(dblReqConc.ToString());
+                cell_4_content = CPackage.ToStringNoDecimals(dblIntake.ToString());
+                cell_5_content = CPackage.ToStringNoDecimals(dblReq.ToString());
+                cell_6_content = CPackage.ToStringNoDecimals(dblBal.ToString());
                 cells[0].strCellContent = cell_1_content;
                 cells[1].strCellContent = cell_2_content;
                 cells[2].strCellContent = cell_3_content;
