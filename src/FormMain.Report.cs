@@ -43,14 +43,14 @@ namespace TelbeVan {
                     tbl_cells[1].strCellContent = value;
                     tbl_cells[2].strCellContent = units;
                     strTableRow1 = CPackage.RtfGenerate_One_Row( tbl_cells, 11 );
-                    CPackage.RTf_Border( tbl_cells, 0);
+                    CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE);
                     if ( !is_calf ) { 
                         sw.WriteLine( strTableRow1 );
                     }
 
                 // tbl_cells is shared by every row. The border is reset to 0 before each row so a
                 // style set for one row does not carry into the next.
-                CPackage.RTf_Border( tbl_cells, 0 );
+                CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "Ruminal Digestion and Outflow";
                 is_calf = (CPackage.CboAnimal_Type == "Young Calf") ? true : false;
                 // This is a section heading row. The formatted zero is overwritten, so the value
@@ -63,13 +63,13 @@ namespace TelbeVan {
                 tbl_cells[1].strCellContent = value;
                 tbl_cells[2].strCellContent = units;
                 strTableRow1 = CPackage.RtfGenerate_One_Row(tbl_cells, 11);
-                CPackage.RTf_Border(tbl_cells, 0);
+                CPackage.RTf_Border(tbl_cells, Constants.RTF_BORDER_NONE);
 
                 if (!is_calf) {
                     sw.WriteLine(strTableRow1);
                 }
 
-                CPackage.RTf_Border( tbl_cells, 0 );
+                CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "  Rumen Digested Starch";
                 is_calf = (CPackage.CboAnimal_Type == "Young Calf") ? true : false;
                 d = ( cModel.Tbl6_1_data_frame.ContainsKey("Rum_DigStIn") ) ? cModel.Tbl6_1_data_frame["Rum_DigStIn"] : 0d;
@@ -82,12 +82,12 @@ namespace TelbeVan {
                 tbl_cells[1].strCellContent = value;
                 tbl_cells[2].strCellContent = units;
                 strTableRow1 = CPackage.RtfGenerate_One_Row( tbl_cells, 11 );
-                CPackage.RTf_Border(tbl_cells, 0);
+                CPackage.RTf_Border(tbl_cells, Constants.RTF_BORDER_NONE);
                 if ( !is_calf ) { 
                     sw.WriteLine( strTableRow1 );
                 }
 
-                CPackage.RTf_Border( tbl_cells, 0 );
+                CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "  Rumen Digested NDF";
                 is_calf = (CPackage.CboAnimal_Type == "Young Calf") ? true : false;
                 d = (cModel.Tbl6_1_data_frame.ContainsKey("Rum_DigNDFIn")) ? cModel.Tbl6_1_data_frame["Rum_DigNDFIn"] : 0d;
@@ -98,13 +98,13 @@ namespace TelbeVan {
                 tbl_cells[1].strCellContent = value;
                 tbl_cells[2].strCellContent = units;
                 strTableRow1 = CPackage.RtfGenerate_One_Row(tbl_cells, 11);
-                CPackage.RTf_Border(tbl_cells, 0);
+                CPackage.RTf_Border(tbl_cells, Constants.RTF_BORDER_NONE);
 
                 if (!is_calf) {
                     sw.WriteLine(strTableRow1);
                 }
 
-                CPackage.RTf_Border( tbl_cells, 0 );
+                CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "  Microbial Protein (MiCP)";
                 is_calf = (CPackage.CboAnimal_Type == "Young Calf") ? true : false;
                 d = (cModel.Tbl6_1_data_frame.ContainsKey("Du_MiCP")) ? cModel.Tbl6_1_data_frame["Du_MiCP"] : 0d;
@@ -115,13 +115,13 @@ namespace TelbeVan {
                 tbl_cells[1].strCellContent = value;
                 tbl_cells[2].strCellContent = units;
                 strTableRow1 = CPackage.RtfGenerate_One_Row(tbl_cells, 11);
-                CPackage.RTf_Border(tbl_cells, 0);
+                CPackage.RTf_Border(tbl_cells, Constants.RTF_BORDER_NONE);
 
                 if (!is_calf) {
                     sw.WriteLine(strTableRow1);
                 }
 
-                CPackage.RTf_Border( tbl_cells, 0 );
+                CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "  RDP - MiCP Balance";
                 is_calf = (CPackage.CboAnimal_Type == "Young Calf") ? true : false;
                 // An_RDPbal_g is in grams and is divided by 1000 before the lb conversion, so 250
@@ -135,13 +135,13 @@ namespace TelbeVan {
                 tbl_cells[1].strCellContent = value;
                 tbl_cells[2].strCellContent = units;
                 strTableRow1 = CPackage.RtfGenerate_One_Row(tbl_cells, 11);
-                CPackage.RTf_Border(tbl_cells, 0);
+                CPackage.RTf_Border(tbl_cells, Constants.RTF_BORDER_NONE);
 
                 if (!is_calf) {
                     sw.WriteLine(strTableRow1);
                 }
 
-                CPackage.RTf_Border( tbl_cells, 0 );
+                CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "  Rumen Undegraded Protein";
                 is_calf = (CPackage.CboAnimal_Type == "Young Calf") ? true : false;
                 d = (cModel.Tbl6_1_data_frame.ContainsKey("An_RUPIn")) ? cModel.Tbl6_1_data_frame["An_RUPIn"] : 0d;
@@ -152,13 +152,13 @@ namespace TelbeVan {
                 tbl_cells[1].strCellContent = value;
                 tbl_cells[2].strCellContent = units;
                 strTableRow1 = CPackage.RtfGenerate_One_Row(tbl_cells, 11);
-                CPackage.RTf_Border(tbl_cells, 0);
+                CPackage.RTf_Border(tbl_cells, Constants.RTF_BORDER_NONE);
 
                 if (!is_calf) {
                     sw.WriteLine(strTableRow1);
                 }
 
-                CPackage.RTf_Border( tbl_cells, 0 );
+                CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "Metabolized Protein Supply";
                 is_calf = false;
                 d = (cModel.Tbl6_1_data_frame.ContainsKey("An_MPIn")) ? cModel.Tbl6_1_data_frame["An_MPIn"] : 0d;
@@ -171,13 +171,13 @@ namespace TelbeVan {
                 // From this row on, the border is set before the row is generated, so it applies
                 // to this row. In the rows above, it was set after generation and only the reset
                 // above each row took effect.
-                CPackage.RTf_Border(tbl_cells, 0);
+                CPackage.RTf_Border(tbl_cells, Constants.RTF_BORDER_NONE);
                 strTableRow1 = CPackage.RtfGenerate_One_Row(tbl_cells, 11);
                 if (!is_calf) {
                     sw.WriteLine(strTableRow1);
                 }
 
-                CPackage.RTf_Border( tbl_cells, 0 );
+                CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "  MP from Microbial CP";
                 is_calf = false;
                 d = (cModel.Tbl6_1_data_frame.ContainsKey("Du_idMiTP")) ? cModel.Tbl6_1_data_frame["Du_idMiTP"] : 0d;
@@ -187,14 +187,14 @@ namespace TelbeVan {
                 tbl_cells[0].strCellContent = lbl;
                 tbl_cells[1].strCellContent = value;
                 tbl_cells[2].strCellContent = units;
-                CPackage.RTf_Border(tbl_cells, 0);
+                CPackage.RTf_Border(tbl_cells, Constants.RTF_BORDER_NONE);
                 strTableRow1 = CPackage.RtfGenerate_One_Row(tbl_cells, 11);
 
                 if (!is_calf) {
                     sw.WriteLine(strTableRow1);
                 }
 
-                CPackage.RTf_Border( tbl_cells, 0 );
+                CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "  MP from RUP";
                 is_calf = false;
                 d = (cModel.Tbl6_1_data_frame.ContainsKey("An_idRUPIn")) ? cModel.Tbl6_1_data_frame["An_idRUPIn"] : 0d;
@@ -204,14 +204,14 @@ namespace TelbeVan {
                 tbl_cells[0].strCellContent = lbl;
                 tbl_cells[1].strCellContent = value;
                 tbl_cells[2].strCellContent = units;
-                CPackage.RTf_Border(tbl_cells, 0);
+                CPackage.RTf_Border(tbl_cells, Constants.RTF_BORDER_NONE);
                 strTableRow1 = CPackage.RtfGenerate_One_Row(tbl_cells, 11);
 
                 if (!is_calf) {
                     sw.WriteLine(strTableRow1);
                 }
 
-                CPackage.RTf_Border( tbl_cells, 0 );
+                CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "  MP from Body Weight Loss";
                 is_calf = (CPackage.CboAnimal_Type == "Young Calf") ? true : false;
                 d = (cModel.Tbl6_1_data_frame.ContainsKey("Body_MPUse_kg_Trg")) ? cModel.Tbl6_1_data_frame["Body_MPUse_kg_Trg"] : 0d;
@@ -224,14 +224,14 @@ namespace TelbeVan {
                 // Border style 2 is applied to the last row of the metabolizable-protein block.
                 // This row is skipped for young calves, so in that case the block is written
                 // without the row that carries style 2.
-                CPackage.RTf_Border(tbl_cells, 2);
+                CPackage.RTf_Border(tbl_cells, Constants.RTF_BORDER_BOTTOM);
                 strTableRow1 = CPackage.RtfGenerate_One_Row(tbl_cells, 11);
 
                 if (!is_calf) {
                     sw.WriteLine(strTableRow1);
                 }
 
-                CPackage.RTf_Border( tbl_cells, 0 );
+                CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "MP Supply / ME Supply";
                 is_calf = false;
                 // The ratios come from Tbl6_2_data_frame and are already in g/Mcal. They are never
@@ -242,14 +242,14 @@ namespace TelbeVan {
                 tbl_cells[0].strCellContent = lbl;
                 tbl_cells[1].strCellContent = value;
                 tbl_cells[2].strCellContent = units;
-                CPackage.RTf_Border(tbl_cells, 0);
+                CPackage.RTf_Border(tbl_cells, Constants.RTF_BORDER_NONE);
                 strTableRow1 = CPackage.RtfGenerate_One_Row(tbl_cells, 11);
 
                 if (!is_calf) {
                     sw.WriteLine(strTableRow1);
                 }
 
-                CPackage.RTf_Border( tbl_cells, 0 );
+                CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "MP Required / ME Required";
                 // For lactating cows the label carries "(a)", which points to the footnote written
                 // after the table. The label and the footnote test must check the same animal
@@ -264,14 +264,14 @@ namespace TelbeVan {
                 tbl_cells[0].strCellContent = lbl;
                 tbl_cells[1].strCellContent = value;
                 tbl_cells[2].strCellContent = units;
-                CPackage.RTf_Border( tbl_cells, 0 );
+                CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 strTableRow1 = CPackage.RtfGenerate_One_Row( tbl_cells, 11 );
 
                 if ( !is_calf ) { 
                     sw.WriteLine( strTableRow1 );
                 }
 
-                CPackage.RTf_Border( tbl_cells, 0 );
+                CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "CP Supply / ME Supply";
                 is_calf = false;
                 // This ratio is the MP supply ratio divided by 0.62 and reuses the An_MPIn_MEIn
@@ -283,14 +283,14 @@ namespace TelbeVan {
                 tbl_cells[0].strCellContent = lbl;
                 tbl_cells[1].strCellContent = value;
                 tbl_cells[2].strCellContent = units;
-                CPackage.RTf_Border( tbl_cells, 0 );
+                CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 strTableRow1 = CPackage.RtfGenerate_One_Row( tbl_cells, 11 );
 
                 if ( !is_calf ) { 
                     sw.WriteLine( strTableRow1 );
                 }
 
-                CPackage.RTf_Border( tbl_cells, 0 );
+                CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "CP Required / ME Required";
                 if ( CPackage.CboAnimal_Type == "Lactating Cow" ) {
                     lbl = "CP Use / ME Use g/Mcal (a)";
@@ -306,13 +306,13 @@ namespace TelbeVan {
                 tbl_cells[2].strCellContent = units;
                 // Border style 2 marks the final table row. It is reset to 0 afterwards so later
                 // use of tbl_cells starts plain.
-                CPackage.RTf_Border( tbl_cells, 2 );
+                CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_BOTTOM );
                 strTableRow1 = CPackage.RtfGenerate_One_Row( tbl_cells, 11 );
 
                 if ( !is_calf ) { 
                     sw.WriteLine( strTableRow1 );
                 }
-                CPackage.RTf_Border( tbl_cells, 0 );
+                CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 // The table is closed before the footnote so the note prints below the table
                 // rather than as a row.
                 Report_Table_Ends( sw );

@@ -59,9 +59,9 @@ namespace TelbeVan
                 cellArray[2].strCellContent = strCell_3;
                 // Border style 3 is applied to the heading row only; the reset after it keeps that
                 // border off the data rows that follow.
-                CPackage.RTf_Border(cellArray, 3);
+                CPackage.RTf_Border(cellArray, Constants.RTF_BORDER_TOP_BOTTOM);
                 strRTF = CPackage.RtfGenerate_One_Row(cellArray, 11);
-                CPackage.RTf_Border(cellArray, 0);
+                CPackage.RTf_Border(cellArray, Constants.RTF_BORDER_NONE);
                 sw.WriteLine(strRTF);
                 no_row++;
 
@@ -255,9 +255,9 @@ namespace TelbeVan
                 cellArray[2].strCellContent = strCell_3;
                 // Border style 2 marks the last row of the young calf block. It is reset straight
                 // after the row is built, so the grazing rows below are unaffected.
-                CPackage.RTf_Border(cellArray, 2);
+                CPackage.RTf_Border(cellArray, Constants.RTF_BORDER_BOTTOM);
                 strRTF = CPackage.RtfGenerate_One_Row(cellArray, 11);
-                CPackage.RTf_Border(cellArray, 0);
+                CPackage.RTf_Border(cellArray, Constants.RTF_BORDER_NONE);
                 if (!boolSkip)
                 {
                     sw.WriteLine(strRTF);
@@ -363,9 +363,9 @@ namespace TelbeVan
                 // Border style 2 closes the 1.1 table on the trips row. If the animal is a young
                 // calf, this row is hidden, so the table ends on the milk replacer row instead,
                 // which also carries border style 2.
-                CPackage.RTf_Border(cellArray, 2);
+                CPackage.RTf_Border(cellArray, Constants.RTF_BORDER_BOTTOM);
                 strRTF = CPackage.RtfGenerate_One_Row(cellArray, 11);
-                CPackage.RTf_Border(cellArray, 0);
+                CPackage.RTf_Border(cellArray, Constants.RTF_BORDER_NONE);
                 if (!boolSkip)
                 {
                     sw.WriteLine(strRTF);
@@ -395,9 +395,9 @@ namespace TelbeVan
                 cellArray[0].strCellContent = strCell_1;
                 cellArray[1].strCellContent = strCell_2;
                 cellArray[2].strCellContent = strCell_3;
-                CPackage.RTf_Border(cellArray, 3);
+                CPackage.RTf_Border(cellArray, Constants.RTF_BORDER_TOP_BOTTOM);
                 strRTF = CPackage.RtfGenerate_One_Row(cellArray, 11);
-                CPackage.RTf_Border(cellArray, 0);
+                CPackage.RTf_Border(cellArray, Constants.RTF_BORDER_NONE);
                 sw.WriteLine(strRTF);
                 no_row++;
 
@@ -800,9 +800,9 @@ namespace TelbeVan
                 cellArray[2].strCellContent = strCell_3;
                 // Border style 2 closes the 1.2 table on the total gain row, which is always
                 // written.
-                CPackage.RTf_Border(cellArray, 2);
+                CPackage.RTf_Border(cellArray, Constants.RTF_BORDER_BOTTOM);
                 strRTF = CPackage.RtfGenerate_One_Row(cellArray, 11);
-                CPackage.RTf_Border(cellArray, 0);
+                CPackage.RTf_Border(cellArray, Constants.RTF_BORDER_NONE);
                 sw.WriteLine(strRTF);
                 no_row++;
 
@@ -830,9 +830,9 @@ namespace TelbeVan
                 cellArray[0].strCellContent = strCell_1;
                 cellArray[1].strCellContent = strCell_2;
                 cellArray[2].strCellContent = strCell_3;
-                CPackage.RTf_Border(cellArray, 3);
+                CPackage.RTf_Border(cellArray, Constants.RTF_BORDER_TOP_BOTTOM);
                 strRTF = CPackage.RtfGenerate_One_Row(cellArray, 11);
-                CPackage.RTf_Border(cellArray, 0);
+                CPackage.RTf_Border(cellArray, Constants.RTF_BORDER_NONE);
                 sw.WriteLine(strRTF);
                 no_row++;
 
@@ -886,9 +886,9 @@ namespace TelbeVan
                 cellArray[2].strCellContent = strCell_3;
                 // Setting border 0 both before and after building the row makes sure no border
                 // carries over into or out of this row.
-                CPackage.RTf_Border(cellArray, 0);
+                CPackage.RTf_Border(cellArray, Constants.RTF_BORDER_NONE);
                 strRTF = CPackage.RtfGenerate_One_Row(cellArray, 11);
-                CPackage.RTf_Border(cellArray, 0);
+                CPackage.RTf_Border(cellArray, Constants.RTF_BORDER_NONE);
                 if (!boolSkip)
                 {
                     sw.WriteLine(strRTF);
@@ -908,9 +908,9 @@ namespace TelbeVan
                 cellArray[0].strCellContent = strCell_1;
                 cellArray[1].strCellContent = strCell_2;
                 cellArray[2].strCellContent = strCell_3;
-                CPackage.RTf_Border(cellArray, 0);
+                CPackage.RTf_Border(cellArray, Constants.RTF_BORDER_NONE);
                 strRTF = CPackage.RtfGenerate_One_Row(cellArray, 11);
-                CPackage.RTf_Border(cellArray, 0);
+                CPackage.RTf_Border(cellArray, Constants.RTF_BORDER_NONE);
                 if (!boolSkip)
                 {
                     sw.WriteLine(strRTF);
@@ -931,9 +931,9 @@ namespace TelbeVan
                 // Border style 2 marks the last row of the growth block for non-lactating animals.
                 // For a lactating cow this row is hidden, and the table closes on the milk fat row
                 // instead.
-                CPackage.RTf_Border(cellArray, 2);
+                CPackage.RTf_Border(cellArray, Constants.RTF_BORDER_BOTTOM);
                 strRTF = CPackage.RtfGenerate_One_Row(cellArray, 11);
-                CPackage.RTf_Border(cellArray, 0);
+                CPackage.RTf_Border(cellArray, Constants.RTF_BORDER_NONE);
                 if (!boolSkip)
                 {
                     sw.WriteLine(strRTF);
@@ -990,7 +990,7 @@ namespace TelbeVan
                 cellArray[2].strCellContent = strCell_3;
                 // The border is set for the last milk row but not reset afterwards, so cellArray
                 // keeps border style 2 when the method returns.
-                CPackage.RTf_Border(cellArray, 2);
+                CPackage.RTf_Border(cellArray, Constants.RTF_BORDER_BOTTOM);
                 strRTF = CPackage.RtfGenerate_One_Row(cellArray, 11);
                 if (!boolSkip)
                 {

@@ -179,7 +179,7 @@ namespace TelbeVan
                     // objects; without the reset a line would also be drawn under the totals.
                     if(Row == (IntMaxRows - 1))
                     {
-                        CPackage.RTf_Border(RtfCells, 2);
+                        CPackage.RTf_Border(RtfCells, Constants.RTF_BORDER_BOTTOM);
                     }      //Bottom Line
                     
                     strLine = CPackage.RtfGenerate_One_Row(RtfCells, 9);
@@ -187,7 +187,7 @@ namespace TelbeVan
 
                     if(Row == (IntMaxRows - 1))
                     {
-                        CPackage.RTf_Border(RtfCells, 0);
+                        CPackage.RTf_Border(RtfCells, Constants.RTF_BORDER_NONE);
                     }
 
                 }//for loop
@@ -449,7 +449,7 @@ namespace TelbeVan
 
             // The top border goes on the header row only and is cleared at 400, so body rows
             // written with the returned cells have no lines.
-            CPackage.RTf_Border(RtfCells, 3); //Top Line
+            CPackage.RTf_Border(RtfCells, Constants.RTF_BORDER_TOP_BOTTOM); //Top Line
 
             Nutrient = "Nutrient";
             Content = "Content";
@@ -460,7 +460,7 @@ namespace TelbeVan
             strLine = CPackage.RtfGenerate_One_Row(RtfCells, 11);
             sw.WriteLine(strLine);
 
-            CPackage.RTf_Border(RtfCells, 0); //No lines
+            CPackage.RTf_Border(RtfCells, Constants.RTF_BORDER_NONE); //No lines
 
             return RtfCells;
         }//end function
@@ -719,7 +719,7 @@ namespace TelbeVan
                 _Starch_ = (CPackage.CboAnimal_Type == "Young Calf") ? "Starch g/d" : "Starch " + strD;
                 _Fatty_acids_ = "Fatty acids g/d";
 
-                CPackage.RTf_Border(RtfCells, 3); //Top Line
+                CPackage.RTf_Border(RtfCells, Constants.RTF_BORDER_TOP_BOTTOM); //Top Line
 
 
                 RtfCells[0].strCellContent = Ingredient;
@@ -737,7 +737,7 @@ namespace TelbeVan
                 strLine = CPackage.RtfGenerate_One_Row(RtfCells, 11);
                 sw.WriteLine(strLine);
 
-                CPackage.RTf_Border(RtfCells, 0);//No lines
+                CPackage.RTf_Border(RtfCells, Constants.RTF_BORDER_NONE);//No lines
 
                 return RtfCells;
 
@@ -803,7 +803,7 @@ namespace TelbeVan
 
                 // The top border is set for the header row only and cleared at 724, so rows
                 // written with the returned cells have no lines.
-                CPackage.RTf_Border(RtfCells, 3); //Top Line
+                CPackage.RTf_Border(RtfCells, Constants.RTF_BORDER_TOP_BOTTOM); //Top Line
 
                 Requirement = "Requirement";            
                 ME = "ME      Mcal/d";
@@ -820,7 +820,7 @@ namespace TelbeVan
                 strLine = CPackage.RtfGenerate_One_Row(RtfCells, 11);
                 sw.WriteLine(strLine);
 
-                CPackage.RTf_Border(RtfCells, 0); //No lines
+                CPackage.RTf_Border(RtfCells, Constants.RTF_BORDER_NONE); //No lines
 
                 return RtfCells;
 

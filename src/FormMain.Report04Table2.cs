@@ -62,10 +62,10 @@ namespace TelbeVan
                     // Only the last feed row gets border style 2. The border is reset to 0 after
                     // the row is generated, so the style never carries into the next row.
                     if(i == (CPackage.DataTable_Ration.Rows.Count - 1)){
-                        CPackage.RTf_Border(rtf_cells, 2);
+                        CPackage.RTf_Border(rtf_cells, Constants.RTF_BORDER_BOTTOM);
                     }
                     rtf_ln_Str = CPackage.RtfGenerate_One_Row(rtf_cells, 11);
-                    CPackage.RTf_Border(rtf_cells, 0);
+                    CPackage.RTf_Border(rtf_cells, Constants.RTF_BORDER_NONE);
                     sw.WriteLine(rtf_ln_Str);
                     row++;
 
@@ -285,10 +285,10 @@ namespace TelbeVan
                     rtf_cells[9].strCellContent = col_08_Str;
                     rtf_cells[10].strCellContent = col_10_Str;
                     if(i == (CPackage.DataTable_Ration.Rows.Count - 1)){
-                        CPackage.RTf_Border(rtf_cells, 2);
+                        CPackage.RTf_Border(rtf_cells, Constants.RTF_BORDER_BOTTOM);
                     }
                     rtf_ln_Str = CPackage.RtfGenerate_One_Row(rtf_cells, 11);
-                    CPackage.RTf_Border(rtf_cells, 0);
+                    CPackage.RTf_Border(rtf_cells, Constants.RTF_BORDER_NONE);
                     sw.WriteLine(rtf_ln_Str);
                 }
 
@@ -538,7 +538,7 @@ namespace TelbeVan
                 // The reserves-gain row and any rows after it are drawn without a border. This
                 // call only clears the cell border state. It must run before the totals row sets
                 // its own top border.
-                CPackage.RTf_Border(rtf_cells, 0);
+                CPackage.RTf_Border(rtf_cells, Constants.RTF_BORDER_NONE);
                 // The reserves ME is added even when its row was suppressed. tot_mejoules
                 // therefore sums every function, whether or not its row appears. Neither it nor
                 // tot_mejoules_in or final_kl is written to the report.
@@ -565,11 +565,11 @@ namespace TelbeVan
                 // The required-total row gets a border style 1 rule that separates it from the
                 // per-function rows above. The border is cleared again right after generating, so
                 // the balance row does not inherit it.
-                CPackage.RTf_Border(rtf_cells, 1);
+                CPackage.RTf_Border(rtf_cells, Constants.RTF_BORDER_TOP);
 
                 rtf_ln_Str = CPackage.RtfGenerate_One_Row(rtf_cells, 11);
 
-                CPackage.RTf_Border(rtf_cells, 0);
+                CPackage.RTf_Border(rtf_cells, Constants.RTF_BORDER_NONE);
                 if (!blank_line){
                     sw.WriteLine(rtf_ln_Str);
                 }
@@ -593,13 +593,13 @@ namespace TelbeVan
 
                 // Border style 2 on the balance row closes the table. It is the same style the
                 // feed reports use on their last data row.
-                CPackage.RTf_Border(rtf_cells, 2);
+                CPackage.RTf_Border(rtf_cells, Constants.RTF_BORDER_BOTTOM);
                 rtf_ln_Str = CPackage.RtfGenerate_One_Row(rtf_cells, 11);
                 if (!blank_line){
                     sw.WriteLine(rtf_ln_Str);
                 }
                 blank_line = false;
-                CPackage.RTf_Border(rtf_cells, 0);
+                CPackage.RTf_Border(rtf_cells, Constants.RTF_BORDER_NONE);
                 // The table is closed here, inside the try. If an exception is raised earlier the
                 // table is left open, and the caller still writes the tail.
                 Report_Table_Ends(sw);

@@ -526,11 +526,11 @@ namespace TelbeVan
 				// Only the final OM row gets border style 2. The style is reset to 0 afterwards
 				// because the same cell objects are reused, and any later use of the array would
 				// otherwise inherit the border.
-				CPackage.RTf_Border(rtfRows, 2);
+				CPackage.RTf_Border(rtfRows, Constants.RTF_BORDER_BOTTOM);
 				strLine = CPackage.RtfGenerate_One_Row(rtfRows, 11);
 				sw.WriteLine(strLine);
 
-				CPackage.RTf_Border(rtfRows, 0);
+				CPackage.RTf_Border(rtfRows, Constants.RTF_BORDER_NONE);
 
 			}
 

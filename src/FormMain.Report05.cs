@@ -724,9 +724,9 @@ namespace TelbeVan
 
                 // The border is turned on only while this row is generated and turned off right
                 // after, so the shared cell array does not keep it.
-                CPackage.RTf_Border(rtfRow, 2);
+                CPackage.RTf_Border(rtfRow, Constants.RTF_BORDER_BOTTOM);
                 strOut6 = CPackage.RtfGenerate_One_Row(rtfRow, 11);
-                CPackage.RTf_Border(rtfRow, 0);
+                CPackage.RTf_Border(rtfRow, Constants.RTF_BORDER_NONE);
 
                 sw.WriteLine(strOut6);
 

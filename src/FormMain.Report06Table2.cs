@@ -59,13 +59,13 @@ namespace TelbeVan
                 aRC[2].strCellContent = strVal2;
                 aRC[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
                 sw.WriteLine(strLine);
 
                 // Borders are reset to style 0 before each row, so a bottom border set on an
                 // earlier row does not carry over into this one through the shared cell array.
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strCellContent = "Endogenous Urinary, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("Ur_NPend_g") ? cModel.Tbl6_2_data_frame["Ur_NPend_g"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -84,12 +84,12 @@ namespace TelbeVan
                 aRC[2].strCellContent = strVal2;
                 aRC[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
                 sw.WriteLine(strLine);
 
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strCellContent = "Metabolic Fecal, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("Fe_NPend_g") ? cModel.Tbl6_2_data_frame["Fe_NPend_g"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -105,12 +105,12 @@ namespace TelbeVan
                 aRC[2].strCellContent = strVal2;
                 aRC[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
                 sw.WriteLine(strLine);
 
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strCellContent = "Frame Growth, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("Frm_NPgain_g") ? cModel.Tbl6_2_data_frame["Frm_NPgain_g"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -126,12 +126,12 @@ namespace TelbeVan
                 aRC[2].strCellContent = strVal2;
                 aRC[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
                 sw.WriteLine(strLine);
 
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strCellContent = "Body Reserves, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("Rsrv_NPgain_g") ? cModel.Tbl6_2_data_frame["Rsrv_NPgain_g"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -147,12 +147,12 @@ namespace TelbeVan
                 aRC[2].strCellContent = strVal2;
                 aRC[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
                 sw.WriteLine(strLine);
 
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strCellContent = "Pregnancy, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("Gest_NPgain_g") ? cModel.Tbl6_2_data_frame["Gest_NPgain_g"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -168,14 +168,14 @@ namespace TelbeVan
                 aRC[2].strCellContent = strVal2;
                 aRC[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 // For animals other than lactating cows, the lactation row below is never written.
                 // This row then becomes the last of the required-by-function block and needs the
                 // closing border itself.
                 if (IsCow == 0)
                 {
                     // Add border at the bottom if not a lactating cow
-                    CPackage.RTf_Border(aRC, 2);
+                    CPackage.RTf_Border(aRC, Constants.RTF_BORDER_BOTTOM);
                 }
                 // The row is always built, but it is written only for animal types other than
                 // "Young Calf". Footnote (a) drops the pregnancy efficiency for the same animal
@@ -187,7 +187,7 @@ namespace TelbeVan
                 }
 
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strCellContent = "Lactation, User Entered, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("Trg_Mlk_NP_g") ? cModel.Tbl6_2_data_frame["Trg_Mlk_NP_g"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -206,7 +206,7 @@ namespace TelbeVan
                 // This row always carries border style 2, which ends the required-by-function
                 // block. It is written only for lactating cows, so for other animals the pregnancy
                 // row supplies that border.
-                CPackage.RTf_Border(aRC, 2);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_BOTTOM);
                 strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
                 if (IsCow != 0)
                 {
@@ -216,7 +216,7 @@ namespace TelbeVan
 
                 // The total and balance rows at user-entered level are written for every animal
                 // type, unlike the nutrient-allowable rows further down.
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strCellContent = "Total Required at User Entered, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("Trg_NPuse_g") ? cModel.Tbl6_2_data_frame["Trg_NPuse_g"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -232,12 +232,12 @@ namespace TelbeVan
                 aRC[2].strCellContent = strVal2;
                 aRC[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
                 sw.WriteLine(strLine);
 
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strCellContent = "Supply, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_2_data_frame["cs_NA"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -253,12 +253,12 @@ namespace TelbeVan
                 aRC[2].strCellContent = strVal2;
                 aRC[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
                 sw.WriteLine(strLine);
 
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strCellContent = "Supply - Required at User Entered, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_2_data_frame["cs_NA"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -274,12 +274,12 @@ namespace TelbeVan
                 aRC[2].strCellContent = strVal2;
                 aRC[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
                 sw.WriteLine(strLine);
 
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 // Efficiency is a g/g ratio, so it keeps two decimals, while the g/d rows drop
                 // decimals. For example, 0.6871 shows as 0.69 here, but would show as 1 through
                 // the no-decimals formatter.
@@ -300,7 +300,7 @@ namespace TelbeVan
 
                 // Border style 2 closes the user-entered block. This is always the last row of the
                 // table for animals other than lactating cows.
-                CPackage.RTf_Border(aRC, 2);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_BOTTOM);
                 strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
                 sw.WriteLine(strLine);
 
@@ -308,7 +308,7 @@ namespace TelbeVan
                 // The following four rows repeat the lactation, total, balance and efficiency
                 // figures at nutrient-allowable level. They use the keys without the _Trg suffix
                 // and are written only when IsCow is set.
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strCellContent = "Lactation, Nutrient Allowable, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("Mlk_NP_g") ? cModel.Tbl6_2_data_frame["Mlk_NP_g"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -324,7 +324,7 @@ namespace TelbeVan
                 aRC[2].strCellContent = strVal2;
                 aRC[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
                 if (IsCow != 0)
                 {
@@ -332,7 +332,7 @@ namespace TelbeVan
                 }
 
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strCellContent = "Total Required at Nutrient Allowable, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("An_NPuse_g") ? cModel.Tbl6_2_data_frame["An_NPuse_g"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -348,7 +348,7 @@ namespace TelbeVan
                 aRC[2].strCellContent = strVal2;
                 aRC[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
                 if (IsCow != 0)
                 {
@@ -356,7 +356,7 @@ namespace TelbeVan
                 }
 
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strCellContent = "Supply - Required at Nutrient Allowable";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_2_data_frame["cs_NA"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -372,7 +372,7 @@ namespace TelbeVan
                 aRC[2].strCellContent = strVal2;
                 aRC[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
                 if (IsCow != 0)
                 {
@@ -380,7 +380,7 @@ namespace TelbeVan
                 }
 
 
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 strCellContent = "Predicted Eff at Nutr Allowable g/g (b)";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_2_data_frame["cs_NA"] : 0.0;
                 strVal1 = CPackage.ToString2Decimals(dblVal1.ToString());
@@ -398,7 +398,7 @@ namespace TelbeVan
 
                 // This row carries the closing border for lactating cows. For other animals it is
                 // skipped, and the border written after the efficiency row above ends the table.
-                CPackage.RTf_Border(aRC, 2);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_BOTTOM);
                 strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
                 if (IsCow != 0)
                 {
@@ -406,7 +406,7 @@ namespace TelbeVan
                 }
                 // The border state is reset before the table is closed, so the shared cells end in
                 // style 0.
-                CPackage.RTf_Border(aRC, 0);
+                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
                 Report_Table_Ends(sw);
 
                 // The efficiencies quoted here are fixed text. They are not read from the model,

@@ -65,7 +65,7 @@ namespace TelbeVan
                 // Border style 0 is the plain in-table row. The style is set again before each row
                 // is generated, so every row gets a known border no matter what the previous row
                 // used.
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
                 // The row string is generated even when it is not written, so the formatting calls
                 // run for every animal type.
@@ -74,7 +74,7 @@ namespace TelbeVan
                     sw.WriteLine(s4);
                 }
 
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 // (BW - 612), kg
                 s = "(BW - 612), kg (b)";
 
@@ -89,7 +89,7 @@ namespace TelbeVan
                 ca_RtfCell[1].strCellContent = s1;
                 ca_RtfCell[2].strCellContent = s2;
                 ca_RtfCell[3].strCellContent = s3;
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
                 if (L)
                 {
@@ -97,7 +97,7 @@ namespace TelbeVan
                 }
 
 
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 // (Digested NDF - 17.06)
                 s = "(Digested NDF - 17.06), % DM (c)";
 
@@ -112,7 +112,7 @@ namespace TelbeVan
                 ca_RtfCell[1].strCellContent = s1;
                 ca_RtfCell[2].strCellContent = s2;
                 ca_RtfCell[3].strCellContent = s3;
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
                 if (L)
                 {
@@ -120,7 +120,7 @@ namespace TelbeVan
                 }
 
 
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s = "Non-protein DEIn, Mcal/d ";
 
                 d_T = cModel.Tbl6_3_data_frame.ContainsKey("An_DEInp") ? cModel.Tbl6_3_data_frame["An_DEInp"] : 0;
@@ -134,7 +134,7 @@ namespace TelbeVan
                 ca_RtfCell[1].strCellContent = s1;
                 ca_RtfCell[2].strCellContent = s2;
                 ca_RtfCell[3].strCellContent = s3;
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
                 if (L)
                 {
@@ -142,7 +142,7 @@ namespace TelbeVan
                 }
 
 
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 // Each absorbed essential amino acid gets its own row with the same three keys:
                 // "Abs_<AA>_g", "mPrt_k_<AA>" and "MlkNP_Abs<AA>". The rows run in alphabetical
                 // order of the amino acid code. Adding an amino acid means adding a row in this
@@ -160,7 +160,7 @@ namespace TelbeVan
                 ca_RtfCell[1].strCellContent = s1;
                 ca_RtfCell[2].strCellContent = s2;
                 ca_RtfCell[3].strCellContent = s3;
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
                 if (L)
                 {
@@ -168,7 +168,7 @@ namespace TelbeVan
                 }
 
 
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s = "Absorbed His, g/d ";
 
                 d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_His_g") ? cModel.Tbl6_3_data_frame["Abs_His_g"] : 0;
@@ -182,7 +182,7 @@ namespace TelbeVan
                 ca_RtfCell[1].strCellContent = s1;
                 ca_RtfCell[2].strCellContent = s2;
                 ca_RtfCell[3].strCellContent = s3;
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
                 if (L)
                 {
@@ -190,7 +190,7 @@ namespace TelbeVan
                 }
 
 
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s = "Absorbed Ile, g/d ";
 
                 d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Ile_g") ? cModel.Tbl6_3_data_frame["Abs_Ile_g"] : 0;
@@ -204,7 +204,7 @@ namespace TelbeVan
                 ca_RtfCell[1].strCellContent = s1;
                 ca_RtfCell[2].strCellContent = s2;
                 ca_RtfCell[3].strCellContent = s3;
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
                 if (L)
                 {
@@ -212,7 +212,7 @@ namespace TelbeVan
                 }
 
 
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s = "Absorbed Leu, g/d ";
 
                 d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Leu_g") ? cModel.Tbl6_3_data_frame["Abs_Leu_g"] : 0;
@@ -226,7 +226,7 @@ namespace TelbeVan
                 ca_RtfCell[1].strCellContent = s1;
                 ca_RtfCell[2].strCellContent = s2;
                 ca_RtfCell[3].strCellContent = s3;
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
                 if (L)
                 {
@@ -234,7 +234,7 @@ namespace TelbeVan
                 }
 
 
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s = "Absorbed Lys, g/d ";
 
                 d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Lys_g") ? cModel.Tbl6_3_data_frame["Abs_Lys_g"] : 0;
@@ -248,7 +248,7 @@ namespace TelbeVan
                 ca_RtfCell[1].strCellContent = s1;
                 ca_RtfCell[2].strCellContent = s2;
                 ca_RtfCell[3].strCellContent = s3;
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
                 if (L)
                 {
@@ -256,7 +256,7 @@ namespace TelbeVan
                 }
 
 
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s = "Absorbed Met, g/d ";
 
                 d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Met_g") ? cModel.Tbl6_3_data_frame["Abs_Met_g"] : 0;
@@ -270,7 +270,7 @@ namespace TelbeVan
                 ca_RtfCell[1].strCellContent = s1;
                 ca_RtfCell[2].strCellContent = s2;
                 ca_RtfCell[3].strCellContent = s3;
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
                 if (L)
                 {
@@ -278,7 +278,7 @@ namespace TelbeVan
                 }
 
 
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s = "Absorbed Phe, g/d ";
 
                 d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Phe_g") ? cModel.Tbl6_3_data_frame["Abs_Phe_g"] : 0;
@@ -292,7 +292,7 @@ namespace TelbeVan
                 ca_RtfCell[1].strCellContent = s1;
                 ca_RtfCell[2].strCellContent = s2;
                 ca_RtfCell[3].strCellContent = s3;
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
                 if (L)
                 {
@@ -300,7 +300,7 @@ namespace TelbeVan
                 }
 
 
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s = "Absorbed Thr, g/d ";
 
                 d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Thr_g") ? cModel.Tbl6_3_data_frame["Abs_Thr_g"] : 0;
@@ -314,7 +314,7 @@ namespace TelbeVan
                 ca_RtfCell[1].strCellContent = s1;
                 ca_RtfCell[2].strCellContent = s2;
                 ca_RtfCell[3].strCellContent = s3;
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
                 if (L)
                 {
@@ -322,7 +322,7 @@ namespace TelbeVan
                 }
 
 
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s = "Absorbed Trp, g/d ";
 
                 d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Trp_g") ? cModel.Tbl6_3_data_frame["Abs_Trp_g"] : 0;
@@ -336,7 +336,7 @@ namespace TelbeVan
                 ca_RtfCell[1].strCellContent = s1;
                 ca_RtfCell[2].strCellContent = s2;
                 ca_RtfCell[3].strCellContent = s3;
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
                 if (L)
                 {
@@ -344,7 +344,7 @@ namespace TelbeVan
                 }
 
 
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s = "Absorbed Val, g/d ";
 
                 d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Val_g") ? cModel.Tbl6_3_data_frame["Abs_Val_g"] : 0;
@@ -358,7 +358,7 @@ namespace TelbeVan
                 ca_RtfCell[1].strCellContent = s1;
                 ca_RtfCell[2].strCellContent = s2;
                 ca_RtfCell[3].strCellContent = s3;
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
                 if (L)
                 {
@@ -366,7 +366,7 @@ namespace TelbeVan
                 }
 
 
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 // This row reads its supply from "Abs_EAA2b_g" but its contribution from
                 // "MlkNP_AbsEAA". The key names differ from the pattern of the single amino acid
                 // rows, so they must be kept as they are. The "(d)" marker pairs with the footnote
@@ -384,7 +384,7 @@ namespace TelbeVan
                 ca_RtfCell[1].strCellContent = s1;
                 ca_RtfCell[2].strCellContent = s2;
                 ca_RtfCell[3].strCellContent = s3;
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
                 if (L)
                 {
@@ -392,7 +392,7 @@ namespace TelbeVan
                 }
 
 
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 // The "(e)" marker pairs with the footnote saying this row covers the amino acids
                 // not listed above.
                 s = "Absorbed Other AA, g/d (e)";
@@ -408,7 +408,7 @@ namespace TelbeVan
                 ca_RtfCell[1].strCellContent = s1;
                 ca_RtfCell[2].strCellContent = s2;
                 ca_RtfCell[3].strCellContent = s3;
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
                 if (L)
                 {
@@ -416,7 +416,7 @@ namespace TelbeVan
                 }
 
 
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 // This row is the predicted total rather than a term, so its supply and
                 // coefficient cells both show "cs_NA". Only the contribution column carries the
                 // value, read from "Mlk_NP_g".
@@ -433,7 +433,7 @@ namespace TelbeVan
                 ca_RtfCell[1].strCellContent = s1;
                 ca_RtfCell[2].strCellContent = s2;
                 ca_RtfCell[3].strCellContent = s3;
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
                 if (L)
                 {
@@ -441,7 +441,7 @@ namespace TelbeVan
                 }
 
 
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 // The ratio row also fills its first two columns from "cs_NA". The "(f)" marker
                 // points to the footnote that gives 0.80 as the usual upper bound for this ratio.
                 s = "Nutr Allow Milk NP / User Enter Max NP (305d RHA) (f)";
@@ -460,7 +460,7 @@ namespace TelbeVan
                 // Only this last row uses border style 2, which closes the table visually. If a
                 // row is added after it, that new row must take style 2 and this row must go back
                 // to 0.
-                CPackage.RTf_Border(ca_RtfCell, 2);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_BOTTOM);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
                 if (L)
                 {
@@ -469,7 +469,7 @@ namespace TelbeVan
 
                 // The border style is put back to 0 after the last row, so the cells are not left
                 // with the closing style.
-                CPackage.RTf_Border(ca_RtfCell, 0);
+                CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
 
                 // The table is closed for every animal type, so that the footnote or the note
                 // below is written outside the table.

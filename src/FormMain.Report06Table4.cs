@@ -116,7 +116,7 @@ namespace TelbeVan
                 // Border style 0 is applied before the row is rendered, because
                 // RtfGenerate_One_Row reads the borders currently set on the cells. Only the final
                 // Val row uses a different style.
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 // The second argument, 11, is passed unchanged to every row and to the footnote
                 // below. Change it in all places together so that row and footnote formatting stay
                 // consistent.
@@ -125,7 +125,7 @@ namespace TelbeVan
 
                 // The border is reset to 0 after each row so that the next block starts from the
                 // same state, whatever style the previous row used.
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 #endregion
 
                 #region HIS: Line 1066
@@ -172,11 +172,11 @@ namespace TelbeVan
                 cells[10].strCellContent = str11;
                 cells[11].strCellContent = str12;
 
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(strLine);
 
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 #endregion
 
                 #region ILE: Line 1085
@@ -220,11 +220,11 @@ namespace TelbeVan
                 cells[10].strCellContent = str11;
                 cells[11].strCellContent = str12;
 
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(strLine);
 
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 #endregion
 
                 #region LEU: Line 1104
@@ -268,11 +268,11 @@ namespace TelbeVan
                 cells[10].strCellContent = str11;
                 cells[11].strCellContent = str12;
 
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(strLine);
 
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 #endregion
 
                 #region LYS: Line 1123
@@ -315,11 +315,11 @@ namespace TelbeVan
                 cells[10].strCellContent = str11;
                 cells[11].strCellContent = str12;
 
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(strLine);
 
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 #endregion
 
                 #region MET: Line 1142
@@ -362,11 +362,11 @@ namespace TelbeVan
                 cells[10].strCellContent = str11;
                 cells[11].strCellContent = str12;
 
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(strLine);
 
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 #endregion
 
                 #region PHE: Line 1161
@@ -409,11 +409,11 @@ namespace TelbeVan
                 cells[10].strCellContent = str11;
                 cells[11].strCellContent = str12;
 
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(strLine);
 
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 #endregion
 
                 #region THR: Line 1180
@@ -456,11 +456,11 @@ namespace TelbeVan
                 cells[10].strCellContent = str11;
                 cells[11].strCellContent = str12;
 
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(strLine);
 
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 #endregion
 
                 #region TRP: Line 1199
@@ -503,11 +503,11 @@ namespace TelbeVan
                 cells[10].strCellContent = str11;
                 cells[11].strCellContent = str12;
 
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(strLine);
 
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 #endregion
 
                 #region VAL: Line 1218
@@ -553,13 +553,13 @@ namespace TelbeVan
                 // Val is the last data row, so it gets border style 2 instead of 0 to mark the
                 // bottom of the table. If a row is added after Val, move this style to the new
                 // last row and give Val style 0.
-                CPackage.RTf_Border(cells, 2);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_BOTTOM);
                 strLine = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(strLine);
 
                 // Resetting the border here leaves the shared cells in the default state after the
                 // last row, even though no further row follows in this method.
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 #endregion
 
                 #region RTF FOOTNOTE: Line 1723

@@ -126,7 +126,7 @@ namespace TelbeVan
 
                 // Border style 0 is applied to every row except the last. Style 2 is used only on
                 // the Val row to mark the bottom of the table.
-                CPackage.RTf_Border(Cells, 0);
+                CPackage.RTf_Border(Cells, Constants.RTF_BORDER_NONE);
 
                 // The same width argument is used for every row and footnote in this method.
                 // Keeping it the same keeps the rows aligned.
@@ -135,7 +135,7 @@ namespace TelbeVan
 
                 // The border is reset after each row. This matters most after the last row, which
                 // uses style 2, so that later users of the shared array start from style 0.
-                CPackage.RTf_Border(Cells, 0);
+                CPackage.RTf_Border(Cells, Constants.RTF_BORDER_NONE);
 
                 strCellContent = "His"; //rownidx2
                 dblCol1 = cModel.Tbl6_5_data_frame.ContainsKey("Ur_HisEnd_g") ? cModel.Tbl6_5_data_frame["Ur_HisEnd_g"] : 0;//row2;col1
@@ -180,12 +180,12 @@ namespace TelbeVan
                 Cells[11].strCellContent = strCol12;
                 Cells[12].strCellContent = strCol13;
 
-                CPackage.RTf_Border(Cells, 0);
+                CPackage.RTf_Border(Cells, Constants.RTF_BORDER_NONE);
 
                 strRow = CPackage.RtfGenerate_One_Row(Cells, 11);
                 sw.WriteLine(strRow);
 
-                CPackage.RTf_Border(Cells, 0);
+                CPackage.RTf_Border(Cells, Constants.RTF_BORDER_NONE);
 
                 strCellContent = "Ile"; //rowindx3
                 
@@ -229,12 +229,12 @@ namespace TelbeVan
                 Cells[11].strCellContent = strCol12;
                 Cells[12].strCellContent = strCol13;
 
-                CPackage.RTf_Border(Cells, 0);
+                CPackage.RTf_Border(Cells, Constants.RTF_BORDER_NONE);
 
                 strRow = CPackage.RtfGenerate_One_Row(Cells, 11);
                 sw.WriteLine(strRow);
 
-                CPackage.RTf_Border(Cells, 0);
+                CPackage.RTf_Border(Cells, Constants.RTF_BORDER_NONE);
 
                 strCellContent = "Leu"; //rowindx4
                 
@@ -278,12 +278,12 @@ namespace TelbeVan
                 Cells[11].strCellContent = strCol12;
                 Cells[12].strCellContent = strCol13;
 
-                CPackage.RTf_Border(Cells, 0);
+                CPackage.RTf_Border(Cells, Constants.RTF_BORDER_NONE);
 
                 strRow = CPackage.RtfGenerate_One_Row(Cells, 11);
                 sw.WriteLine(strRow);
 
-                CPackage.RTf_Border(Cells, 0);
+                CPackage.RTf_Border(Cells, Constants.RTF_BORDER_NONE);
 
                 strCellContent = "Lys"; //rowindx5
                 
@@ -327,12 +327,12 @@ namespace TelbeVan
                 Cells[11].strCellContent = strCol12;
                 Cells[12].strCellContent = strCol13;
 
-                CPackage.RTf_Border(Cells, 0);
+                CPackage.RTf_Border(Cells, Constants.RTF_BORDER_NONE);
 
                 strRow = CPackage.RtfGenerate_One_Row(Cells, 11);
                 sw.WriteLine(strRow);
 
-                CPackage.RTf_Border(Cells, 0);
+                CPackage.RTf_Border(Cells, Constants.RTF_BORDER_NONE);
 
                 strCellContent = "Met"; //rowindx6
                 
@@ -376,12 +376,12 @@ namespace TelbeVan
                 Cells[11].strCellContent = strCol12;
                 Cells[12].strCellContent = strCol13;
 
-                CPackage.RTf_Border(Cells, 0);
+                CPackage.RTf_Border(Cells, Constants.RTF_BORDER_NONE);
 
                 strRow = CPackage.RtfGenerate_One_Row(Cells, 11);
                 sw.WriteLine(strRow);
 
-                CPackage.RTf_Border(Cells, 0);
+                CPackage.RTf_Border(Cells, Constants.RTF_BORDER_NONE);
 
                 strCellContent = "Phe"; //rowindx7
                 
@@ -425,12 +425,12 @@ namespace TelbeVan
                 Cells[11].strCellContent = strCol12;
                 Cells[12].strCellContent = strCol13;
 
-                CPackage.RTf_Border(Cells, 0);
+                CPackage.RTf_Border(Cells, Constants.RTF_BORDER_NONE);
 
                 strRow = CPackage.RtfGenerate_One_Row(Cells, 11);
                 sw.WriteLine(strRow);
 
-                CPackage.RTf_Border(Cells, 0);
+                CPackage.RTf_Border(Cells, Constants.RTF_BORDER_NONE);
 
                 strCellContent = "Thr"; //rowindx8
                 
@@ -474,12 +474,12 @@ namespace TelbeVan
                 Cells[11].strCellContent = strCol12;
                 Cells[12].strCellContent = strCol13;
 
-                CPackage.RTf_Border(Cells, 0);
+                CPackage.RTf_Border(Cells, Constants.RTF_BORDER_NONE);
 
                 strRow = CPackage.RtfGenerate_One_Row(Cells, 11);
                 sw.WriteLine(strRow);
 
-                CPackage.RTf_Border(Cells, 0);
+                CPackage.RTf_Border(Cells, Constants.RTF_BORDER_NONE);
 
                 strCellContent = "Trp"; //rowindx9
                 
@@ -523,12 +523,12 @@ namespace TelbeVan
                 Cells[11].strCellContent = strCol12;
                 Cells[12].strCellContent = strCol13;
 
-                CPackage.RTf_Border(Cells, 0);
+                CPackage.RTf_Border(Cells, Constants.RTF_BORDER_NONE);
 
                 strRow = CPackage.RtfGenerate_One_Row(Cells, 11);
                 sw.WriteLine(strRow);
 
-                CPackage.RTf_Border(Cells, 0);
+                CPackage.RTf_Border(Cells, Constants.RTF_BORDER_NONE);
 
                 strCellContent = "Val"; //rowindx10
                 
@@ -574,14 +574,14 @@ namespace TelbeVan
 
                 // The last body row uses border style 2 to close the table visually. If a row is
                 // added after Val, this style must move to the new last row.
-                CPackage.RTf_Border(Cells, 2);
+                CPackage.RTf_Border(Cells, Constants.RTF_BORDER_BOTTOM);
 
                 strRow = CPackage.RtfGenerate_One_Row(Cells, 11);
                 sw.WriteLine(strRow);
 
                 // The border is reset here before the table is ended so that the shared cells are
                 // left in style 0.
-                CPackage.RTf_Border(Cells, 0);
+                CPackage.RTf_Border(Cells, Constants.RTF_BORDER_NONE);
 
                 // The table must be closed before the footnotes are written, or the footnotes
                 // would be placed inside the table in the rich text.

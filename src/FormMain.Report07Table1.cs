@@ -83,7 +83,7 @@ namespace TelbeVan
                 // Border style 2 and bottom alignment are for this unit row only. Both are reset
                 // right after the row is generated, because the shared cell array would otherwise
                 // apply them to every data row.
-                CPackage.RTf_Border(RtfCell, 2);
+                CPackage.RTf_Border(RtfCell, Constants.RTF_BORDER_BOTTOM);
 
                 CPackage.Rtf_Vertical_Allignment_Cells(RtfCell, "Bottom");
                 strCell1 = CPackage.RtfGenerate_One_Row(RtfCell, 11);
@@ -91,7 +91,7 @@ namespace TelbeVan
 
                 // Data rows are drawn with border style 0 and top alignment until the next unit
                 // row.
-                CPackage.RTf_Border(RtfCell, 0);
+                CPackage.RTf_Border(RtfCell, Constants.RTF_BORDER_NONE);
                 CPackage.Rtf_Vertical_Allignment_Cells(RtfCell, "Top");
 
                 double dblDt_Ca = 0.0;
@@ -605,13 +605,13 @@ namespace TelbeVan
                 // macro row to close the macro block. The style is built into the generated
                 // string, so resetting it to 0 before WriteLine leaves this row unchanged. It must
                 // still be reset before the next header is built.
-                CPackage.RTf_Border(RtfCell, 2);
+                CPackage.RTf_Border(RtfCell, Constants.RTF_BORDER_BOTTOM);
 
 
                 strCell1 = CPackage.RtfGenerate_One_Row(RtfCell, 11);
                 // The row string is already generated, so resetting the border here affects only
                 // the rows that follow.
-                CPackage.RTf_Border(RtfCell, 0);
+                CPackage.RTf_Border(RtfCell, Constants.RTF_BORDER_NONE);
                 sw.WriteLine(strCell1);
 
 
@@ -657,7 +657,7 @@ namespace TelbeVan
 
                 strCell3 = "mg/kg";
                 RtfCell[2].strCellContent = strCell3;
-                CPackage.RTf_Border(RtfCell, 2);
+                CPackage.RTf_Border(RtfCell, Constants.RTF_BORDER_BOTTOM);
 
                 CPackage.Rtf_Vertical_Allignment_Cells(RtfCell, "Bottom");
                 strCell1 = CPackage.RtfGenerate_One_Row(RtfCell, 11);
@@ -666,7 +666,7 @@ namespace TelbeVan
                 // alignment.
                 CPackage.Rtf_Vertical_Allignment_Cells(RtfCell, "Top");
 
-                CPackage.RTf_Border(RtfCell, 0);
+                CPackage.RTf_Border(RtfCell, Constants.RTF_BORDER_NONE);
                 sw.WriteLine(strCell1);
 
                 double dblDt_Co = 0.0;
@@ -1238,10 +1238,10 @@ namespace TelbeVan
                 RtfCell[12].strCellContent = strCell13;
                 // Zn is the last row, so it takes border style 2 to close the trace block before
                 // the table end is written.
-                CPackage.RTf_Border(RtfCell, 2);
+                CPackage.RTf_Border(RtfCell, Constants.RTF_BORDER_BOTTOM);
 
                 strCell1 = CPackage.RtfGenerate_One_Row(RtfCell, 11);
-                CPackage.RTf_Border(RtfCell, 0);
+                CPackage.RTf_Border(RtfCell, Constants.RTF_BORDER_NONE);
                 sw.WriteLine(strCell1);
                 // The table is ended before the footnote is written, so the footnote falls outside
                 // the table.

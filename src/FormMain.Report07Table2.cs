@@ -59,14 +59,14 @@ namespace TelbeVan
                 cells[5].strCellContent = cell_6_content;
                 // Border style 2 sets off this heading row. It is reset to 0 right after writing,
                 // so the data rows below print without it.
-                CPackage.RTf_Border(cells, 2);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_BOTTOM);
                 // Headings sit at the bottom of their cells. The alignment is switched back to top
                 // after the row is written, and every following data row inherits that setting
                 // from the shared cells array.
                 CPackage.Rtf_Vertical_Allignment_Cells(cells, "Bottom");
                 str7 = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(str7);
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 CPackage.Rtf_Vertical_Allignment_Cells(cells, "Top");
 
                 // Vitamin A data
@@ -136,10 +136,10 @@ namespace TelbeVan
                 cells[5].strCellContent = cell_6_content;
                 // Border style 2 marks the last fat-soluble row as the close of that group. It is
                 // turned off again before the next heading.
-                CPackage.RTf_Border(cells, 2);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_BOTTOM);
                 str7 = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(str7);
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
 
                 // Other Vitamins
                 cell_1_content = "Other Vitamins";
@@ -156,11 +156,11 @@ namespace TelbeVan
                 cells[3].strCellContent = cell_4_content;
                 cells[4].strCellContent = cell_5_content;
                 cells[5].strCellContent = cell_6_content;
-                CPackage.RTf_Border(cells, 2);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_BOTTOM);
                 CPackage.Rtf_Vertical_Allignment_Cells(cells, "Bottom");
                 str7 = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(str7);
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 CPackage.Rtf_Vertical_Allignment_Cells(cells, "Top");
 
                 // Beta Carotene
@@ -188,10 +188,10 @@ namespace TelbeVan
                 cells[3].strCellContent = cell_4_content;
                 cells[4].strCellContent = cell_5_content;
                 cells[5].strCellContent = cell_6_content;
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 str7 = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(str7);
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
 
                 // Biotin
                 cell_1_content = "Biotin";
@@ -211,10 +211,10 @@ namespace TelbeVan
                 cells[3].strCellContent = cell_4_content;
                 cells[4].strCellContent = cell_5_content;
                 cells[5].strCellContent = cell_6_content;
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 str7 = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(str7);
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
 
                 // Choline
                 cell_1_content = "Choline";
@@ -234,10 +234,10 @@ namespace TelbeVan
                 cells[3].strCellContent = cell_4_content;
                 cells[4].strCellContent = cell_5_content;
                 cells[5].strCellContent = cell_6_content;
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 str7 = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(str7);
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
 
                 // Niacin
                 cell_1_content = "Niacin";
@@ -258,10 +258,10 @@ namespace TelbeVan
                 cells[4].strCellContent = cell_5_content;
                 cells[5].strCellContent = cell_6_content;
                 // Niacin is the last row, so it gets border style 2 to close the table.
-                CPackage.RTf_Border(cells, 2);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_BOTTOM);
                 str7 = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(str7);
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
             }
             catch (Exception exception1)
             {
@@ -424,9 +424,9 @@ namespace TelbeVan
                 cells[2].strCellContent = cell_3_content;
                 // Style 2 closes the daily-totals block. It is reset to 0 before the per-milk
                 // rows, which still use the same cells.
-                CPackage.RTf_Border(cells, 2);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_BOTTOM);
                 str5 = CPackage.RtfGenerate_One_Row(cells, 11);
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 sw.WriteLine(str5);
 
                 // The per-milk rows are always built, but they are written only for a lactating
@@ -498,9 +498,9 @@ namespace TelbeVan
                 cells[2].strCellContent = cell_3_content;
                 // The border is set before this row is built and cleared after. The cleared state
                 // applies even when the row is not written.
-                CPackage.RTf_Border(cells, 2);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_BOTTOM);
                 str5 = CPackage.RtfGenerate_One_Row(cells, 11);
-                CPackage.RTf_Border(cells, 0);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 if (CPackage.CboAnimal_Type == "Lactating Cow")
                 {
                     sw.WriteLine(str5);

@@ -249,10 +249,10 @@ namespace TelbeVan
                 // The border setting is applied only for the column heading row. It is set back to
                 // 0 right after, because the cells are reused and any setting left on them would
                 // carry into every later row.
-                CPackage.RTf_Border(celadj, 3);
+                CPackage.RTf_Border(celadj, Constants.RTF_BORDER_TOP_BOTTOM);
                 wrk = CPackage.RtfGenerate_One_Row(celadj, 11);
                 sw.WriteLine(wrk);
-                CPackage.RTf_Border(celadj, 0);
+                CPackage.RTf_Border(celadj, Constants.RTF_BORDER_NONE);
 
                 return celadj;
             }
@@ -308,9 +308,9 @@ namespace TelbeVan
 
                 // Group heading rows and the last row of each group use border setting 2. Rows in
                 // between use 0, so a group gets a line only at its edges.
-                CPackage.RTf_Border(celadj, 2);
+                CPackage.RTf_Border(celadj, Constants.RTF_BORDER_BOTTOM);
                 wrk = CPackage.RtfGenerate_One_Row(celadj, 11);
-                CPackage.RTf_Border(celadj, 0);
+                CPackage.RTf_Border(celadj, Constants.RTF_BORDER_NONE);
                 sw.WriteLine(wrk);
 
                 // Nitrogen
@@ -340,9 +340,9 @@ namespace TelbeVan
 
                 // Setting the border to 0 before and after this row makes sure it has no border,
                 // even though the heading row above set a different value.
-                CPackage.RTf_Border(celadj, 0);
+                CPackage.RTf_Border(celadj, Constants.RTF_BORDER_NONE);
                 wrk = CPackage.RtfGenerate_One_Row(celadj, 11);
-                CPackage.RTf_Border(celadj, 0);
+                CPackage.RTf_Border(celadj, Constants.RTF_BORDER_NONE);
                 sw.WriteLine(wrk);
 
                 // Ca
@@ -477,10 +477,10 @@ namespace TelbeVan
 
                 // Na is the last macro-mineral, so it takes the group border and then resets to 0
                 // before the micro-mineral heading.
-                CPackage.RTf_Border(celadj, 2);
+                CPackage.RTf_Border(celadj, Constants.RTF_BORDER_BOTTOM);
                 wrk = CPackage.RtfGenerate_One_Row(celadj, 11);
                 sw.WriteLine(wrk);
-                CPackage.RTf_Border(celadj, 0);
+                CPackage.RTf_Border(celadj, Constants.RTF_BORDER_NONE);
 
                 //-----------------------
                 //Heading Row
@@ -500,9 +500,9 @@ namespace TelbeVan
 
                 // The micro-mineral heading uses the same border setting as the macro-mineral
                 // heading, so both groups look alike.
-                CPackage.RTf_Border(celadj, 2);
+                CPackage.RTf_Border(celadj, Constants.RTF_BORDER_BOTTOM);
                 wrk = CPackage.RtfGenerate_One_Row(celadj, 11);
-                CPackage.RTf_Border(celadj, 0);
+                CPackage.RTf_Border(celadj, Constants.RTF_BORDER_NONE);
                 sw.WriteLine(wrk);
                 // Cu
 
@@ -592,9 +592,9 @@ namespace TelbeVan
 
                 // Zn closes the table, so it takes the group border; the reset to 0 leaves the
                 // shared cells clean.
-                CPackage.RTf_Border(celadj, 2);
+                CPackage.RTf_Border(celadj, Constants.RTF_BORDER_BOTTOM);
                 wrk = CPackage.RtfGenerate_One_Row(celadj, 11);
-                CPackage.RTf_Border(celadj, 0);
+                CPackage.RTf_Border(celadj, Constants.RTF_BORDER_NONE);
                 sw.WriteLine(wrk);
             }
             catch (Exception ex)

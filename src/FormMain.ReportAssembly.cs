@@ -51,7 +51,7 @@ namespace TelbeVan
                     i_Report_Page_line_no++;
                     // Border code 3 marks the heading row, 0 marks body rows and 2 marks the last
                     // row. The code stays set on the shared cells until it is changed again.
-                    CPackage.RTf_Border(cRTf_Cell, 3);
+                    CPackage.RTf_Border(cRTf_Cell, Constants.RTF_BORDER_TOP_BOTTOM);
                     strCell0 = "No";
                     strCell1 = "Code";
                     strCell2 = "Value";
@@ -65,7 +65,7 @@ namespace TelbeVan
                     i_Report_Page_line_no++;
                     // Resetting to 0 here keeps the heading border from carrying over onto the
                     // data rows.
-                    CPackage.RTf_Border(cRTf_Cell, 0);
+                    CPackage.RTf_Border(cRTf_Cell, Constants.RTF_BORDER_NONE);
                     int n_Ingredent = CPackage.dataTable_Infusion.Tables[0].Rows.Count;
                     for (int i_Ingredient = 0; i_Ingredient < n_Ingredent; i_Ingredient++)
                     {
@@ -73,7 +73,7 @@ namespace TelbeVan
                         // writes the heading and no closing row.
                         if (i_Ingredient == n_Ingredent - 1)
                         {
-                            CPackage.RTf_Border(cRTf_Cell, 2);
+                            CPackage.RTf_Border(cRTf_Cell, Constants.RTF_BORDER_BOTTOM);
                         }
                         strCell0 = CPackage.dataTable_Infusion.Tables[0].Rows[i_Ingredient].ItemArray[0].ToString();
                         strCell1 = CPackage.dataTable_Infusion.Tables[0].Rows[i_Ingredient].ItemArray[1].ToString();
@@ -153,7 +153,7 @@ namespace TelbeVan
                         12);
                     sw.WriteLine(strLine);
                     i_Report_Page_line_no++;
-                    CPackage.RTf_Border(cRTf_Cell, 3);
+                    CPackage.RTf_Border(cRTf_Cell, Constants.RTF_BORDER_TOP_BOTTOM);
                     strCell0 = "No";
                     strCell1 = "Code";
                     strCell2 = "Current Value";
@@ -170,7 +170,7 @@ namespace TelbeVan
 
                     // The data rows reuse the cells from the heading, so the border has to be
                     // reset from 3 before the first data row.
-                    CPackage.RTf_Border(cRTf_Cell, 0);
+                    CPackage.RTf_Border(cRTf_Cell, Constants.RTF_BORDER_NONE);
                     strCell0 = "1";
                     strCell1 = "mProd_eqn ";
                     strCell2 = CPackage.Equation_Flag_mProd_eqn.ToString();
@@ -285,7 +285,7 @@ namespace TelbeVan
 
                     // The last row switches to the closing border. Any row added after this one
                     // must move this call down with it.
-                    CPackage.RTf_Border(cRTf_Cell, 2);
+                    CPackage.RTf_Border(cRTf_Cell, Constants.RTF_BORDER_BOTTOM);
                     strCell0 = "9";
                     strCell1 = "DMIn_eqn ";
                     strCell2 = CPackage.Equation_Flag_DMIn_eqn.ToString();
@@ -1091,7 +1091,7 @@ namespace TelbeVan
 
                 // The closing border is set just before the final row, so any row added after the
                 // cost per head has to be placed before this call.
-                CPackage.RTf_Border(cRTf_Cell, 2);
+                CPackage.RTf_Border(cRTf_Cell, Constants.RTF_BORDER_BOTTOM);
                 Report_02_1_Body_Other("PARAM_COST_PER_HEAD", sw, cModel, cRTf_Cell);
             }
 
@@ -1218,7 +1218,7 @@ namespace TelbeVan
                 strCell2 = "% As Fed";
                 strCell3 = "DM " + (CPackage.DIET_SYSTEM == "METRIC" ? "kg/d" : "lb/d");
                 strCell4 = "% of DM";
-                CPackage.RTf_Border(cRTf_Cell, 3);
+                CPackage.RTf_Border(cRTf_Cell, Constants.RTF_BORDER_TOP_BOTTOM);
                 cRTf_Cell[0].strCellContent = strCell0;
                 cRTf_Cell[1].strCellContent = strCell1;
                 cRTf_Cell[2].strCellContent = strCell2;
@@ -1228,7 +1228,7 @@ namespace TelbeVan
                 sw.WriteLine(strLine);
                 // The border is reset after the heading so that the caller's ingredient rows start
                 // without the heading border.
-                CPackage.RTf_Border(cRTf_Cell, 0);
+                CPackage.RTf_Border(cRTf_Cell, Constants.RTF_BORDER_NONE);
 
                 return cRTf_Cell;
 

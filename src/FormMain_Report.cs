@@ -65,7 +65,7 @@ namespace TelbeVan
                 // Border style 3 is set only while the heading row is generated. It is reset to 0
                 // afterwards so body rows built from the returned cells come out without the
                 // heading border.
-                CPackage.RTf_Border(RTf_List_v2, 3);
+                CPackage.RTf_Border(RTf_List_v2, Constants.RTF_BORDER_TOP_BOTTOM);
                 {
                     RTf_List_v2[0].strCellContent = strCell0_04;
                     RTf_List_v2[1].strCellContent = strCell1_04;
@@ -83,7 +83,7 @@ namespace TelbeVan
                     strLine_04_3 = CPackage.RtfGenerate_One_Row(RTf_List_v2, 11);
                     sw.WriteLine(strLine_04_3);
                 }
-                CPackage.RTf_Border(RTf_List_v2, 0);
+                CPackage.RTf_Border(RTf_List_v2, Constants.RTF_BORDER_NONE);
 
                 return RTf_List_v2;
 
@@ -144,7 +144,7 @@ namespace TelbeVan
                     }
                 }
 
-                CPackage.RTf_Border(RTf_List, 3);
+                CPackage.RTf_Border(RTf_List, Constants.RTF_BORDER_TOP_BOTTOM);
                 {
                     // This table picks its unit from CPackage.DIET_SYSTEM being "METRIC". Table
                     // 4.3 uses CPackage.RdoMetric instead, so the two tables can show different
@@ -168,7 +168,7 @@ namespace TelbeVan
                     strTemp = CPackage.RtfGenerate_One_Row(RTf_List, 11);
                     sw.WriteLine(strTemp);
                 }
-                CPackage.RTf_Border(RTf_List, 0);
+                CPackage.RTf_Border(RTf_List, Constants.RTF_BORDER_NONE);
 
                 return RTf_List;
             }
@@ -225,7 +225,7 @@ namespace TelbeVan
                 string strCell4_05 = "Digestible    g/d";
 
 
-                CPackage.RTf_Border(RTf_List_v2, 3);
+                CPackage.RTf_Border(RTf_List_v2, Constants.RTF_BORDER_TOP_BOTTOM);
                 {
                     RTf_List_v2[0].strCellContent = strCell0_05;
                     RTf_List_v2[1].strCellContent = strCell1_05;
@@ -236,7 +236,7 @@ namespace TelbeVan
                     strLine_05 = CPackage.RtfGenerate_One_Row(RTf_List_v2, 11);
                     sw.WriteLine(strLine_05);
                 }
-                CPackage.RTf_Border(RTf_List_v2, 0);
+                CPackage.RTf_Border(RTf_List_v2, Constants.RTF_BORDER_NONE);
 
                 return RTf_List_v2;
             }
@@ -289,7 +289,7 @@ namespace TelbeVan
                 string strCell1 = "Value";
                 string strCell2 = "Unit";
 
-                CPackage.RTf_Border(Arr_Cell_v2, 3);
+                CPackage.RTf_Border(Arr_Cell_v2, Constants.RTF_BORDER_TOP_BOTTOM);
                 {
                     Arr_Cell_v2[0].strCellContent = strCell0;
                     Arr_Cell_v2[1].strCellContent = strCell1;
@@ -297,7 +297,7 @@ namespace TelbeVan
                     strLine_06 = CPackage.RtfGenerate_One_Row(Arr_Cell_v2, 11);
                     sw.WriteLine(strLine_06);
                 }
-                CPackage.RTf_Border(Arr_Cell_v2, 0);
+                CPackage.RTf_Border(Arr_Cell_v2, Constants.RTF_BORDER_NONE);
 
                 return Arr_Cell_v2;
             }
@@ -355,7 +355,7 @@ namespace TelbeVan
                 string strCell2 = "CP";
                 string strCell3 = "MP (a)";
 
-                CPackage.RTf_Border(Arr_Cell_v2, 3);
+                CPackage.RTf_Border(Arr_Cell_v2, Constants.RTF_BORDER_TOP_BOTTOM);
                 {
                     Arr_Cell_v2[0].strCellContent = strCell0;
                     Arr_Cell_v2[1].strCellContent = strCell1;
@@ -365,7 +365,7 @@ namespace TelbeVan
                     strLine_06 = CPackage.RtfGenerate_One_Row(Arr_Cell_v2, 11);
                     sw.WriteLine(strLine_06);
                 }
-                CPackage.RTf_Border(Arr_Cell_v2, 0);
+                CPackage.RTf_Border(Arr_Cell_v2, Constants.RTF_BORDER_NONE);
 
                 return Arr_Cell_v2;
             }
@@ -418,7 +418,7 @@ namespace TelbeVan
                 string strCell3 = "Predicted Milk Protein, g/d";
 
 
-                CPackage.RTf_Border(RTf_List_v2, 3);
+                CPackage.RTf_Border(RTf_List_v2, Constants.RTF_BORDER_TOP_BOTTOM);
                 {
                     RTf_List_v2[0].strCellContent = strCell0;
                     RTf_List_v2[1].strCellContent = strCell1;
@@ -428,7 +428,7 @@ namespace TelbeVan
                     strLine_06 = CPackage.RtfGenerate_One_Row(RTf_List_v2, 11);
                     sw.WriteLine(strLine_06);
                 }
-                CPackage.RTf_Border(RTf_List_v2, 0);
+                CPackage.RTf_Border(RTf_List_v2, Constants.RTF_BORDER_NONE);
 
                 return RTf_List_v2;
 
@@ -492,7 +492,7 @@ namespace TelbeVan
                     // Border style 1 is used for the group band. Bottom borders are added only
                     // under the two labelled groups, which underlines them without boxing the
                     // empty cells.
-                    CPackage.RTf_Border(RTf_List_v2, 1);
+                    CPackage.RTf_Border(RTf_List_v2, Constants.RTF_BORDER_TOP);
                     RTf_List_v2[2].flgBottomBorder = true;
                     RTf_List_v2[4].flgBottomBorder = true;
                     {
@@ -506,7 +506,7 @@ namespace TelbeVan
                         strLine_06 = CPackage.RtfGenerate_One_Row(RTf_List_v2, 11);
                         sw.WriteLine(strLine_06);
                     }
-                    CPackage.RTf_Border(RTf_List_v2, 0);
+                    CPackage.RTf_Border(RTf_List_v2, Constants.RTF_BORDER_NONE);
                 }
 
 
@@ -542,7 +542,7 @@ namespace TelbeVan
                     string strCell10 = "Total";
                     string strCell11 = "Targ Supp at User Enter";
 
-                    CPackage.RTf_Border(RTf_List_v3, 2);
+                    CPackage.RTf_Border(RTf_List_v3, Constants.RTF_BORDER_BOTTOM);
                     {
                         RTf_List_v3[0].strCellContent = strCell0;
                         RTf_List_v3[1].strCellContent = strCell1;
@@ -560,7 +560,7 @@ namespace TelbeVan
                         strLine_06 = CPackage.RtfGenerate_One_Row(RTf_List_v3, 11);
                         sw.WriteLine(strLine_06);
                     }
-                    CPackage.RTf_Border(RTf_List_v3, 0);
+                    CPackage.RTf_Border(RTf_List_v3, Constants.RTF_BORDER_NONE);
 
                     // Only this second-row cell array is returned. The band row's cells are
                     // dropped when this block ends.
@@ -635,7 +635,7 @@ namespace TelbeVan
                 string strCell12 = "User Enter Eff (b)";
 
 
-                CPackage.RTf_Border(RTf_List_v2, 3);
+                CPackage.RTf_Border(RTf_List_v2, Constants.RTF_BORDER_TOP_BOTTOM);
                 {
                     RTf_List_v2[0].strCellContent = strCell0;
                     RTf_List_v2[1].strCellContent = strCell1;
@@ -654,7 +654,7 @@ namespace TelbeVan
                     strLine_06 = CPackage.RtfGenerate_One_Row(RTf_List_v2, 11);
                     sw.WriteLine(strLine_06);
                 }
-                CPackage.RTf_Border(RTf_List_v2, 0);
+                CPackage.RTf_Border(RTf_List_v2, Constants.RTF_BORDER_NONE);
 
                 return RTf_List_v2;
             }
@@ -794,14 +794,14 @@ namespace TelbeVan
                 RTf_List_v2[12].strCellContent = strCell12;
 
 
-                CPackage.RTf_Border(RTf_List_v2, 3);
+                CPackage.RTf_Border(RTf_List_v2, Constants.RTF_BORDER_TOP_BOTTOM);
                 {
                     // The row text is generated while border style 3 is set. It is written after
                     // the border is reset, which works because the text has already been built at
                     // that point.
                     strLine_07 = CPackage.RtfGenerate_One_Row(RTf_List_v2, 11);
                 }
-                CPackage.RTf_Border(RTf_List_v2, 0);
+                CPackage.RTf_Border(RTf_List_v2, Constants.RTF_BORDER_NONE);
                 sw.WriteLine(strLine_07);
 
                 return RTf_List_v2;
@@ -867,12 +867,12 @@ namespace TelbeVan
                 RTf_List_v2[5].strCellContent = strCell5;
 
 
-                CPackage.RTf_Border(RTf_List_v2, 3);
+                CPackage.RTf_Border(RTf_List_v2, Constants.RTF_BORDER_TOP_BOTTOM);
                 {
 
                     strLine_07_2 = CPackage.RtfGenerate_One_Row(RTf_List_v2, 11);
                 }
-                CPackage.RTf_Border(RTf_List_v2, 0);
+                CPackage.RTf_Border(RTf_List_v2, Constants.RTF_BORDER_NONE);
                 sw.WriteLine(strLine_07_2);
 
                 return RTf_List_v2;
@@ -930,7 +930,7 @@ namespace TelbeVan
                 string strCell1 = "Value";
                 string strCell2 = "Unit";
 
-                CPackage.RTf_Border(RTf_List_v2, 3);
+                CPackage.RTf_Border(RTf_List_v2, Constants.RTF_BORDER_TOP_BOTTOM);
                 {
                     //== Heading ==============================
                     RTf_List_v2[0].strCellContent = strCell0;
@@ -941,7 +941,7 @@ namespace TelbeVan
                     sw.WriteLine(strLine_08);
 
                 }
-                CPackage.RTf_Border(RTf_List_v2, 0);
+                CPackage.RTf_Border(RTf_List_v2, Constants.RTF_BORDER_NONE);
 
                 return RTf_List_v2;
             }
@@ -1029,7 +1029,7 @@ namespace TelbeVan
                 RTf_List_v2[13].strCellContent = strCell13;
                 RTf_List_v2[14].strCellContent = strCell14;
 
-                CPackage.RTf_Border(RTf_List_v2, 3);
+                CPackage.RTf_Border(RTf_List_v2, Constants.RTF_BORDER_TOP_BOTTOM);
                 // The heading labels are centred only for this row. The restore call below has to
                 // run before the cells are returned, or the body rows would be centred too.
                 CPackage.Rtf_Horzontal_Allignment_Cells(RTf_List_v2, "Center", true);
@@ -1040,7 +1040,7 @@ namespace TelbeVan
                     sw.WriteLine(strLine_09);
                 }
 
-                CPackage.RTf_Border(RTf_List_v2, 0);
+                CPackage.RTf_Border(RTf_List_v2, Constants.RTF_BORDER_NONE);
                 CPackage.Rtf_Horzontal_Allignment_Cells_Restore(RTf_List_v2);
 
                 return RTf_List_v2;
