@@ -73,7 +73,7 @@ namespace TelbeVan
                 // The seventh numeric column is not read from the model. It gets this fixed value
                 // in every row, so that cell always shows the same figure whatever the model
                 // holds.
-                dbl7 = -1111;
+                dbl7 = Constants.DOUBLE_BLANK;
                 dbl8 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdArgRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdArgRUPIn"] : 0;
                 dbl9 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdArgMic") ? cModel.Tbl6_4_data_frame["Du_IdArgMic"] : 0;
                 dbl10 = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Arg_g") ? cModel.Tbl6_4_data_frame["Abs_Arg_g"] : 0;
@@ -140,7 +140,7 @@ namespace TelbeVan
                 dbl4 = cModel.Tbl6_4_data_frame.ContainsKey("Du_HisEndP") ? cModel.Tbl6_4_data_frame["Du_HisEndP"] : 0;
                 dbl5 = cModel.Tbl6_4_data_frame.ContainsKey("Du_His") ? cModel.Tbl6_4_data_frame["Du_His"] : 0;
                 dbl6 = cModel.Tbl6_4_data_frame.ContainsKey("Du_His24h") ? cModel.Tbl6_4_data_frame["Du_His24h"] : 0;
-                dbl7 = -1111;
+                dbl7 = Constants.DOUBLE_BLANK;
                 dbl8 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdHisRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdHisRUPIn"] : 0;
                 dbl9 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdHisMic") ? cModel.Tbl6_4_data_frame["Du_IdHisMic"] : 0;
                 dbl10 = cModel.Tbl6_4_data_frame.ContainsKey("Abs_His_g") ? cModel.Tbl6_4_data_frame["Abs_His_g"] : 0;
@@ -189,7 +189,7 @@ namespace TelbeVan
                 dbl5 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Ile") ? cModel.Tbl6_4_data_frame["Du_Ile"] : 0;
                 dbl6 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Ile24h") ? cModel.Tbl6_4_data_frame["Du_Ile24h"] : 0;
                 // The same fixed value as in every other row goes into the seventh numeric column.
-                dbl7 = -1111;
+                dbl7 = Constants.DOUBLE_BLANK;
                 dbl8 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdIleRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdIleRUPIn"] : 0;
                 dbl9 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdIleMic") ? cModel.Tbl6_4_data_frame["Du_IdIleMic"] : 0;
                 dbl10 = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Ile_g") ? cModel.Tbl6_4_data_frame["Abs_Ile_g"] : 0;
@@ -237,7 +237,7 @@ namespace TelbeVan
                 dbl5 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Leu") ? cModel.Tbl6_4_data_frame["Du_Leu"] : 0;
                 dbl6 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Leu24h") ? cModel.Tbl6_4_data_frame["Du_Leu24h"] : 0;
                 // The same fixed value goes into the seventh numeric column here as well.
-                dbl7 = -1111;
+                dbl7 = Constants.DOUBLE_BLANK;
                 dbl8 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdLeuRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdLeuRUPIn"] : 0;
                 dbl9 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdLeuMic") ? cModel.Tbl6_4_data_frame["Du_IdLeuMic"] : 0;
                 dbl10 = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Leu_g") ? cModel.Tbl6_4_data_frame["Abs_Leu_g"] : 0;
@@ -284,7 +284,7 @@ namespace TelbeVan
                 dbl4 = cModel.Tbl6_4_data_frame.ContainsKey("Du_LysEndP") ? cModel.Tbl6_4_data_frame["Du_LysEndP"] : 0;
                 dbl5 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Lys") ? cModel.Tbl6_4_data_frame["Du_Lys"] : 0;
                 dbl6 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Lys24h") ? cModel.Tbl6_4_data_frame["Du_Lys24h"] : 0;
-                dbl7 = -1111;
+                dbl7 = Constants.DOUBLE_BLANK;
                 dbl8 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdLysRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdLysRUPIn"] : 0;
                 dbl9 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdLysMic") ? cModel.Tbl6_4_data_frame["Du_IdLysMic"] : 0;
                 dbl10 = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Lys_g") ? cModel.Tbl6_4_data_frame["Abs_Lys_g"] : 0;
@@ -331,7 +331,7 @@ namespace TelbeVan
                 dbl4 = cModel.Tbl6_4_data_frame.ContainsKey("Du_MetEndP") ? cModel.Tbl6_4_data_frame["Du_MetEndP"] : 0;
                 dbl5 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Met") ? cModel.Tbl6_4_data_frame["Du_Met"] : 0;
                 dbl6 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Met24h") ? cModel.Tbl6_4_data_frame["Du_Met24h"] : 0;
-                dbl7 = -1111;
+                dbl7 = Constants.DOUBLE_BLANK;
                 dbl8 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdMetRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdMetRUPIn"] : 0;
                 dbl9 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdMetMic") ? cModel.Tbl6_4_data_frame["Du_IdMetMic"] : 0;
                 dbl10 = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Met_g") ? cModel.Tbl6_4_data_frame["Abs_Met_g"] : 0;
@@ -378,7 +378,7 @@ namespace TelbeVan
                 dbl4 = cModel.Tbl6_4_data_frame.ContainsKey("Du_PheEndP") ? cModel.Tbl6_4_data_frame["Du_PheEndP"] : 0;
                 dbl5 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Phe") ? cModel.Tbl6_4_data_frame["Du_Phe"] : 0;
                 dbl6 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Phe24h") ? cModel.Tbl6_4_data_frame["Du_Phe24h"] : 0;
-                dbl7 = -1111;
+                dbl7 = Constants.DOUBLE_BLANK;
                 dbl8 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdPheRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdPheRUPIn"] : 0;
                 dbl9 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdPheMic") ? cModel.Tbl6_4_data_frame["Du_IdPheMic"] : 0;
                 dbl10 = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Phe_g") ? cModel.Tbl6_4_data_frame["Abs_Phe_g"] : 0;
@@ -425,7 +425,7 @@ namespace TelbeVan
                 dbl4 = cModel.Tbl6_4_data_frame.ContainsKey("Du_ThrEndP") ? cModel.Tbl6_4_data_frame["Du_ThrEndP"] : 0;
                 dbl5 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Thr") ? cModel.Tbl6_4_data_frame["Du_Thr"] : 0;
                 dbl6 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Thr24h") ? cModel.Tbl6_4_data_frame["Du_Thr24h"] : 0;
-                dbl7 = -1111;
+                dbl7 = Constants.DOUBLE_BLANK;
                 dbl8 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdThrRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdThrRUPIn"] : 0;
                 dbl9 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdThrMic") ? cModel.Tbl6_4_data_frame["Du_IdThrMic"] : 0;
                 dbl10 = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Thr_g") ? cModel.Tbl6_4_data_frame["Abs_Thr_g"] : 0;
@@ -472,7 +472,7 @@ namespace TelbeVan
                 dbl4 = cModel.Tbl6_4_data_frame.ContainsKey("Du_TrpEndP") ? cModel.Tbl6_4_data_frame["Du_TrpEndP"] : 0;
                 dbl5 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Trp") ? cModel.Tbl6_4_data_frame["Du_Trp"] : 0;
                 dbl6 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Trp24h") ? cModel.Tbl6_4_data_frame["Du_Trp24h"] : 0;
-                dbl7 = -1111;
+                dbl7 = Constants.DOUBLE_BLANK;
                 dbl8 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdTrpRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdTrpRUPIn"] : 0;
                 dbl9 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdTrpMic") ? cModel.Tbl6_4_data_frame["Du_IdTrpMic"] : 0;
                 dbl10 = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Trp_g") ? cModel.Tbl6_4_data_frame["Abs_Trp_g"] : 0;
@@ -519,7 +519,7 @@ namespace TelbeVan
                 dbl4 = cModel.Tbl6_4_data_frame.ContainsKey("Du_ValEndP") ? cModel.Tbl6_4_data_frame["Du_ValEndP"] : 0;
                 dbl5 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Val") ? cModel.Tbl6_4_data_frame["Du_Val"] : 0;
                 dbl6 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Val24h") ? cModel.Tbl6_4_data_frame["Du_Val24h"] : 0;
-                dbl7 = -1111;
+                dbl7 = Constants.DOUBLE_BLANK;
                 dbl8 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdValRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdValRUPIn"] : 0;
                 dbl9 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdValMic") ? cModel.Tbl6_4_data_frame["Du_IdValMic"] : 0;
                 dbl10 = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Val_g") ? cModel.Tbl6_4_data_frame["Abs_Val_g"] : 0;

@@ -169,12 +169,12 @@ namespace TelbeVan
                 // Only the concentration in column 2 and the intake in column 4 come from the
                 // model for the other vitamins. The requirement-related columns get -9999 and are
                 // left for the formatter to render.
-                dblReqConc = -9999.0D;
+                dblReqConc = Constants.DOUBLE_NA;
                 dblIntake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_B_CaroteneIn") ? cModel.Tbl7_3_data_frame["Dt_B_CaroteneIn"] : 0.0D;
                 // Same -9999 value as column 3. No requirement or balance is looked up for the
                 // other vitamins.
-                dblReq = -9999.0D;
-                dblBal = -9999.0D;
+                dblReq = Constants.DOUBLE_NA;
+                dblBal = Constants.DOUBLE_NA;
                 // The other vitamins use two decimals in the concentration columns, where A, D and
                 // E use one, because mg/kg values are much smaller.
                 cell_2_content = CPackage.ToString2Decimals(dblConc.ToString());
@@ -196,10 +196,10 @@ namespace TelbeVan
                 // Biotin
                 cell_1_content = "Biotin";
                 dblConc = cModel.Tbl7_3_data_frame.ContainsKey("Dt_Biotin") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_Biotin"]) : 0.0D;
-                dblReqConc = -9999.0D;
+                dblReqConc = Constants.DOUBLE_NA;
                 dblIntake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_BiotinIn") ? cModel.Tbl7_3_data_frame["Dt_BiotinIn"] : 0.0D;
-                dblReq = -9999.0D;
-                dblBal = -9999.0D;
+                dblReq = Constants.DOUBLE_NA;
+                dblBal = Constants.DOUBLE_NA;
                 cell_2_content = CPackage.ToString2Decimals(dblConc.ToString());
                 cell_3_content = CPackage.ToString2Decimals(dblReqConc.ToString());
                 cell_4_content = CPackage.ToStringNoDecimals(dblIntake.ToString());
@@ -219,10 +219,10 @@ namespace TelbeVan
                 // Choline
                 cell_1_content = "Choline";
                 dblConc = cModel.Tbl7_3_data_frame.ContainsKey("Dt_Choline") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_Choline"]) : 0.0D;
-                dblReqConc = -9999.0D;
+                dblReqConc = Constants.DOUBLE_NA;
                 dblIntake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_CholineIn") ? cModel.Tbl7_3_data_frame["Dt_CholineIn"] : 0.0D;
-                dblReq = -9999.0D;
-                dblBal = -9999.0D;
+                dblReq = Constants.DOUBLE_NA;
+                dblBal = Constants.DOUBLE_NA;
                 cell_2_content = CPackage.ToString2Decimals(dblConc.ToString());
                 cell_3_content = CPackage.ToString2Decimals(dblReqConc.ToString());
                 cell_4_content = CPackage.ToStringNoDecimals(dblIntake.ToString());
@@ -242,10 +242,10 @@ namespace TelbeVan
                 // Niacin
                 cell_1_content = "Niacin";
                 dblConc = cModel.Tbl7_3_data_frame.ContainsKey("Dt_Niacin") ? (multiplier * cModel.Tbl7_3_data_frame["Dt_Niacin"]) : 0.0D;
-                dblReqConc = -9999.0D;
+                dblReqConc = Constants.DOUBLE_NA;
                 dblIntake = cModel.Tbl7_3_data_frame.ContainsKey("Dt_NiacinIn") ? cModel.Tbl7_3_data_frame["Dt_NiacinIn"] : 0.0D;
-                dblReq = -9999.0D;
-                dblBal = -9999.0D;
+                dblReq = Constants.DOUBLE_NA;
+                dblBal = Constants.DOUBLE_NA;
                 cell_2_content = CPackage.ToString2Decimals(dblConc.ToString());
                 cell_3_content = CPackage.ToString2Decimals(dblReqConc.ToString());
                 cell_4_content = CPackage.ToStringNoDecimals(dblIntake.ToString());
