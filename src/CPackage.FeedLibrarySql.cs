@@ -555,7 +555,7 @@ namespace TelbeVan
         public static int ComboBoxGetTextRobust(ComboBox Cbo, out string StrText)
         {
             int IntIndex;
-            StrText = Cbo.Text.ToString();
+            StrText = Cbo.Text;
             if (String.IsNullOrEmpty(StrText))
             {   // result is empty or null
                 return -1;
@@ -980,7 +980,7 @@ namespace TelbeVan
             {
                 // Renames only the first exact match. The table is then re-sorted, because the new
                 // name can change the row's position.
-                row_wrk["Fd_Name"] = StrFd_Name_New.ToString();
+                row_wrk["Fd_Name"] = StrFd_Name_New;
                 SQLSortAndRenumberDataTable_Ration();
             }
         }

@@ -678,61 +678,61 @@ namespace TelbeVan
                 sName = "Trg_AbsHis_NPHis";
                 dblValue = 0.75;
                 sTip = "His Efficiency (g/g)";
-                InitDataTable_Efficiency_OneRow(iNumber.ToString(), sName.ToString(), dblValue.ToString(), sTip.ToString());
+                InitDataTable_Efficiency_OneRow(iNumber.ToString(), sName, dblValue.ToString(), sTip);
 
                 iNumber = 2;
                 sName = "Trg_AbsIle_NPIle";
                 dblValue = 0.71;
                 sTip = "Ile Efficiency (g/g)";
-                InitDataTable_Efficiency_OneRow(iNumber.ToString(), sName.ToString(), dblValue.ToString(), sTip.ToString());
+                InitDataTable_Efficiency_OneRow(iNumber.ToString(), sName, dblValue.ToString(), sTip);
 
                 iNumber = 3;
                 sName = "Trg_AbsLeu_NPLeu";
                 dblValue = 0.73;
                 sTip = "Leu Efficiency (g/g)";
-                InitDataTable_Efficiency_OneRow(iNumber.ToString(), sName.ToString(), dblValue.ToString(), sTip.ToString());
+                InitDataTable_Efficiency_OneRow(iNumber.ToString(), sName, dblValue.ToString(), sTip);
 
                 iNumber = 4;
                 sName = "Trg_AbsLys_NPLys";
                 dblValue = 0.72;
                 sTip = "Lys Efficiency (g/g)";
-                InitDataTable_Efficiency_OneRow(iNumber.ToString(), sName.ToString(), dblValue.ToString(), sTip.ToString());
+                InitDataTable_Efficiency_OneRow(iNumber.ToString(), sName, dblValue.ToString(), sTip);
 
                 iNumber = 5;
                 sName = "Trg_AbsMet_NPMet";
                 dblValue = 0.73;
                 sTip = "Met Efficiency (g/g)";
-                InitDataTable_Efficiency_OneRow(iNumber.ToString(), sName.ToString(), dblValue.ToString(), sTip.ToString());
+                InitDataTable_Efficiency_OneRow(iNumber.ToString(), sName, dblValue.ToString(), sTip);
 
                 iNumber = 6;
                 sName = "Trg_AbsPhe_NPPhe";
                 dblValue = 0.60;
                 sTip = "Phe Efficiency (g/g)";
-                InitDataTable_Efficiency_OneRow(iNumber.ToString(), sName.ToString(), dblValue.ToString(), sTip.ToString());
+                InitDataTable_Efficiency_OneRow(iNumber.ToString(), sName, dblValue.ToString(), sTip);
 
                 iNumber = 7;
                 sName = "Trg_AbsThr_NPThr";
                 dblValue = 0.64;
                 sTip = "Thr Efficiency (g/g)";
-                InitDataTable_Efficiency_OneRow(iNumber.ToString(), sName.ToString(), dblValue.ToString(), sTip.ToString());
+                InitDataTable_Efficiency_OneRow(iNumber.ToString(), sName, dblValue.ToString(), sTip);
 
                 iNumber = 8;
                 sName = "Trg_AbsTrp_NPTrp";
                 dblValue = 0.86;
                 sTip = "Trp Efficiency (g/g)";
-                InitDataTable_Efficiency_OneRow(iNumber.ToString(), sName.ToString(), dblValue.ToString(), sTip.ToString());
+                InitDataTable_Efficiency_OneRow(iNumber.ToString(), sName, dblValue.ToString(), sTip);
 
                 iNumber = 9;
                 sName = "Trg_AbsVal_NPVal";
                 dblValue = 0.74;
                 sTip = "Val Efficiency (g/g)";
-                InitDataTable_Efficiency_OneRow(iNumber.ToString(), sName.ToString(), dblValue.ToString(), sTip.ToString());
+                InitDataTable_Efficiency_OneRow(iNumber.ToString(), sName, dblValue.ToString(), sTip);
 
                 iNumber = 10;
                 sName = "Trg_MP_NP";
                 dblValue = 0.69;
                 sTip = "Target MP to NP Efficiency (g/g)";
-                InitDataTable_Efficiency_OneRow(iNumber.ToString(), sName.ToString(), dblValue.ToString(), sTip.ToString());
+                InitDataTable_Efficiency_OneRow(iNumber.ToString(), sName, dblValue.ToString(), sTip);
 
                 return true;
             }
@@ -813,7 +813,7 @@ namespace TelbeVan
                 {
                     if (dataTable_Efficiency.Tables[0].Rows[i][1].ToString() == sName.ToString())
                     {
-                        dataTable_Efficiency.Tables[0].Rows[i][2] = TestCase.ToString();
+                        dataTable_Efficiency.Tables[0].Rows[i][2] = TestCase;
                     }
                 }
             }

@@ -204,7 +204,7 @@ namespace TelbeVan
 				sName = "An_Breed";
 				sValue = CboAnimal_Breed;
 				sUnit = "N/A";
-				PopulateDataTable_Input_OneRow(iNo.ToString(), sName, sValue.ToString(), sUnit);
+				PopulateDataTable_Input_OneRow(iNo.ToString(), sName, sValue, sUnit);
 
 
 				// =======> 8 An_BW
@@ -313,7 +313,7 @@ namespace TelbeVan
 				{
 					sValue = "Calf";
 				}
-				PopulateDataTable_Input_OneRow(iNo.ToString(), sName, sValue.ToString(), sUnit);
+				PopulateDataTable_Input_OneRow(iNo.ToString(), sName, sValue, sUnit);
 
 
 
@@ -408,7 +408,7 @@ namespace TelbeVan
 				sName = "f";
 				sValue = "Read it separately";
 				sUnit = "N/A";
-				PopulateDataTable_Input_OneRow(iNo.ToString(), sName, sValue.ToString(), sUnit);
+				PopulateDataTable_Input_OneRow(iNo.ToString(), sName, sValue, sUnit);
 
 				// =======> 24 Fd_DMInp
 
@@ -416,7 +416,7 @@ namespace TelbeVan
 				sName = "Fd_DMInp";
 				sValue = "Read it separately";
 				sUnit = "N/A";
-				PopulateDataTable_Input_OneRow(iNo.ToString(), sName, sValue.ToString(), sUnit);
+				PopulateDataTable_Input_OneRow(iNo.ToString(), sName, sValue, sUnit);
 
 
 				// =======> 25 Fet_BWbrth
@@ -436,7 +436,7 @@ namespace TelbeVan
 				sName = "i";
 				sValue = "Read it separately";
 				sUnit = "N/A";
-				PopulateDataTable_Input_OneRow(iNo.ToString(), sName, sValue.ToString(), sUnit);
+				PopulateDataTable_Input_OneRow(iNo.ToString(), sName, sValue, sUnit);
 
 
 

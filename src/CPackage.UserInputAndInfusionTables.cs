@@ -62,7 +62,7 @@ namespace TelbeVan
         string strTip;
         // The radio button state is kept as the text "true"/"false", so any other text, including
         // an empty one, counts as imperial.
-        bool bIsMetric = (RdoMetric == "true") ? true : false;
+        bool bIsMetric = (RdoMetric == "true");
 
         //================================
         string str_dateTime = DateTime.Now.ToString("dddd, dd MMMM yyyy hh:mm:ss tt");
@@ -70,54 +70,54 @@ namespace TelbeVan
         //============================================
         i_NO = 0; strName = ""; dblValue = 0.0; strValue = ""; strUnit = ""; strTip = "";
         // i_NO is incremented before each row, so the first row is numbered 1.
-        i_NO++; strName = "Simulation File Name"; strValue = SimulationFileName; strUnit = ""; PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, strValue.ToString(), strUnit.ToString());
-        i_NO++; strName = "Excel File Creation Date and Time"; strValue = str_dateTime; strUnit = ""; PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, strValue.ToString(), strUnit.ToString());
-        i_NO++; strName = "Animal Type"; strValue = CboAnimal_Type; strUnit = ""; PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, strValue.ToString(), strUnit.ToString());
-        i_NO++; strName = "Animal Breed"; strValue = CboAnimal_Breed; strUnit = ""; PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, strValue.ToString(), strUnit.ToString());
+        i_NO++; strName = "Simulation File Name"; strValue = SimulationFileName; strUnit = ""; PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, strValue, strUnit);
+        i_NO++; strName = "Excel File Creation Date and Time"; strValue = str_dateTime; strUnit = ""; PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, strValue, strUnit);
+        i_NO++; strName = "Animal Type"; strValue = CboAnimal_Type; strUnit = ""; PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, strValue, strUnit);
+        i_NO++; strName = "Animal Breed"; strValue = CboAnimal_Breed; strUnit = ""; PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, strValue, strUnit);
         //MatureWt
         i_NO++; strName = "Mature Weight"; dblValue = ConvertToDouble(TxtMature_Weight);
         strUnit = bIsMetric ? "kg" : "lb";
-        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
         //Age
         i_NO++; strName = "Age"; dblValue = ConvertToDouble(TxtAge);
         strUnit = "months";
         // Calf age is entered in weeks, while every other animal type uses months.
         if (CboAnimal_Type == "Young Calf") strUnit = "Weeks";
-        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
         //Body Weight
         i_NO++; strName = "Body Weight"; dblValue = ConvertToDouble(TxtBody_Weight);
         strUnit = bIsMetric ? "kg" : "lb";
-        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
         //Condition Scores
         i_NO++; strName = "Condition Score"; dblValue = ConvertToDouble(TxtCondition_Score);
         strUnit = "(1 - 5)";
-        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
         //Percent First Parity
         i_NO++; strName = "Percent First Parity"; if (CboAnimal_Type == "Young Calf") strName = "Percent Hefiers";
         dblValue = ConvertToDouble(TxtPct_First_Parity);
         strUnit = "(1 - 100)";
-        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
         //Days_in_Milk
         i_NO++; strName = "Days in Milk"; dblValue = ConvertToDouble(TxtDays_in_Milk);
         strUnit = "days";
-        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
         //Age_At_First_Calving
         i_NO++; strName = "Age at First Calving"; dblValue = ConvertToDouble(TxtAge_At_First_Calving);
         strUnit = "months";
-        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
         //=========
         if (CboAnimal_Type == "Lactating Cow")
         {
           i_NO++; strName = "Days Pregnant"; dblValue = ConvertToDouble(TxtDays_Pregnant);
           strUnit = "days";
-          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
         }
         // Temperature is only shown for calves, so its unit text says so in the report.
         if (CboAnimal_Type == "Young Calf")
         {
           i_NO++; strName = "Temperature"; dblValue = ConvertToDouble(TxtTemperature);
           strUnit = (bIsMetric ? "C" : "F") + " (Applies only to calves)";
-          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
         }
         //=========
         //Grazing
@@ -126,7 +126,7 @@ namespace TelbeVan
         // read without a code table.
         dblValue = RdoGrazing == "true" ? 1 : 0;
         strUnit = dblValue == 0 ? "No" : "Yes";
-        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
         //Topography
         if (RdoGrazing == "true")
         {
@@ -138,32 +138,32 @@ namespace TelbeVan
           if (CboTopography == "Mild") { dblValue = 1.0; strUnit = "Mild"; }
           if (CboTopography == "Moderate") { dblValue = 2.0; strUnit = "Moderate"; }
           if (CboTopography == "Severe") { dblValue = 3.0; strUnit = "Severe"; }
-          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
 
           //TxtDistance_Pasture_Milking_Center
           i_NO++; strName = "Distance Between Pasture and Milking"; dblValue = ConvertToDouble(TxtDistance_Pasture_Milking_Center);
           strUnit = bIsMetric ? "km" : "mile";
-          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
 
           //TxtOne_Way_Trips			
           i_NO++; strName = "On-Way Trips"; dblValue = ConvertToDouble(TxtOne_Way_Trips);
           strUnit = "times/day";
-          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
         }
 
         //============================================
         //Calf_Birth_Weight
         i_NO++; strName = "Calf Birth Weight"; dblValue = ConvertToDouble(TxtCalf_Birth_Weight);
         strUnit = bIsMetric ? "kg" : "lb";
-        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
         //Growth Rate
         i_NO += 1; strName = "Growth Rate (Frame Gain)"; dblValue = ConvertToDouble(TxtGrowth_Rate);
         strUnit = bIsMetric ? "kg/day" : "lb/day";
-        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
         //BodyReserveRate
         i_NO += 1; strName = "Body Reserve Replenishment Rate"; dblValue = ConvertToDouble(TxtBody_Reserve_Replenishment_Rate);
         strUnit = bIsMetric ? "kg/day" : "lb/day";
-        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
 
         //=========
         if (CboAnimal_Type == "Lactating Cow")
@@ -171,34 +171,34 @@ namespace TelbeVan
           //Milk_Production
           i_NO += 1; strName = "Milk Production"; dblValue = ConvertToDouble(TxtMilk_Production);
           strUnit = bIsMetric ? "kg" : "lb";
-          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
 
           //TxtTimes_Milked_per_Day
           i_NO += 1; strName = "Times Milked per Day"; dblValue = ConvertToDouble(TxtTimes_Milked_per_Day);
           strUnit = "times";
-          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
 
           //Milk_Fat
           i_NO += 1; strName = "Milk fat"; dblValue = ConvertToDouble(TxtMilk_Fat);
           strUnit = "%";
-          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
 
           //Milk_Protein
           i_NO++; strName = (RdoTrue_Protein == "true") ? "Milk True Protein" : "Milk Crude Protein";
           dblValue = ConvertToDouble(TxtMilk_Protein);
           strUnit = "%";
-          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
 
           //Milk_Lactose
           i_NO++; strName = "Milk Lacrose"; dblValue = ConvertToDouble(TxtMilk_Lactose);
           strUnit = "%";
-          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
 
           //Rolling_Herd_Average
           i_NO++; strName = RdoTrue_Protein2 == "true" ? "Milk True Protein: Roling Herd Average (RHA)" : "Milk Crude Protein: Roling Herd Average(RHA)";
           dblValue = ConvertToDouble(TxtRolling_Herd_Average);
           strUnit = bIsMetric ? "kg" : "lb";
-          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
         }
 
 
@@ -210,12 +210,12 @@ namespace TelbeVan
           // The test is case sensitive and expects "NO" in capitals but "Yes" in mixed case. Any
           // other text falls through to 0 with an empty unit.
           dblValue = 0.0; strUnit = ""; if (CboDiscount_ME == "NO") { dblValue = 0.0; strUnit = "No"; } else if (CboDiscount_ME == "Yes") { dblValue = 1.0; strUnit = "Yes"; }
-          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
           //
           //Milk_Replacer
           i_NO += 1; strName = "Does milk replacer contain plant protein sources?";
           dblValue = 0.0; strUnit = ""; if (CboMilk_Replacer == "NO") { dblValue = 0.0; strUnit = "No"; } else if (CboMilk_Replacer == "Yes") { dblValue = 1.0; strUnit = "Yes"; }
-          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
         }
         else//Cows
         {
@@ -224,12 +224,12 @@ namespace TelbeVan
           // In-vitro NDF use is coded 0 for Do not use, 1 for forages and 2 for all feeds. Text
           // that matches none of these gives 0 with an empty unit.
           dblValue = 0.0; strUnit = ""; if (CboActivate_InVitro_NDF48 == "Do not use") { dblValue = 0.0; strUnit = "Do not use"; } else if (CboActivate_InVitro_NDF48 == "Use for forages") { dblValue = 1.0; strUnit = "Use for forages"; } else if (CboActivate_InVitro_NDF48 == "Use for all") { dblValue = 2.0; strUnit = "Use for all feeds"; }
-          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
           //Use_monensin
           i_NO += 1; strName = "Feeding Monensin at 250 to 450 mg/day?";
           // The monensin row is written as a whole number (0 or 1), not as a double.
           int n_Tmp = 0; strUnit = ""; if (CboMonensin == "NO") { n_Tmp = 0; strUnit = "No"; } else if (CboMonensin == "Yes") { n_Tmp = 1; strUnit = "Yes"; }
-          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, n_Tmp.ToString(), strUnit.ToString());
+          PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, n_Tmp.ToString(), strUnit);
         }
 
 
@@ -239,7 +239,7 @@ namespace TelbeVan
         dblValue = DIET_TOTAL_AMT_DM_METRIC;
         if (!bIsMetric) dblValue /= dblConversion_Factor_lb_kg;
         strUnit = bIsMetric ? "kg" : "lb";
-        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit.ToString());
+        PopulateDataTable_Input_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strUnit);
 
         //
         return true;
@@ -724,100 +724,100 @@ namespace TelbeVan
         //============================================
         i_NO = 0; strName = ""; dblValue = 0.0;  strTip = "";
         i_NO = 1; strName = "Inf_Acet_g"; dblValue = 0.0; strTip = "Acetate (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 2; strName = "Inf_ADF_g"; dblValue = 0.0; strTip = "Acid Detergent Fiber (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 3; strName = "Inf_Arg_g"; dblValue = 0.0; strTip = "Arginine (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 4; strName = "Inf_Ash_g"; dblValue = 0.0; strTip = "Ash (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 5; strName = "Inf_Butr_g"; dblValue = 0.0; strTip = "Butyrate (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 6; strName = "Inf_CP_g"; dblValue = 0.0; strTip = "Crude Protein (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 7; strName = "Inf_CPARum_CP"; dblValue = 0.0; strTip = "CP A fraction, in situ (% of CP)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 8; strName = "Inf_CPBRum_CP"; dblValue = 0.0; strTip = "CP B fraction, in situ (% of CP)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 9; strName = "Inf_CPCRum_CP"; dblValue = 0.0; strTip = "CP C  fraction, in situ (% of CP)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 10; strName = "Inf_dcFA"; dblValue = 0.0; strTip = "Fatty Acid Digestibility (% of FA)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 11; strName = "Inf_dcRUP"; dblValue = 0.0; strTip = "RUP Digestibility (% of RUP)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 12; strName = "Inf_DM_g"; dblValue = 0.0; strTip = "Dry Matter (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 13; strName = "Inf_EE_g"; dblValue = 0.0; strTip = "Ether Extract (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 14; strName = "Inf_FA_g"; dblValue = 0.0; strTip = "Total Fatty Acids (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 15; strName = "Inf_Glc_g"; dblValue = 0.0; strTip = "Glucose (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 16; strName = "Inf_His_g"; dblValue = 0.0; strTip = "Histidine (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 17; strName = "Inf_Ile_g"; dblValue = 0.0; strTip = "Isoleucine (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 18; strName = "Inf_KdCPB"; dblValue = 0.0; strTip = "Kd of CP B fraction, in situ (%/h)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 19; strName = "Inf_Leu_g"; dblValue = 0.0; strTip = "Leucine (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 20; strName = "Inf_Lys_g"; dblValue = 0.0; strTip = "Lysine (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 21; strName = "Inf_Met_g"; dblValue = 0.0; strTip = "Methionine (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 22; strName = "Inf_NDF_g"; dblValue = 0.0; strTip = "NDF (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 23; strName = "Inf_NPNCP_g"; dblValue = 0.0; strTip = "None-Protein Nitrogen (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 24; strName = "Inf_Phe_g"; dblValue = 0.0; strTip = "Phenylalanine (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 25; strName = "Inf_Prop_g"; dblValue = 0.0; strTip = "Propionate (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 26; strName = "Inf_St_g"; dblValue = 0.0; strTip = "Starch (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 27; strName = "Inf_Thr_g"; dblValue = 0.0; strTip = "Threonine (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 28; strName = "Inf_Trp_g"; dblValue = 0.0; strTip = "Tryptophan (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 29; strName = "Inf_ttdcSt"; dblValue = 0.0; strTip = "Starch Digestibility (% of Starch)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 30; strName = "Inf_Val_g"; dblValue = 0.0; strTip = "Valine (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 31; strName = "Inf_VFA_g"; dblValue = 0.0; strTip = "Volatile Fatty Acids (g)";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         i_NO = 32; strName = "Inf_Location"; dblValue = 3.0; strTip = "Infusion Site";
-        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip.ToString());
+        InitDataTable_Infusion_OneRow(i_NO.ToString(), strName, dblValue.ToString(), strTip);
 
         return true;
       }

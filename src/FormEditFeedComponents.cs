@@ -388,8 +388,8 @@ namespace TelbeVan
         bool AreOrganicP_and_InorganicP_SumsTo100()
         {
             // the values must sum to 100 % exactly (or all be zero)
-            double por = CPackage.ConvertToDouble(ArrTextBoxes[55].Text.ToString());
-            double pinorg = CPackage.ConvertToDouble(ArrTextBoxes[54].Text.ToString());
+            double por = CPackage.ConvertToDouble(ArrTextBoxes[55].Text);
+            double pinorg = CPackage.ConvertToDouble(ArrTextBoxes[54].Text);
             double ltotal = por + pinorg;
             if (ltotal == 100 || ltotal == 0)
             {
@@ -413,9 +413,9 @@ namespace TelbeVan
         {
             bool OK = false;
             // the values must sum to 100 % exactly (or all be zero)
-            double ina = CPackage.ConvertToDouble(ArrTextBoxes[18].Text.ToString());
-            double inb = CPackage.ConvertToDouble(ArrTextBoxes[19].Text.ToString());
-            double inc = CPackage.ConvertToDouble(ArrTextBoxes[20].Text.ToString());
+            double ina = CPackage.ConvertToDouble(ArrTextBoxes[18].Text);
+            double inb = CPackage.ConvertToDouble(ArrTextBoxes[19].Text);
+            double inc = CPackage.ConvertToDouble(ArrTextBoxes[20].Text);
             double ltotal = ina + inb + inc;
             if (ltotal == 100 || ltotal == 0)
             {
@@ -466,7 +466,7 @@ namespace TelbeVan
         private bool IsTextOK(object sender)
         {
             TextBox textBox = (TextBox)sender;
-            string text = textBox.Text.ToString();
+            string text = textBox.Text;
 
             int lvl = 0;
             string name = "";
@@ -488,7 +488,7 @@ namespace TelbeVan
 
             // Trim any leading or trailing spaces that the suer might put in the input
             text = text.Trim();
-            textBox.Text = text.ToString();
+            textBox.Text = text;
 
             if (string.IsNullOrEmpty(text))
             {
@@ -511,7 +511,7 @@ namespace TelbeVan
         private bool IsNutOK(object sender, bool IsNullOK, bool IsZeroOk)
         {
             TextBox textBox = (TextBox)sender;
-            string text = textBox.Text.ToString();
+            string text = textBox.Text;
 
             int lvl = 0;
             string name = "";
@@ -535,7 +535,7 @@ namespace TelbeVan
 
             // Trim any leading or trailing spaces that the suer might put in the input
             text = text.Trim();
-            textBox.Text = text.ToString();
+            textBox.Text = text;
 
             if (string.IsNullOrEmpty(text))
             {
@@ -573,7 +573,7 @@ namespace TelbeVan
             int ok;
             ok = CPackage.ComboBoxGetTextRobust(CboCategories, out categoryName);
             string feedName = "";
-            feedName = TxtName.Text.ToString();
+            feedName = TxtName.Text;
             // Only fields whose name matches heading 14's name, ignoring case, in the Additive or
             // Vitamin/Mineral categories are exempt, and only from the 100 % cap.
             if ((ok == 0) && ((categoryName == "Additive") || (categoryName == "Vitamin/Mineral")) &&
@@ -673,19 +673,19 @@ namespace TelbeVan
             //
             // Edit the feed in dgv and then the SQL table named "FeedList"
             //
-            dgv.Rows[1].Cells[1].Value = TxtUID.Text.ToString();
+            dgv.Rows[1].Cells[1].Value = TxtUID.Text;
             // Row 0, Feed Library, is shown read-only and is not written back.
-            dgv.Rows[2].Cells[1].Value = TxtIndex.Text.ToString();
-            dgv.Rows[3].Cells[1].Value = TxtName.Text.ToString();
+            dgv.Rows[2].Cells[1].Value = TxtIndex.Text;
+            dgv.Rows[3].Cells[1].Value = TxtName.Text;
             dgv.Rows[4].Cells[1].Value = (CPackage.ComboBoxGetText(CboCategories));
-            dgv.Rows[5].Cells[1].Value = TxtType.Text.ToString();
-            dgv.Rows[6].Cells[1].Value = TxtDM.Text.ToString();
-            dgv.Rows[7].Cells[1].Value = TxtConcentration.Text.ToString();
-            dgv.Rows[8].Cells[1].Value = TxtLocked.Text.ToString();
+            dgv.Rows[5].Cells[1].Value = TxtType.Text;
+            dgv.Rows[6].Cells[1].Value = TxtDM.Text;
+            dgv.Rows[7].Cells[1].Value = TxtConcentration.Text;
+            dgv.Rows[8].Cells[1].Value = TxtLocked.Text;
             // Nutrients
             for (int lpk = 9; lpk < ArrTextBoxes.Length && lpk < dgv.Rows.Count; lpk++)
             {
-                dgv.Rows[lpk].Cells[1].Value = ArrTextBoxes[lpk].Text.ToString();
+                dgv.Rows[lpk].Cells[1].Value = ArrTextBoxes[lpk].Text;
             }
 
             // Use the SQL database to update the table named "FeedList".
@@ -703,8 +703,8 @@ namespace TelbeVan
             {
                 //columns: Feed_Index, Feed_Name, DM_Percent, Weight_kg, Weight_percent
 
-                CPackage.DataTable_Ration.Rows[index][1] = TxtName.Text.ToString(); ;
-                CPackage.DataTable_Ration.Rows[index][2] = TxtDM.Text.ToString(); ;
+                CPackage.DataTable_Ration.Rows[index][1] = TxtName.Text; ;
+                CPackage.DataTable_Ration.Rows[index][2] = TxtDM.Text; ;
                 CPackage.SQLSortAndRenumberDataTable_Ration();
             }
 
@@ -740,7 +740,7 @@ namespace TelbeVan
         private bool IsNameOK(object sender)
         {
             TextBox textBox = (TextBox)sender;
-            string str = textBox.Text.ToString();
+            string str = textBox.Text;
             string str_old = StrFd_Name_Old;
             string caption = "";
 
@@ -910,7 +910,7 @@ namespace TelbeVan
             // Same Tag and trim steps as IsNutOK, but the text must be an integer within min..max
             // inclusive. "12.0" fails, and "007" is written back as "7".
             TextBox textBox = (TextBox)sender;
-            string text = textBox.Text.ToString();
+            string text = textBox.Text;
 
             int lvl = 0;
             string name = "";
@@ -932,7 +932,7 @@ namespace TelbeVan
 
             // Trim any leading or trailing spaces that the suer might put in the input
             text = text.Trim();
-            textBox.Text = text.ToString();
+            textBox.Text = text;
 
             if (string.IsNullOrEmpty(text))
             {
@@ -1149,15 +1149,15 @@ namespace TelbeVan
 
         private double Extrcat_and_Esimate_Feed_RUP()
         {
-            string forage_or_concen = TxtType.Text.ToString();
+            string forage_or_concen = TxtType.Text;
             string cat = CPackage.ComboBoxGetText(CboCategories);
-            double fd_CP = CPackage.ConvertToDouble(ArrTextBoxes[14].Text.ToString());
-            double fd_NPN = CPackage.ConvertToDouble(ArrTextBoxes[25].Text.ToString());
-            double fd_pfrA = CPackage.ConvertToDouble(ArrTextBoxes[18].Text.ToString());
-            double fd_pfrB = CPackage.ConvertToDouble(ArrTextBoxes[19].Text.ToString());
-            double fd_pfrC = CPackage.ConvertToDouble(ArrTextBoxes[20].Text.ToString());
-            double fd_KdRUP = CPackage.ConvertToDouble(ArrTextBoxes[23].Text.ToString());
-            double fd_RUP = CPackage.ConvertToDouble(ArrTextBoxes[24].Text.ToString());
+            double fd_CP = CPackage.ConvertToDouble(ArrTextBoxes[14].Text);
+            double fd_NPN = CPackage.ConvertToDouble(ArrTextBoxes[25].Text);
+            double fd_pfrA = CPackage.ConvertToDouble(ArrTextBoxes[18].Text);
+            double fd_pfrB = CPackage.ConvertToDouble(ArrTextBoxes[19].Text);
+            double fd_pfrC = CPackage.ConvertToDouble(ArrTextBoxes[20].Text);
+            double fd_KdRUP = CPackage.ConvertToDouble(ArrTextBoxes[23].Text);
+            double fd_RUP = CPackage.ConvertToDouble(ArrTextBoxes[24].Text);
             double dbl_RUP;
 
             // Arguments are not passed in the order they are read: fd_NPN (box 25) goes last,
@@ -1170,23 +1170,23 @@ namespace TelbeVan
 
         private double Extrcat_and_Estimate_Feed_DE()
         {
-            double Ash = CPackage.ConvertToDouble(ArrTextBoxes[41].Text.ToString());
-            double CP = CPackage.ConvertToDouble(ArrTextBoxes[14].Text.ToString());
-            double DE = CPackage.ConvertToDouble(ArrTextBoxes[9].Text.ToString());
-            double Fat = CPackage.ConvertToDouble(ArrTextBoxes[40].Text.ToString());
-            double dRUP = CPackage.ConvertToDouble(ArrTextBoxes[21].Text.ToString());
-            double FatDigest =CPackage.ConvertToDouble(ArrTextBoxes[39].Text.ToString());
-            double FatDig = CPackage.ConvertToDouble(ArrTextBoxes[39].Text.ToString());
-            double Lig = CPackage.ConvertToDouble(ArrTextBoxes[13].Text.ToString());
-            double NDF = CPackage.ConvertToDouble(ArrTextBoxes[11].Text.ToString());
-            double IVNDFD = CPackage.ConvertToDouble(ArrTextBoxes[12].Text.ToString());
-            double RUP = CPackage.ConvertToDouble(ArrTextBoxes[24].Text.ToString());
+            double Ash = CPackage.ConvertToDouble(ArrTextBoxes[41].Text);
+            double CP = CPackage.ConvertToDouble(ArrTextBoxes[14].Text);
+            double DE = CPackage.ConvertToDouble(ArrTextBoxes[9].Text);
+            double Fat = CPackage.ConvertToDouble(ArrTextBoxes[40].Text);
+            double dRUP = CPackage.ConvertToDouble(ArrTextBoxes[21].Text);
+            double FatDigest =CPackage.ConvertToDouble(ArrTextBoxes[39].Text);
+            double FatDig = CPackage.ConvertToDouble(ArrTextBoxes[39].Text);
+            double Lig = CPackage.ConvertToDouble(ArrTextBoxes[13].Text);
+            double NDF = CPackage.ConvertToDouble(ArrTextBoxes[11].Text);
+            double IVNDFD = CPackage.ConvertToDouble(ArrTextBoxes[12].Text);
+            double RUP = CPackage.ConvertToDouble(ArrTextBoxes[24].Text);
             // Derived as 100 minus box 24; for example, 35 gives 65.
             double RDP = 100 - RUP;
-            double Starch = CPackage.ConvertToDouble(ArrTextBoxes[15].Text.ToString());
-            double StarchDig = CPackage.ConvertToDouble(ArrTextBoxes[16].Text.ToString());
-            double TFA = CPackage.ConvertToDouble(ArrTextBoxes[40].Text.ToString());
-            string feedName = TxtName.Text.ToString();
+            double Starch = CPackage.ConvertToDouble(ArrTextBoxes[15].Text);
+            double StarchDig = CPackage.ConvertToDouble(ArrTextBoxes[16].Text);
+            double TFA = CPackage.ConvertToDouble(ArrTextBoxes[40].Text);
+            string feedName = TxtName.Text;
             string categoryName = "";
             // If no valid category can be read, the current box 9 value is returned, so DE keeps
             // its previous value.
@@ -1194,7 +1194,7 @@ namespace TelbeVan
             {
                 return DE;
             }
-            string type = TxtType.Text.ToString();
+            string type = TxtType.Text;
 
             // For "Young Calf", both fat digestibilities are forced to 81 whatever the boxes hold.
             if (CPackage.CboAnimal_Type == "Young Calf")
@@ -1250,8 +1250,8 @@ namespace TelbeVan
             // chosen by the Type text: Forage gives 48.3 and Concentrate gives 65, while any other
             // text keeps 0. The result is written back to box 12, so after one recalculation the
             // default is what the box holds.
-            double fd_dNDF48_NDF = CPackage.ConvertToDouble(ArrTextBoxes[12].Text.ToString());
-            string forage_or_consentrate = TxtType.Text.ToString();
+            double fd_dNDF48_NDF = CPackage.ConvertToDouble(ArrTextBoxes[12].Text);
+            string forage_or_consentrate = TxtType.Text;
 
             // use the default values
             if ((fd_dNDF48_NDF == 0) && (forage_or_consentrate == "Forage"))

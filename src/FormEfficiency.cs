@@ -153,10 +153,10 @@ namespace TelbeVan
             int i = CPackage.ConvertToInteger(curTxtBox.Tag.ToString());
 
             string curVarName = CPackage.dataTable_Efficiency.Tables[0].Rows[i].ItemArray[1].ToString();
-            string str = curTxtBox.Text.ToString();
+            string str = curTxtBox.Text;
             str = str.Trim();
             // The trimmed text is written back, so the box shows exactly what was validated.
-            curTxtBox.Text = str.ToString();
+            curTxtBox.Text = str;
 
             if (String.IsNullOrEmpty(str))
             {

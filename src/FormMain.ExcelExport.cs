@@ -103,7 +103,7 @@ namespace TelbeVan
                 else
                 {
                     string message1 = $"Error! Something went wrong and The Excel file {_xlsPath} was not created.";
-                    string title1 = $"Error";
+                    string title1 = "Error";
                     CPackage.MessageBox_OK_Error(message1, title1);
                 }
             }

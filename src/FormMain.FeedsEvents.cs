@@ -346,7 +346,7 @@ namespace TelbeVan
 
                 // relay on text, not Boolean
                 CPackage.ChkCompute_Mature_Weight = "true";
-                CPackage.TxtMature_Weight = TxtMature_Weight.Text.ToString();
+                CPackage.TxtMature_Weight = TxtMature_Weight.Text;
             }
             else
             {
@@ -452,7 +452,7 @@ namespace TelbeVan
             // The old value is read before the update, so ConvertSystem gets both the before and
             // after values. The handler runs for the button being unchecked as well as the one
             // being checked. Both calls pass the same pair.
-            string strOld = CPackage.RdoMetric.ToString();
+            string strOld = CPackage.RdoMetric;
             if (tmp_RdoMetric.Checked == true)
             {
                 CPackage.RdoMetric = "true";
@@ -463,14 +463,14 @@ namespace TelbeVan
                 CPackage.RdoMetric = "false";
                 CPackage.RdoEnglish = "true";
             }
-            string strNew = CPackage.RdoMetric.ToString();
+            string strNew = CPackage.RdoMetric;
 
             ConvertSystem(strOld, strNew);
         }
 
         private void MyRdoMetric_CheckedChanged()
         {
-            string strOld = CPackage.RdoMetric.ToString();
+            string strOld = CPackage.RdoMetric;
             if (RdoMetric.Checked == true)
             {
                 CPackage.RdoMetric = "true";
@@ -481,14 +481,14 @@ namespace TelbeVan
                 CPackage.RdoMetric = "false";
                 CPackage.RdoEnglish = "true";
             }
-            string strNew = CPackage.RdoMetric.ToString();
+            string strNew = CPackage.RdoMetric;
 
             ConvertSystem(strOld, strNew);
         }
 
         private void RdoDry_Matter_CheckedChanged(object sender, System.EventArgs e)
         {
-            string strOld = CPackage.RdoDry_Matter.ToString();
+            string strOld = CPackage.RdoDry_Matter;
 
             RadioButton tmp_RdoDry_Matter = (RadioButton)sender;
             if (tmp_RdoDry_Matter.Checked == true)
@@ -501,14 +501,14 @@ namespace TelbeVan
                 CPackage.RdoDry_Matter = "false";
                 CPackage.RdoAs_Fed = "true";
             }
-            string strNew = CPackage.RdoDry_Matter.ToString();
+            string strNew = CPackage.RdoDry_Matter;
 
             // do not need convert systems
         }
 
         private void MyRdoDry_Matter_CheckedChanged()
         {
-            string strOld = CPackage.RdoDry_Matter.ToString();
+            string strOld = CPackage.RdoDry_Matter;
 
             if (RdoDry_Matter.Checked == true)
             {
@@ -520,7 +520,7 @@ namespace TelbeVan
                 CPackage.RdoDry_Matter = "false";
                 CPackage.RdoAs_Fed = "true";
             }
-            string strNew = CPackage.RdoDry_Matter.ToString();
+            string strNew = CPackage.RdoDry_Matter;
 
             // do not need to convert systems
         }
@@ -545,7 +545,7 @@ namespace TelbeVan
             if (ChkCompute_Calf_Birth_Weight.Checked == true)
             {
                 TxtCalf_Birth_Weight.Text = CPackage.Mature_Weight2Calf_Birth_Weight(CboAnimal_Type.Text, TxtMature_Weight.Text, TxtPct_First_Parity.Text);
-                CPackage.TxtCalf_Birth_Weight = TxtCalf_Birth_Weight.Text.ToString();
+                CPackage.TxtCalf_Birth_Weight = TxtCalf_Birth_Weight.Text;
                 TxtCalf_Birth_Weight.ReadOnly = true;
 
                 //relay on text, not Boolean

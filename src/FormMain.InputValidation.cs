@@ -51,7 +51,7 @@ namespace TelbeVan
                 return false;
             }
 
-            string str = thisTextBox.Text.ToString();
+            string str = thisTextBox.Text;
             // Because IsNullOrWhiteSpace also covers the empty case, whitespace-only text is
             // rejected too.
             bool flgIsNullOrEmpty = str.Length == 0 || string.IsNullOrEmpty(str) || string.IsNullOrWhiteSpace(str);
@@ -81,7 +81,7 @@ namespace TelbeVan
                 return true;
             }
 
-            string str = thisTextBox.Text.ToString();
+            string str = thisTextBox.Text;
 
             double dblVal = 0;
 
@@ -113,7 +113,7 @@ namespace TelbeVan
                 return true;
             }
 
-            if (CPackage.ConvertToDouble(thisTextBox.Text.ToString()) < 0)
+            if (CPackage.ConvertToDouble(thisTextBox.Text) < 0)
             {
                 CPackage.MessageBox_OK_Error(string.Format("This field ({0}) must not be negative", strField_Name), strHeading);
                 e.Cancel = true;
@@ -139,7 +139,7 @@ namespace TelbeVan
                 return false;
             }
 
-            if (CPackage.ConvertToDouble(thisTextBox.Text.ToString()) <= 0)
+            if (CPackage.ConvertToDouble(thisTextBox.Text) <= 0)
             {
                 CPackage.MessageBox_OK_Error(string.Format("This field ({0}) must be greater than zero", strField_Name), strHeading);
                 e.Cancel = true;
@@ -172,7 +172,7 @@ namespace TelbeVan
                 return false;
             }
 
-            double dblVal = CPackage.ConvertToDouble(thisTextBox.Text.ToString());
+            double dblVal = CPackage.ConvertToDouble(thisTextBox.Text);
 
             string str = "";
             if (CPackage.RdoMetric == "true")
@@ -224,7 +224,7 @@ namespace TelbeVan
 
             string strHeading = "Validation Error";
 
-            double dblVal = CPackage.ConvertToDouble(thisTextBox.Text.ToString());
+            double dblVal = CPackage.ConvertToDouble(thisTextBox.Text);
 
             string str = "";
             if (CPackage.RdoMetric == "true")
@@ -264,7 +264,7 @@ namespace TelbeVan
             TextBox thisTextBox;
             thisTextBox = ((TextBox)sender);
 
-            string strText = thisTextBox.Text.ToString();
+            string strText = thisTextBox.Text;
 
             if (thisTextBox.ReadOnly == true)
             {
@@ -387,8 +387,8 @@ namespace TelbeVan
                 double dblTotal_Intake_NonLiquid_old = CPackage.Calc_NonLiquid_Feeds_InRation(
                                                                             DataGridView_Ration, CPackage.GridFeeds_Con);
 
-                double dblTotal_Intake_NonLiquid = CPackage.ConvertToDouble3Decimals(TxtTotal_Intake_NonLiquid.Text.ToString());
-                double dblTotal_Intake = CPackage.ConvertToDouble3Decimals(TxtTotal_Intake.Text.ToString());
+                double dblTotal_Intake_NonLiquid = CPackage.ConvertToDouble3Decimals(TxtTotal_Intake_NonLiquid.Text);
+                double dblTotal_Intake = CPackage.ConvertToDouble3Decimals(TxtTotal_Intake.Text);
 
                 string strFeeds_Con_Liquid = @"Calf Liquid Feed";
                 // The last grid row is skipped, so only rows before Rows.Count - 1 are treated as
@@ -478,7 +478,7 @@ namespace TelbeVan
                 {
                     // For a young calf the animal estimate becomes the non-liquid intake. The
                     // total intake is then rebuilt from it so liquid feeds stay fixed.
-                    TxtTotal_Intake_NonLiquid.Text = TxtEstimated_Intake_Animal.Text.ToString();
+                    TxtTotal_Intake_NonLiquid.Text = TxtEstimated_Intake_Animal.Text;
                     Set_Total_Intake_For_Young_Calf();
                 }
                 else
@@ -775,23 +775,23 @@ namespace TelbeVan
 
             TxtMature_Weight.Text = CPackage.Convert_StrVal(TxtMature_Weight.Text, "kg", oldRboMetric, newRboMetric);
             UnitMature_Weight.Text = CPackage.GetProperUnit("kg", newRboMetric);
-            CPackage.TxtMature_Weight = TxtMature_Weight.Text.ToString();
-            CPackage.UnitMature_Weight = UnitMature_Weight.Text.ToString();
+            CPackage.TxtMature_Weight = TxtMature_Weight.Text;
+            CPackage.UnitMature_Weight = UnitMature_Weight.Text;
 
             TxtBody_Weight.Text = CPackage.Convert_StrVal(TxtBody_Weight.Text, "kg", oldRboMetric, newRboMetric);
             UnitBody_Weight.Text = CPackage.GetProperUnit("kg", newRboMetric);
-            CPackage.TxtBody_Weight = TxtBody_Weight.Text.ToString();
-            CPackage.UnitBody_Weight = UnitBody_Weight.Text.ToString();
+            CPackage.TxtBody_Weight = TxtBody_Weight.Text;
+            CPackage.UnitBody_Weight = UnitBody_Weight.Text;
 
             TxtTemperature.Text = CPackage.Convert_StrVal(TxtTemperature.Text, "degree C", oldRboMetric, newRboMetric);
             UnitTemperature.Text = CPackage.GetProperUnit("degree C", newRboMetric);
-            CPackage.TxtTemperature = TxtTemperature.Text.ToString();
-            CPackage.UnitTemperature = UnitTemperature.Text.ToString();
+            CPackage.TxtTemperature = TxtTemperature.Text;
+            CPackage.UnitTemperature = UnitTemperature.Text;
 
             TxtDistance_Pasture_Milking_Center.Text = CPackage.Convert_StrVal(TxtDistance_Pasture_Milking_Center.Text, "km", oldRboMetric, newRboMetric);
             UnitDistance_Pasture_Milking_Center.Text = CPackage.GetProperUnit("km", newRboMetric);
-            CPackage.TxtDistance_Pasture_Milking_Center = TxtDistance_Pasture_Milking_Center.Text.ToString();
-            CPackage.UnitDistance_Pasture_Milking_Center = UnitDistance_Pasture_Milking_Center.Text.ToString();
+            CPackage.TxtDistance_Pasture_Milking_Center = TxtDistance_Pasture_Milking_Center.Text;
+            CPackage.UnitDistance_Pasture_Milking_Center = UnitDistance_Pasture_Milking_Center.Text;
         }
 
         private void ConvertSystem_Production_Tab(string oldRboMetric, string newRboMetric)
@@ -805,28 +805,28 @@ namespace TelbeVan
             // converted with the "kg" unit here; their labels keep their own units.
             TxtCalf_Birth_Weight.Text = CPackage.Convert_StrVal(TxtCalf_Birth_Weight.Text, "kg", oldRboMetric, newRboMetric);
             UnitCalf_Birth_Weight.Text = CPackage.GetProperUnit("kg", newRboMetric);
-            CPackage.TxtCalf_Birth_Weight = TxtCalf_Birth_Weight.Text.ToString();
-            CPackage.UnitCalf_Birth_Weight = UnitCalf_Birth_Weight.Text.ToString();
+            CPackage.TxtCalf_Birth_Weight = TxtCalf_Birth_Weight.Text;
+            CPackage.UnitCalf_Birth_Weight = UnitCalf_Birth_Weight.Text;
 
             TxtGrowth_Rate.Text = CPackage.Convert_StrVal(TxtGrowth_Rate.Text, "kg", oldRboMetric, newRboMetric);
             UnitGrowth_Rate.Text = CPackage.GetProperUnit("kg/d", newRboMetric);
-            CPackage.TxtGrowth_Rate = TxtGrowth_Rate.Text.ToString();
-            CPackage.UnitGrowth_Rate = UnitGrowth_Rate.Text.ToString();
+            CPackage.TxtGrowth_Rate = TxtGrowth_Rate.Text;
+            CPackage.UnitGrowth_Rate = UnitGrowth_Rate.Text;
 
             TxtBody_Reserve_Replenishment_Rate.Text = CPackage.Convert_StrVal(TxtBody_Reserve_Replenishment_Rate.Text, "kg", oldRboMetric, newRboMetric);
             UnitBody_Reserve_Replenishment_Rate.Text = CPackage.GetProperUnit("kg/d", newRboMetric);
-            CPackage.TxtBody_Reserve_Replenishment_Rate = TxtBody_Reserve_Replenishment_Rate.Text.ToString();
-            CPackage.UnitBody_Reserve_Replenishment_Rate = UnitBody_Reserve_Replenishment_Rate.Text.ToString();
+            CPackage.TxtBody_Reserve_Replenishment_Rate = TxtBody_Reserve_Replenishment_Rate.Text;
+            CPackage.UnitBody_Reserve_Replenishment_Rate = UnitBody_Reserve_Replenishment_Rate.Text;
 
             TxtMilk_Production.Text = CPackage.Convert_StrVal(TxtMilk_Production.Text, "kg", oldRboMetric, newRboMetric);
             UnitMilk_Production.Text = CPackage.GetProperUnit("kg", newRboMetric);
-            CPackage.TxtMilk_Production = TxtMilk_Production.Text.ToString();
-            CPackage.UnitMilk_Production = UnitMilk_Production.Text.ToString();
+            CPackage.TxtMilk_Production = TxtMilk_Production.Text;
+            CPackage.UnitMilk_Production = UnitMilk_Production.Text;
 
             TxtRolling_Herd_Average.Text = CPackage.Convert_StrVal(TxtRolling_Herd_Average.Text, "kg", oldRboMetric, newRboMetric);
             UnitRolling_Herd_Average.Text = CPackage.GetProperUnit("kg/305 d", newRboMetric);
-            CPackage.TxtRolling_Herd_Average = TxtRolling_Herd_Average.Text.ToString();
-            CPackage.UnitRolling_Herd_Average = UnitRolling_Herd_Average.Text.ToString();
+            CPackage.TxtRolling_Herd_Average = TxtRolling_Herd_Average.Text;
+            CPackage.UnitRolling_Herd_Average = UnitRolling_Herd_Average.Text;
         }
 
         private void ConvertSystem_Feeds_Tab(string oldRboMetric, string newRboMetric)

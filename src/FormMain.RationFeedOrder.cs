@@ -21,7 +21,7 @@ namespace TelbeVan
             {
                 Mytitle = "Loading Ration Results Sidebar";
                 // Nothing is read or changed before the user confirms.
-                if (CPackage.MessageBox_YesNo_Question(string.Format("Do you really want to load ration results sidebar? (Yes/No)"), Mytitle) == System.Windows.Forms.DialogResult.No)
+                if (CPackage.MessageBox_YesNo_Question("Do you really want to load ration results sidebar? (Yes/No)", Mytitle) == System.Windows.Forms.DialogResult.No)
                 {
                     return;//Exit Function
                 }

@@ -177,9 +177,9 @@ public partial class FormMain : Form
             return;
         }
 
-        string strMessage = $"locks the feed quantities and sets the [Total Intake] to the totals of [Qty] column of " +
-                            $"the grid. It then recalculates the feed percentages of all feeds such that their sum be equal to 100%. " +
-                            $"Each time you leave the Rations tab, the program performs the same task automatically." +
+        string strMessage = "locks the feed quantities and sets the [Total Intake] to the totals of [Qty] column of " +
+                            "the grid. It then recalculates the feed percentages of all feeds such that their sum be equal to 100%. " +
+                            "Each time you leave the Rations tab, the program performs the same task automatically." +
                             Environment.NewLine +
                             "Do you want to proceed? ";
         string strTitle = "Set to 100%";
@@ -335,7 +335,7 @@ public partial class FormMain : Form
     {
         for (int row = 0; row < CPackage.DataTable_Ration.Rows.Count; row++)
         {
-            if (CPackage.ConvertToDouble(TxtTotal_Intake.Text.ToString()) <= 0)
+            if (CPackage.ConvertToDouble(TxtTotal_Intake.Text) <= 0)
             {
                 DataGridView_Ration.Rows[row].Cells[3].ReadOnly = true;
                 DataGridView_Ration.Rows[row].Cells[3].Style.BackColor =
@@ -401,7 +401,7 @@ public partial class FormMain : Form
                 DataGridView_Ration.Rows[row].Cells[col].Value = CPackage.ToString1Decimals(dblCellVal);
             }
 
-            double dblTotalIntake = CPackage.ConvertToDouble(TxtTotal_Intake.Text.ToString());
+            double dblTotalIntake = CPackage.ConvertToDouble(TxtTotal_Intake.Text);
             if (col == 2)
             {
                 //DM Qty   changed
@@ -425,7 +425,7 @@ public partial class FormMain : Form
         }
         catch (Exception)
         {
-            string strMessage = $"{"Error!"} {"The cell can not be empty. Enter a value and try again"}";
+            string strMessage = "Error! The cell can not be empty. Enter a value and try again";
             string strTitle = "Error";
             CPackage.MessageBox_OK_Error(strMessage, strTitle);
         }
@@ -454,7 +454,7 @@ public partial class FormMain : Form
         catch (Exception)
         {
             e.Cancel = true;
-            string strMessage = $"{"Error!"} {"The cell can not be empty. Enter a value and try again"}";
+            string strMessage = "Error! The cell can not be empty. Enter a value and try again";
             string strTitle = "Error";
             CPackage.MessageBox_OK_Error(strMessage, strTitle);
         }
@@ -975,7 +975,7 @@ public partial class FormMain : Form
         TxtEstimated_Intake_Animal.Text = CPackage.ToString3Decimals(dblIntake_Animal);
         TxtEstimated_Intake_Diet.Text = CPackage.ToString3Decimals(dblEstimated_Intake_Diet);
 
-        CPackage.TxtEstimated_Intake_Animal = TxtEstimated_Intake_Animal.Text.ToString();
+        CPackage.TxtEstimated_Intake_Animal = TxtEstimated_Intake_Animal.Text;
         CPackage.TxtEstimated_Intake_Diet = TxtEstimated_Intake_Diet.Text;
 
         Set_Total_Intake_For_Young_Calf();
@@ -999,8 +999,8 @@ public partial class FormMain : Form
         double dblMilkReplacerIntake_DM;
         double dblTotalIntake;
 
-        dblNonLiquidIntake = CPackage.ConvertToDouble(TxtTotal_Intake_NonLiquid.Text.ToString());
-        CPackage.TxtTotal_Intake_NonLiquid = TxtTotal_Intake_NonLiquid.Text.ToString();
+        dblNonLiquidIntake = CPackage.ConvertToDouble(TxtTotal_Intake_NonLiquid.Text);
+        CPackage.TxtTotal_Intake_NonLiquid = TxtTotal_Intake_NonLiquid.Text;
 
         str_FD_Type = "All Feed Types";
         str_FD_Category = "Calf Liquid Feed";
@@ -1013,7 +1013,7 @@ public partial class FormMain : Form
         dblTotalIntake = dblMilkReplacerIntake_DM + dblNonLiquidIntake;
         TxtTotal_Intake.Text = CPackage.ToString3Decimals(dblTotalIntake);
 
-        CPackage.TxtTotal_Intake = TxtTotal_Intake.Text.ToString();
+        CPackage.TxtTotal_Intake = TxtTotal_Intake.Text;
     }
 
     /// <summary>

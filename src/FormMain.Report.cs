@@ -32,7 +32,7 @@ namespace TelbeVan {
                     // The match is an exact string compare, so only "Young Calf" hides the rows
                     // whose is_calf follows the animal type. Rows that set is_calf to false are
                     // written for every animal.
-                    is_calf = (CPackage.CboAnimal_Type == "Young Calf") ? true : false;
+                    is_calf = (CPackage.CboAnimal_Type == "Young Calf");
                     // d is declared here at method scope, not inside a block, and is reused by
                     // every later row. A key missing from the data frame prints as 0 instead of
                     // throwing.
@@ -52,7 +52,7 @@ namespace TelbeVan {
                 // style set for one row does not carry into the next.
                 CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "Ruminal Digestion and Outflow";
-                is_calf = (CPackage.CboAnimal_Type == "Young Calf") ? true : false;
+                is_calf = (CPackage.CboAnimal_Type == "Young Calf");
                 // This is a section heading row. The formatted zero is overwritten, so the value
                 // and units cells print blank.
                 d = 0;
@@ -71,7 +71,7 @@ namespace TelbeVan {
 
                 CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "  Rumen Digested Starch";
-                is_calf = (CPackage.CboAnimal_Type == "Young Calf") ? true : false;
+                is_calf = (CPackage.CboAnimal_Type == "Young Calf");
                 d = ( cModel.Tbl6_1_data_frame.ContainsKey("Rum_DigStIn") ) ? cModel.Tbl6_1_data_frame["Rum_DigStIn"] : 0d;
                 // Metric keeps the stored kg value. Any other DIET_SYSTEM value multiplies by the
                 // kg-to-lb factor, and the units label below must follow the same test.
@@ -89,7 +89,7 @@ namespace TelbeVan {
 
                 CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "  Rumen Digested NDF";
-                is_calf = (CPackage.CboAnimal_Type == "Young Calf") ? true : false;
+                is_calf = (CPackage.CboAnimal_Type == "Young Calf");
                 d = (cModel.Tbl6_1_data_frame.ContainsKey("Rum_DigNDFIn")) ? cModel.Tbl6_1_data_frame["Rum_DigNDFIn"] : 0d;
                 d = (CPackage.DIET_SYSTEM == "METRIC") ? d : d * CPackage.dblConversion_Factor_kg_lb;
                 value = CPackage.ToString2Decimals(d.ToString());
@@ -106,7 +106,7 @@ namespace TelbeVan {
 
                 CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "  Microbial Protein (MiCP)";
-                is_calf = (CPackage.CboAnimal_Type == "Young Calf") ? true : false;
+                is_calf = (CPackage.CboAnimal_Type == "Young Calf");
                 d = (cModel.Tbl6_1_data_frame.ContainsKey("Du_MiCP")) ? cModel.Tbl6_1_data_frame["Du_MiCP"] : 0d;
                 d = (CPackage.DIET_SYSTEM == "METRIC") ? d : d * CPackage.dblConversion_Factor_kg_lb;
                 value = CPackage.ToString2Decimals(d.ToString());
@@ -123,7 +123,7 @@ namespace TelbeVan {
 
                 CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "  RDP - MiCP Balance";
-                is_calf = (CPackage.CboAnimal_Type == "Young Calf") ? true : false;
+                is_calf = (CPackage.CboAnimal_Type == "Young Calf");
                 // An_RDPbal_g is in grams and is divided by 1000 before the lb conversion, so 250
                 // g becomes 0.25 kg/d. Converting first and dividing later would give the same
                 // number, but skipping the division would overstate it a thousandfold.
@@ -143,7 +143,7 @@ namespace TelbeVan {
 
                 CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "  Rumen Undegraded Protein";
-                is_calf = (CPackage.CboAnimal_Type == "Young Calf") ? true : false;
+                is_calf = (CPackage.CboAnimal_Type == "Young Calf");
                 d = (cModel.Tbl6_1_data_frame.ContainsKey("An_RUPIn")) ? cModel.Tbl6_1_data_frame["An_RUPIn"] : 0d;
                 d = (CPackage.DIET_SYSTEM == "METRIC") ? d : d * CPackage.dblConversion_Factor_kg_lb;
                 value = CPackage.ToString2Decimals(d.ToString());
@@ -213,7 +213,7 @@ namespace TelbeVan {
 
                 CPackage.RTf_Border( tbl_cells, Constants.RTF_BORDER_NONE );
                 lbl = "  MP from Body Weight Loss";
-                is_calf = (CPackage.CboAnimal_Type == "Young Calf") ? true : false;
+                is_calf = (CPackage.CboAnimal_Type == "Young Calf");
                 d = (cModel.Tbl6_1_data_frame.ContainsKey("Body_MPUse_kg_Trg")) ? cModel.Tbl6_1_data_frame["Body_MPUse_kg_Trg"] : 0d;
                 d = (CPackage.DIET_SYSTEM == "METRIC") ? d : d * CPackage.dblConversion_Factor_kg_lb;
                 value = CPackage.ToString2Decimals(d.ToString());

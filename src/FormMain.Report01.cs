@@ -125,7 +125,7 @@ namespace TelbeVan
                 // Body condition and the following breeding rows (first parity, days in milk, age
                 // at first calving, days pregnant) are hidden only for a young calf. Each row is
                 // still built when hidden, and no_row still counts it.
-                boolSkip = CPackage.CboAnimal_Type == "Young Calf" ? true : false;
+                boolSkip = CPackage.CboAnimal_Type == "Young Calf";
                 strCell_2 = CPackage.ToString2Decimals(TxtCondition_Score.Text);
                 strCell_3 = UnitCondition_Score.Text;
                 cellArray[0].strCellContent = strCell_1;
@@ -142,7 +142,7 @@ namespace TelbeVan
 
                 // Percentage of birth in first lactation
                 strCell_1 = LblPct_First_Parity.Text;
-                boolSkip = CPackage.CboAnimal_Type == "Young Calf" ? true : false;
+                boolSkip = CPackage.CboAnimal_Type == "Young Calf";
                 strCell_2 = CPackage.ToStringNoDecimals(TxtPct_First_Parity.Text);
                 strCell_3 = UnitPct_First_Parity.Text;
                 cellArray[0].strCellContent = strCell_1;
@@ -157,7 +157,7 @@ namespace TelbeVan
 
                 // Days in milk
                 strCell_1 = LblDays_in_Milk.Text;
-                boolSkip = CPackage.CboAnimal_Type == "Young Calf" ? true : false;
+                boolSkip = CPackage.CboAnimal_Type == "Young Calf";
                 strCell_2 = CPackage.ToStringNoDecimals(TxtDays_in_Milk.Text);
                 strCell_3 = UnitDays_in_Milk.Text;
                 cellArray[0].strCellContent = strCell_1;
@@ -172,7 +172,7 @@ namespace TelbeVan
 
                 // Age at first calving
                 strCell_1 = LblAge_At_First_Calving.Text;
-                boolSkip = CPackage.CboAnimal_Type == "Young Calf" ? true : false;
+                boolSkip = CPackage.CboAnimal_Type == "Young Calf";
                 strCell_2 = CPackage.ToStringNoDecimals(TxtAge_At_First_Calving.Text);
                 strCell_3 = UnitAge_At_First_Calving.Text;
                 cellArray[0].strCellContent = strCell_1;
@@ -187,7 +187,7 @@ namespace TelbeVan
 
                 // Days pregnant
                 strCell_1 = LblDays_Pregnant.Text;
-                boolSkip = CPackage.CboAnimal_Type == "Young Calf" ? true : false;
+                boolSkip = CPackage.CboAnimal_Type == "Young Calf";
                 strCell_2 = CPackage.ToStringNoDecimals(TxtDays_Pregnant.Text);
                 strCell_3 = UnitDays_Pregnant.Text;
                 cellArray[0].strCellContent = strCell_1;
@@ -210,7 +210,7 @@ namespace TelbeVan
                 strRTF = CPackage.RtfGenerate_One_Row(cellArray, 11);
                 // Calf birth weight is shown only for a dry cow or a replacement heifer, and is
                 // hidden for every other animal type, including a lactating cow.
-                boolSkip = (CPackage.CboAnimal_Type == "Dry Cow" || CPackage.CboAnimal_Type == "Replacement Heifer") ? false : true;
+                boolSkip = !(CPackage.CboAnimal_Type == "Dry Cow" || CPackage.CboAnimal_Type == "Replacement Heifer");
                 if (!boolSkip)
                 {
                     sw.WriteLine(strRTF);
@@ -232,7 +232,7 @@ namespace TelbeVan
                 strCell_1 = "Discount ME";
                 // This row and the milk replacer row use the opposite test from the rows above:
                 // they are shown only for a young calf.
-                boolSkip = CPackage.CboAnimal_Type == "Young Calf" ? false : true;
+                boolSkip = !(CPackage.CboAnimal_Type == "Young Calf");
                 strCell_2 = CPackage.ComboBoxGetText(CboDiscount_ME);
                 strCell_3 = " ";
                 cellArray[0].strCellContent = strCell_1;
@@ -247,7 +247,7 @@ namespace TelbeVan
 
                 // Plant Protein Milk Replacer
                 strCell_1 = "Plant Protein Milk Replacer";
-                boolSkip = CPackage.CboAnimal_Type == "Young Calf" ? false : true;
+                boolSkip = !(CPackage.CboAnimal_Type == "Young Calf");
                 strCell_2 = CPackage.ComboBoxGetText(CboMilk_Replacer);
                 strCell_3 = " ";
                 cellArray[0].strCellContent = strCell_1;
@@ -266,7 +266,7 @@ namespace TelbeVan
 
                 // In vitro NDF digest
                 strCell_1 = "In vitro NDF digest";
-                boolSkip = CPackage.CboAnimal_Type == "Young Calf" ? true : false;
+                boolSkip = CPackage.CboAnimal_Type == "Young Calf";
                 strCell_2 = CPackage.ComboBoxGetText(CboActivate_InVitro_NDF48);
                 strCell_3 = " ";
                 cellArray[0].strCellContent = strCell_1;
@@ -281,7 +281,7 @@ namespace TelbeVan
 
                 // Feeding Monensin
                 strCell_1 = "Feeding Monensin";
-                boolSkip = CPackage.CboAnimal_Type == "Young Calf" ? true : false;
+                boolSkip = CPackage.CboAnimal_Type == "Young Calf";
                 strCell_2 = CPackage.ComboBoxGetText(CboMonensin);
                 strCell_3 = " ";
                 cellArray[0].strCellContent = strCell_1;
@@ -296,7 +296,7 @@ namespace TelbeVan
 
                 // Grazing
                 strCell_1 = "Grazing";
-                boolSkip = CPackage.CboAnimal_Type == "Young Calf" ? true : false;
+                boolSkip = CPackage.CboAnimal_Type == "Young Calf";
                 strCell_2 = RdoGrazing.Checked ? "Yes" : "No";
                 strCell_3 = "";
                 cellArray[0].strCellContent = strCell_1;
@@ -311,7 +311,7 @@ namespace TelbeVan
 
                 // Topography
                 strCell_1 = "  " + LblTopography.Text;
-                boolSkip = CPackage.CboAnimal_Type == "Young Calf" ? true : false;
+                boolSkip = CPackage.CboAnimal_Type == "Young Calf";
                 strCell_2 = CboTopography.Text;
                 strCell_3 = "Topography";
                 cellArray[0].strCellContent = strCell_1;
@@ -326,7 +326,7 @@ namespace TelbeVan
 
                 // Distance (Pasture to Parlor)
                 strCell_1 = "  Distance (Pasture to Parlor)";
-                boolSkip = CPackage.CboAnimal_Type == "Young Calf" ? true : false;
+                boolSkip = CPackage.CboAnimal_Type == "Young Calf";
                 // Both branches turn the entered distance into text with 3 decimals; they differ
                 // only in the unit label. The number is shown as entered and is not converted
                 // between km and miles.
@@ -354,7 +354,7 @@ namespace TelbeVan
 
                 // One-Way Trips
                 strCell_1 = "  " + LblOne_Way_Trips.Text;
-                boolSkip = CPackage.CboAnimal_Type == "Young Calf" ? true : false;
+                boolSkip = CPackage.CboAnimal_Type == "Young Calf";
                 strCell_2 = CPackage.ToStringNoDecimals(TxtOne_Way_Trips.Text);
                 strCell_3 = "times/day";
                 cellArray[0].strCellContent = strCell_1;
@@ -414,7 +414,7 @@ namespace TelbeVan
                 strRTF = CPackage.RtfGenerate_One_Row(cellArray, 11);
                 // Every row in the entered milk block is written only for a lactating cow. For
                 // other animal types the rows are still built and counted.
-                boolSkip = CPackage.CboAnimal_Type == "Lactating Cow" ? false : true;
+                boolSkip = !(CPackage.CboAnimal_Type == "Lactating Cow");
                 if (!boolSkip)
                 {
                     sw.WriteLine(strRTF);
@@ -429,7 +429,7 @@ namespace TelbeVan
                 cellArray[1].strCellContent = strCell_2;
                 cellArray[2].strCellContent = strCell_3;
                 strRTF = CPackage.RtfGenerate_One_Row(cellArray, 11);
-                boolSkip = CPackage.CboAnimal_Type == "Lactating Cow" ? false : true;
+                boolSkip = !(CPackage.CboAnimal_Type == "Lactating Cow");
                 if (!boolSkip)
                 {
                     sw.WriteLine(strRTF);
@@ -451,7 +451,7 @@ namespace TelbeVan
                 cellArray[1].strCellContent = strCell_2;
                 cellArray[2].strCellContent = strCell_3;
                 strRTF = CPackage.RtfGenerate_One_Row(cellArray, 11);
-                boolSkip = CPackage.CboAnimal_Type == "Lactating Cow" ? false : true;
+                boolSkip = !(CPackage.CboAnimal_Type == "Lactating Cow");
                 if (!boolSkip)
                 {
                     sw.WriteLine(strRTF);
@@ -466,7 +466,7 @@ namespace TelbeVan
                 cellArray[1].strCellContent = strCell_2;
                 cellArray[2].strCellContent = strCell_3;
                 strRTF = CPackage.RtfGenerate_One_Row(cellArray, 11);
-                boolSkip = CPackage.CboAnimal_Type == "Lactating Cow" ? false : true;
+                boolSkip = !(CPackage.CboAnimal_Type == "Lactating Cow");
                 if (!boolSkip)
                 {
                     sw.WriteLine(strRTF);
@@ -485,7 +485,7 @@ namespace TelbeVan
                 cellArray[1].strCellContent = strCell_2;
                 cellArray[2].strCellContent = strCell_3;
                 strRTF = CPackage.RtfGenerate_One_Row(cellArray, 11);
-                boolSkip = CPackage.CboAnimal_Type == "Lactating Cow" ? false : true;
+                boolSkip = !(CPackage.CboAnimal_Type == "Lactating Cow");
                 if (!boolSkip)
                 {
                     sw.WriteLine(strRTF);
@@ -510,7 +510,7 @@ namespace TelbeVan
                 cellArray[1].strCellContent = strCell_2;
                 cellArray[2].strCellContent = strCell_3;
                 strRTF = CPackage.RtfGenerate_One_Row(cellArray, 11);
-                boolSkip = CPackage.CboAnimal_Type == "Lactating Cow" ? false : true;
+                boolSkip = !(CPackage.CboAnimal_Type == "Lactating Cow");
                 if (!boolSkip)
                 {
                     sw.WriteLine(strRTF);
@@ -527,7 +527,7 @@ namespace TelbeVan
                 cellArray[1].strCellContent = strCell_2;
                 cellArray[2].strCellContent = strCell_3;
                 strRTF = CPackage.RtfGenerate_One_Row(cellArray, 11);
-                boolSkip = CPackage.CboAnimal_Type == "Lactating Cow" ? false : true;
+                boolSkip = !(CPackage.CboAnimal_Type == "Lactating Cow");
                 if (!boolSkip)
                 {
                     sw.WriteLine(strRTF);
@@ -549,7 +549,7 @@ namespace TelbeVan
                 cellArray[1].strCellContent = strCell_2;
                 cellArray[2].strCellContent = strCell_3;
                 strRTF = CPackage.RtfGenerate_One_Row(cellArray, 11);
-                boolSkip = CPackage.CboAnimal_Type == "Lactating Cow" ? false : true;
+                boolSkip = !(CPackage.CboAnimal_Type == "Lactating Cow");
                 if (!boolSkip)
                 {
                     sw.WriteLine(strRTF);
@@ -583,7 +583,7 @@ namespace TelbeVan
                 cellArray[1].strCellContent = strCell_2;
                 cellArray[2].strCellContent = strCell_3;
                 strRTF = CPackage.RtfGenerate_One_Row(cellArray, 11);
-                boolSkip = CPackage.CboAnimal_Type == "Lactating Cow" ? false : true;
+                boolSkip = !(CPackage.CboAnimal_Type == "Lactating Cow");
                 if (!boolSkip)
                 {
                     sw.WriteLine(strRTF);
@@ -695,7 +695,7 @@ namespace TelbeVan
                     dblValue = CPackage.ConvertToDouble(CPackage.TxtEstimated_Intake_Diet);
                     // For a lactating cow, the animal/fiber intake row is shown only after day 60
                     // in milk. At day 60 or earlier it is hidden.
-                    boolSkip = CPackage.ConvertToInteger(CPackage.TxtDays_in_Milk) > 60 ? false : true;
+                    boolSkip = !(CPackage.ConvertToInteger(CPackage.TxtDays_in_Milk) > 60);
                 }
                 strCell_2 = CPackage.ToString2Decimals(dblValue.ToString());
                 strCell_3 = strMeasurement;
@@ -875,7 +875,7 @@ namespace TelbeVan
                 strCell_1 = "MP Allow Growth (Frame and Reserves)";
                 // MP-allowable growth is hidden for a lactating cow and for a replacement heifer,
                 // so it shows only for a young calf or any other type that reaches this point.
-                boolSkip = CPackage.CboAnimal_Type == "Lactating Cow" || CPackage.CboAnimal_Type == "Replacement Heifer" ? true : false;
+                boolSkip = CPackage.CboAnimal_Type == "Lactating Cow" || CPackage.CboAnimal_Type == "Replacement Heifer";
                 dblValue = cModel.Tbl1_3_data_frame.ContainsKey("Body_Gain_MPalowTrg") ? cModel.Tbl1_3_data_frame["Body_Gain_MPalowTrg"] : 0.0;
                 dblValue *= dblConv;
                 strCell_2 = CPackage.ToString2Decimals(dblValue.ToString());
@@ -899,7 +899,7 @@ namespace TelbeVan
                 strCell_1 = "Gravid Uterus Gain";
                 // Gravid uterus gain is shown only for a replacement heifer with a gestation
                 // length above zero.
-                boolSkip = (CPackage.CboAnimal_Type == "Replacement Heifer" && CPackage.ConvertToDouble(CPackage.TxtGestationLength) > 0) ? false : true;
+                boolSkip = !(CPackage.CboAnimal_Type == "Replacement Heifer" && CPackage.ConvertToDouble(CPackage.TxtGestationLength) > 0);
                 dblValue = cModel.Tbl1_3_data_frame.ContainsKey("GrUter_BWgain") ? cModel.Tbl1_3_data_frame["GrUter_BWgain"] : 0.0;
                 dblValue *= dblConv;
                 strCell_2 = CPackage.ToString2Decimals(dblValue.ToString());
@@ -920,7 +920,7 @@ namespace TelbeVan
                 strCell_1 = "Energy Allow Growth (Frame and Reserves)";
                 // Energy-allowable growth is shown for every type that reaches this point except a
                 // lactating cow.
-                boolSkip = CPackage.CboAnimal_Type == "Lactating Cow" ? true : false;
+                boolSkip = CPackage.CboAnimal_Type == "Lactating Cow";
                 dblValue = cModel.Tbl1_3_data_frame.ContainsKey("Body_Gain_NEalow") ? cModel.Tbl1_3_data_frame["Body_Gain_NEalow"] : 0.0;
                 dblValue *= dblConv;
                 strCell_2 = CPackage.ToString2Decimals(dblValue.ToString());
@@ -942,7 +942,7 @@ namespace TelbeVan
 
                 // Nutrient Predicted Milk Production
                 strCell_1 = "Milk Production, Nutrient Predicted";
-                boolSkip = CPackage.CboAnimal_Type == "Lactating Cow" ? false : true;
+                boolSkip = !(CPackage.CboAnimal_Type == "Lactating Cow");
                 dblValue = cModel.Tbl1_3_data_frame.ContainsKey("Mlk_Prod") ? cModel.Tbl1_3_data_frame["Mlk_Prod"] : 0.0;
                 dblValue *= dblConv;
                 strCell_2 = CPackage.ToString1Decimals(dblValue.ToString());

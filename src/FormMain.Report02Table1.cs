@@ -95,7 +95,7 @@ namespace TelbeVan
                 // DataGridView_Ration with the same Row index. The table and the grid must
                 // therefore hold the same feeds in the same order. An empty table writes only the
                 // totals row, with no bottom line.
-                int IntMaxRows = (int)CPackage.DataTable_Ration.Rows.Count;
+                int IntMaxRows = CPackage.DataTable_Ration.Rows.Count;
 
                 int RtfRow = 0;
                 for(int Row = 0; Row < IntMaxRows; Row++)
@@ -111,7 +111,7 @@ namespace TelbeVan
 
                     // The name is cut to the first intFeed_Name_Left_Count characters for the
                     // first column.
-                    FeedName = CPackage.Left(Feeds, (int)CPackage.intFeed_Name_Left_Count);                   
+                    FeedName = CPackage.Left(Feeds, CPackage.intFeed_Name_Left_Count);                   
 
                     // This uses the same scaling as the totals: the seven macro minerals are
                     // multiplied by 1000 and the trace minerals are not, so each per-feed column

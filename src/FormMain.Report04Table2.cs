@@ -179,33 +179,33 @@ namespace TelbeVan
                 // system, it is multiplied by the kg-to-lb factor. Otherwise it is left metric. In
                 // both non-calf cases it is printed with 2 decimals.
                 if (CPackage.CboAnimal_Type == "Young Calf"){
-                    tot_cp = (double)(tot_cp * 1000.0);
+                    tot_cp = tot_cp * 1000.0;
                 }else if (CPackage.DIET_SYSTEM == "ENGLISH"){
-                    tot_cp = (double)(tot_cp * CPackage.dblConversion_Factor_kg_lb);
+                    tot_cp = tot_cp * CPackage.dblConversion_Factor_kg_lb;
                 }
                 // RUP, dCP, dRUP and FA are always multiplied by 1000 and printed with no
                 // decimals, whatever the diet system. For example, 0.4567 becomes "457".
-                tot_rup = (double)(tot_rup * 1000.0);
+                tot_rup = tot_rup * 1000.0;
                 // tot_dcp is taken from the unscaled tot_cp before tot_cp is converted, so the
                 // ENGLISH conversion of CP does not reach dCP.
-                tot_dcp = (double)(tot_dcp * 1000.0);
+                tot_dcp = tot_dcp * 1000.0;
                 double tot_dcrup = CPackage.CalcNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_DCRUP, "All Feed Types", "All Feed Categories");
-                tot_dcrup = (double)(tot_dcrup * 1000.0);
+                tot_dcrup = tot_dcrup * 1000.0;
                 double tot_ndf = CPackage.CalcNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_NDF, "All Feed Types", "All Feed Categories");
                 if (CPackage.CboAnimal_Type == "Young Calf"){
-                    tot_ndf = (double)(tot_ndf * 1000.0);
+                    tot_ndf = tot_ndf * 1000.0;
                 }else if (CPackage.DIET_SYSTEM == "ENGLISH"){
-                    tot_ndf = (double)(tot_ndf * CPackage.dblConversion_Factor_kg_lb);
+                    tot_ndf = tot_ndf * CPackage.dblConversion_Factor_kg_lb;
                 }
                 double tot_st = CPackage.CalcNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_ST, "All Feed Types", "All Feed Categories");
                 if (CPackage.CboAnimal_Type == "Young Calf"){
-                    tot_st = (double)(tot_st * 1000.0);
+                    tot_st = tot_st * 1000.0;
                 }else if (CPackage.DIET_SYSTEM == "ENGLISH"){
-                    tot_st = (double)(tot_st * CPackage.dblConversion_Factor_kg_lb);
+                    tot_st = tot_st * CPackage.dblConversion_Factor_kg_lb;
                 }
 
                 double tot_fa = CPackage.CalcNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_FA, "All Feed Types", "All Feed Categories");
-                tot_fa = (double)(tot_fa * 1000.0);
+                tot_fa = tot_fa * 1000.0;
 
                 for(int i = 0; i < CPackage.DataTable_Ration.Rows.Count; i++){
                     int grp = (int)CPackage.DataTable_Ration.Rows[i][0];
@@ -233,9 +233,9 @@ namespace TelbeVan
                     double fd_dcp100PctDM = fd_CP100PctDM - fd_RUP100PctDM;
 
                     if (CPackage.CboAnimal_Type == "Young Calf"){
-                        fd_CP100PctDM = (double)(fd_CP100PctDM * 1000.0);
+                        fd_CP100PctDM = fd_CP100PctDM * 1000.0;
                     }else if (CPackage.DIET_SYSTEM == "ENGLISH"){
-                        fd_CP100PctDM = (double)(fd_CP100PctDM * CPackage.dblConversion_Factor_kg_lb);
+                        fd_CP100PctDM = fd_CP100PctDM * CPackage.dblConversion_Factor_kg_lb;
                     }
                     double fd_CP100PctDM_gm_day = fd_CP100PctDM;
                     col_03_Str = (CPackage.CboAnimal_Type == "Young Calf") ? CPackage.ToStringNoDecimals(fd_CP100PctDM_gm_day.ToString()) : CPackage.ToString2Decimals(fd_CP100PctDM_gm_day.ToString());
@@ -247,28 +247,28 @@ namespace TelbeVan
                     double fd_RUP100PctDM_gm_day = fd_RUP100PctDM;
                     col_01_Str = CPackage.ToStringNoDecimals(fd_RUP100PctDM_gm_day.ToString());
 
-                    double fd_DCRUP = (double)(CPackage.CalcNutAmountInFeed100PctDM_Metric(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_DCRUP, i) * 1000.0);
+                    double fd_DCRUP = CPackage.CalcNutAmountInFeed100PctDM_Metric(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_DCRUP, i) * 1000.0;
                     col_00_Str = CPackage.ToStringNoDecimals(fd_DCRUP.ToString());
 
                     double fd_NDF = CPackage.CalcNutAmountInFeed100PctDM_Metric(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_NDF, i);
                     if (CPackage.CboAnimal_Type == "Young Calf"){
-                        fd_NDF = (double)(fd_NDF * 1000.0);
+                        fd_NDF = fd_NDF * 1000.0;
                     }else if (CPackage.DIET_SYSTEM == "ENGLISH"){
-                        fd_NDF = (double)(fd_NDF * CPackage.dblConversion_Factor_kg_lb);
+                        fd_NDF = fd_NDF * CPackage.dblConversion_Factor_kg_lb;
                     }
                     double fd_NDF_g_day = fd_NDF;
                     col_09_Str = (CPackage.CboAnimal_Type == "Young Calf") ? CPackage.ToStringNoDecimals(fd_NDF_g_day.ToString()) : CPackage.ToString2Decimals(fd_NDF_g_day.ToString());
 
                     double fd_ST = CPackage.CalcNutAmountInFeed100PctDM_Metric(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_ST, i);
                     if (CPackage.CboAnimal_Type == "Young Calf"){
-                        fd_ST = (double)(fd_ST * 1000.0);
+                        fd_ST = fd_ST * 1000.0;
                     }else if (CPackage.DIET_SYSTEM == "ENGLISH"){
-                        fd_ST = (double)(fd_ST * CPackage.dblConversion_Factor_kg_lb);
+                        fd_ST = fd_ST * CPackage.dblConversion_Factor_kg_lb;
                     }
                     double fd_ST_g_day = fd_ST;
                     col_08_Str = (CPackage.CboAnimal_Type == "Young Calf") ? CPackage.ToStringNoDecimals(fd_ST_g_day.ToString()) : CPackage.ToString2Decimals(fd_ST_g_day.ToString());
 
-                    double fd_FA = (double)(CPackage.CalcNutAmountInFeed100PctDM_Metric(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_FA, i) * 1000.0);
+                    double fd_FA = CPackage.CalcNutAmountInFeed100PctDM_Metric(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_FA, i) * 1000.0;
                     col_10_Str = CPackage.ToStringNoDecimals(fd_FA.ToString());
 
                     // This is where the internal column numbers are mapped to printed position,
@@ -398,7 +398,7 @@ namespace TelbeVan
                 col_00_Str = "Milk Production, User Entered";
                 // The milk row is written only for "Lactating Cow". For every other animal type
                 // blank_line is true and the row is generated but never written.
-                blank_line = (CPackage.CboAnimal_Type == "Lactating Cow" ? false : true);
+                blank_line = !(CPackage.CboAnimal_Type == "Lactating Cow");
                 meouts = (cModel.Tbl4_2_data_frame.ContainsKey("Trg_Mlk_MEout") ? cModel.Tbl4_2_data_frame["Trg_Mlk_MEout"] : 0.0);
                 neouts = (cModel.Tbl4_2_data_frame.ContainsKey("Trg_Mlk_NEout") ? cModel.Tbl4_2_data_frame["Trg_Mlk_NEout"] : 0.0);
                 nedes = (cModel.Tbl4_2_data_frame.ContainsKey("Trg_NEmilk_DEIn") ? cModel.Tbl4_2_data_frame["Trg_NEmilk_DEIn"] : 0.0);
@@ -421,7 +421,7 @@ namespace TelbeVan
 
                 col_00_Str = "Pregnancy";
                 // The pregnancy row is left out only for "Young Calf"; every other type gets it.
-                blank_line = (CPackage.CboAnimal_Type == "Young Calf" ? true : false);
+                blank_line = (CPackage.CboAnimal_Type == "Young Calf");
                 meouts = (cModel.Tbl4_2_data_frame.ContainsKey("Gest_MEuse") ? cModel.Tbl4_2_data_frame["Gest_MEuse"] : 0.0);
                 neouts = (cModel.Tbl4_2_data_frame.ContainsKey("Gest_NELuse") ? cModel.Tbl4_2_data_frame["Gest_NELuse"] : 0.0);
                 nedes = (cModel.Tbl4_2_data_frame.ContainsKey("Gest_NE_DE") ? cModel.Tbl4_2_data_frame["Gest_NE_DE"] : 0.0);
@@ -468,7 +468,7 @@ namespace TelbeVan
                 col_00_Str = "Thermal Stress";
                 // Thermal stress is the reverse of the other conditions: it is written only for
                 // "Young Calf" and suppressed for all other types.
-                blank_line = (CPackage.CboAnimal_Type == "Young Calf" ? false : true);
+                blank_line = !(CPackage.CboAnimal_Type == "Young Calf");
                 meouts = (cModel.Tbl4_2_data_frame.ContainsKey("An_MEmUse_Env") ? cModel.Tbl4_2_data_frame["An_MEmUse_Env"] : 0.0);
                 neouts = (cModel.Tbl4_2_data_frame.ContainsKey("An_NEmUse_Env") ? cModel.Tbl4_2_data_frame["An_NEmUse_Env"] : 0.0);
                 nedes = (cModel.Tbl4_2_data_frame.ContainsKey("An_NEmEnv_DE") ? cModel.Tbl4_2_data_frame["An_NEmEnv_DE"] : 0.0);

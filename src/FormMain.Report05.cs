@@ -223,7 +223,7 @@ namespace TelbeVan
                 strName = "NEL";
                 // NEL is hidden for both Replacement Heifer and Young Calf, so only other animal
                 // types see a net energy row.
-                deleteRow = ((TelbeVan.CPackage.CboAnimal_Type == "Replacement Heifer") || (TelbeVan.CPackage.CboAnimal_Type == "Young Calf")) ? true : false;
+                deleteRow = ((TelbeVan.CPackage.CboAnimal_Type == "Replacement Heifer") || (TelbeVan.CPackage.CboAnimal_Type == "Young Calf"));
                 dblOneVal = cModel.Tbl4_1_data_frame.ContainsKey("An_NEIn") ? cModel.Tbl4_1_data_frame["An_NEIn"] : 0;
                 dblTwoVal = cModel.Tbl4_1_data_frame.ContainsKey("An_NE") ? cModel.Tbl4_1_data_frame["An_NE"] : 0;
                 dblTwoVal = (TelbeVan.CPackage.DIET_SYSTEM == "METRIC") ? dblTwoVal : (dblTwoVal * TelbeVan.CPackage.dblConversion_Factor_lb_kg);

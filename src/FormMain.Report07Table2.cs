@@ -263,11 +263,10 @@ namespace TelbeVan
                 sw.WriteLine(str7);
                 CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
                 // Any failure is shown to the user and not rethrown. Rows written before the
                 // failure stay in the stream.
-                Exception exception = exception1;
                 string message = $"{"Error! Report_07_2_Body(): "} {exception.Message}";
                 string caption = "Error";
                 CPackage.MessageBox_OK_Error(message, caption);
@@ -304,9 +303,8 @@ namespace TelbeVan
                 // path helper or the writer does with an existing read-only file.
                 this.Report_Set_Readoly(strFilePath);
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 string message = $"{"Error! Report_07_1(): "} {exception.Message}";
                 string caption = "Error";
                 CPackage.MessageBox_OK_Error(message, caption);
@@ -339,11 +337,10 @@ namespace TelbeVan
                 // first.
                 this.Report_Set_Readoly(strFilePath);
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
                 // Errors are reported here and not rethrown, so the caller sees only the returned
                 // code.
-                Exception exception = exception1;
                 string message = $"{"Error! Report_07_2(): "} {exception.Message}";
                 string caption = "Error";
                 CPackage.MessageBox_OK_Error(message, caption);
@@ -506,9 +503,8 @@ namespace TelbeVan
                     sw.WriteLine(str5);
                 }
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 string message = $"{"Error! Report_08_1_Body(): "} {exception.Message}";
                 string caption = "Error";
                 CPackage.MessageBox_OK_Error(message, caption);
@@ -539,9 +535,8 @@ namespace TelbeVan
                 sw.Close();
                 this.Report_Set_Readoly(strFilePath);
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 string message = $"{"Error! Report_08_1(): "} {exception.Message}";
                 string caption = "Error";
                 CPackage.MessageBox_OK_Error(message, caption);
@@ -571,9 +566,8 @@ namespace TelbeVan
                 sw.Close();
                 this.Report_Set_Readoly(strFilePath);
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 string message = $"{"Error! Report_08_2(): "} {exception.Message}";
                 string caption = "Error";
                 CPackage.MessageBox_OK_Error(message, caption);
@@ -602,9 +596,8 @@ namespace TelbeVan
                 sw.Close();
                 this.Report_Set_Readoly(strFilePath);
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 string message = $"{"Error! Report_09_1(): "} {exception.Message}";
                 string caption = "Error";
                 CPackage.MessageBox_OK_Error(message, caption);

@@ -173,19 +173,19 @@ namespace TelbeVan
             // Leave, Validating and TextChanged all copy the same text into CPackage.TxtComments.
             // TextChanged alone keeps it current on every keystroke; the other two store it again
             // when focus moves.
-            CPackage.TxtComments = ((System.Windows.Forms.TextBox)sender).Text.ToString();
+            CPackage.TxtComments = ((System.Windows.Forms.TextBox)sender).Text;
         }
 
         private void TxtComments_Validating(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
-            CPackage.TxtComments = ((System.Windows.Forms.TextBox)sender).Text.ToString();
+            CPackage.TxtComments = ((System.Windows.Forms.TextBox)sender).Text;
         }
 
         private void TxtComments_TextChanged(System.Object sender, System.EventArgs e)
         {
             // This runs on every keystroke and also when the text is set from code, so
             // CPackage.TxtComments follows programmatic loads too.
-            CPackage.TxtComments = ((System.Windows.Forms.TextBox)sender).Text.ToString();
+            CPackage.TxtComments = ((System.Windows.Forms.TextBox)sender).Text;
         }
 
 
@@ -622,7 +622,7 @@ namespace TelbeVan
                 if (ChkUse_Default_Results_Based_On_Animal_Type.Checked)
                 {
                     strCaption = "Saving Ration Results Sidebar";
-                    CPackage.MessageBox_OK_Error($"Error! For this to work, you must first uncheck the checkbox [Use Default Results Based On Animal Type]. Please close this message box and try again", strCaption);
+                    CPackage.MessageBox_OK_Error("Error! For this to work, you must first uncheck the checkbox [Use Default Results Based On Animal Type]. Please close this message box and try again", strCaption);
                     return;
                 }
 

@@ -634,7 +634,7 @@ namespace TelbeVan
                                             intCellIndex = CPackage.Headings_Fld_NameToFld_Index(strFIELDName);
                                             if (intCellIndex >= 0)
                                             {
-                                                dsNewRow.Cells[intCellIndex].Value = strFIELDValue.ToString();
+                                                dsNewRow.Cells[intCellIndex].Value = strFIELDValue;
                                                 intCellIndex++;
                                             }
                                         }

@@ -814,8 +814,8 @@ namespace TelbeVan
         /// </summary>
         private void DataGridView_Ration_TotalIntake_Changed()
         {
-            CPackage.TxtTotal_Intake = TxtTotal_Intake.Text.ToString();
-            CPackage.TxtTotal_Intake_NonLiquid = TxtTotal_Intake_NonLiquid.Text.ToString();
+            CPackage.TxtTotal_Intake = TxtTotal_Intake.Text;
+            CPackage.TxtTotal_Intake_NonLiquid = TxtTotal_Intake_NonLiquid.Text;
 
 
             double dblRow_Amount;
@@ -844,7 +844,7 @@ namespace TelbeVan
                 }
                 else
                 {
-                    dblDiet_Amount = CPackage.ConvertToDouble3Decimals(TxtTotal_Intake.Text.ToString());
+                    dblDiet_Amount = CPackage.ConvertToDouble3Decimals(TxtTotal_Intake.Text);
                 }
 
                 indexRowTotal = DataGridView_Ration.Rows.Count - 1;

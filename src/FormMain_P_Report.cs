@@ -28,7 +28,7 @@ namespace TelbeVan
 
             try
             {
-                string name = $"Report_06_3.rtf";
+                string name = "Report_06_3.rtf";
                 string path = Report_Get_FullPath(name);
 
                 // The writer overwrites any existing file at this path.
@@ -49,7 +49,7 @@ namespace TelbeVan
             catch (Exception e)
             {
                 string message = $"{"Error! Report_06_3(): "} {e.Message}";
-                string caption = $"Error";
+                string caption = "Error";
 
                 // If the failure comes after the body has run, the body's status is still
                 // returned.
@@ -68,7 +68,7 @@ namespace TelbeVan
 
             try
             {
-                string name = $"Report_06_4.rtf";
+                string name = "Report_06_4.rtf";
                 string path = Report_Get_FullPath(name);
 
                 StreamWriter writer = new StreamWriter(path);
@@ -84,7 +84,7 @@ namespace TelbeVan
             catch (Exception e)
             {
                 string message = $"{"Error! Report_06_4(): "} {e.Message}";
-                string caption = $"Error";
+                string caption = "Error";
 
                 CPackage.MessageBox_OK_Error(message, caption);
             }
@@ -101,7 +101,7 @@ namespace TelbeVan
 
             try
             {
-                string name = $"Report_06_5.rtf";
+                string name = "Report_06_5.rtf";
                 string path = Report_Get_FullPath(name);
 
                 StreamWriter writer = new StreamWriter(path);
@@ -117,7 +117,7 @@ namespace TelbeVan
             catch (Exception e)
             {
                 string message = $"{"Error! Report_06_5(): "} {e.Message}";
-                string caption = $"Error";
+                string caption = "Error";
 
                 CPackage.MessageBox_OK_Error(message, caption);
             }
