@@ -11,7 +11,7 @@ namespace TelbeVan
 {
     public partial class FormMain : Form
     {
-        #region NDutritionReport9_1.cs ------------------------------------
+        #region Report 9.1 body ------------------------------------
         /// <summary>
         /// Writes one row per ration feed with its mineral contents from the 100% DM calculation,
         /// then a totals row for the whole ration.
@@ -364,7 +364,7 @@ namespace TelbeVan
         }
         #endregion
 
-        #region NDwellingNutritionB_6_1.cs --------------------------------------------------
+        #region Report 2.1 rows --------------------------------------------------
         /// <summary>
         /// Writes one Nutrient, Content row. It relies on DIET_SYSTEM and DIET_TOTAL_AMT_DM_METRIC,
         /// so Report_Calculate_Frequency_Used_Values must run first.
@@ -646,7 +646,7 @@ namespace TelbeVan
 
         }//function end
         #endregion
-        #region NDwellingNutritionB_6_2.cs --------------------------------------------------
+        #region Report 3.1 heading --------------------------------------------------
         /// <summary>
         /// Young Calf hides columns 5 to 7 through flgSkip. CellWidth, CellSkip and
         /// strJustification must each hold 11 entries in the order of cells 0 to 10.
@@ -753,7 +753,7 @@ namespace TelbeVan
             }
         }
         #endregion
-        #region NDwellingNutritionB_6_4.cs --------------------------------------------------
+        #region Report 4.2 heading --------------------------------------------------
         /// <summary>
         /// Writes a blank RTF paragraph and the 4.2 table name, then the header row. NEL (column 2)
         /// is hidden for Replacement Heifer and Young Calf.
