@@ -17,25 +17,25 @@ namespace TelbeVan
             int row = 0;
             try{
 
-                string DMIn_KgStr = "";
-                string DMIn_PctStr = "";
-                string CPIn_PctStr = "";
-                string CPIn_gm_dStr = "";
+                string AmountAF_Str = "";
+                string AmountDM_Str = "";
+                string PctDM_Str = "";
+                string PctAF_Str = "";
                 string col_00_Str = "";
                 string rtf_ln_Str = "";
 
                 CRtfCell[] rtf_cells = Report_02_2_Body_Heading(sw);
 
                 string fd_str = "";
-                double dmin = 0.0;
-                double fd_dmin_pct = 0.0;
-                double fd_cpin_pct = 0.0;
-                double fd_dmin_kg = 0.0;
-                double fd_cpin_gm_d = 0.0;
-                double fd_dmin_kg_total = 0.0;
-                double fd_cpin_gm_d_total = 0.0;
-                double fd_dmin_pct_total = 0.0;
-                double fd_cpin_pct_total = 0.0;
+                double fd_dm_pct = 0.0;
+                double fd_amount_dm = 0.0;
+                double fd_pct_dm = 0.0;
+                double fd_amount_af = 0.0;
+                double fd_pct_af = 0.0;
+                double fd_amount_af_total = 0.0;
+                double fd_pct_af_total = 0.0;
+                double fd_amount_dm_total = 0.0;
+                double fd_pct_dm_total = 0.0;
 
                 // The loop runs in DataTable row order, and the row number shown is i + 1, two
                 // digits wide. With an empty table only the totals row is written, with all zeros,
@@ -43,22 +43,22 @@ namespace TelbeVan
                 for(int i = 0; i < CPackage.DataTable_Ration.Rows.Count; i++){
                     int grp = (int)CPackage.DataTable_Ration.Rows[i][0];
                     fd_str = (string)CPackage.DataTable_Ration.Rows[i][1];
-                    dmin = (double)CPackage.DataTable_Ration.Rows[i][2];
-                    fd_dmin_pct = (double)CPackage.DataTable_Ration.Rows[i][3];
-                    fd_cpin_pct = (double)CPackage.DataTable_Ration.Rows[i][4];
-                    fd_dmin_kg = (double)CPackage.DataTable_Ration.Rows[i][5];
-                    fd_cpin_gm_d = (double)CPackage.DataTable_Ration.Rows[i][6];
+                    fd_dm_pct = (double)CPackage.DataTable_Ration.Rows[i][2];
+                    fd_amount_dm = (double)CPackage.DataTable_Ration.Rows[i][3];
+                    fd_pct_dm = (double)CPackage.DataTable_Ration.Rows[i][4];
+                    fd_amount_af = (double)CPackage.DataTable_Ration.Rows[i][5];
+                    fd_pct_af = (double)CPackage.DataTable_Ration.Rows[i][6];
 
                     col_00_Str = string.Format("{0:00} {1}", i + 1, fd_str);
-                    DMIn_KgStr = CPackage.ToString6Decimals(fd_dmin_kg.ToString());
-                    CPIn_gm_dStr = CPackage.ToString6Decimals(fd_cpin_gm_d.ToString());
-                    DMIn_PctStr = CPackage.ToString6Decimals(fd_dmin_pct.ToString());
-                    CPIn_PctStr = CPackage.ToString6Decimals(fd_cpin_pct.ToString());
+                    AmountAF_Str = CPackage.ToString6Decimals(fd_amount_af.ToString());
+                    PctAF_Str = CPackage.ToString6Decimals(fd_pct_af.ToString());
+                    AmountDM_Str = CPackage.ToString6Decimals(fd_amount_dm.ToString());
+                    PctDM_Str = CPackage.ToString6Decimals(fd_pct_dm.ToString());
                     rtf_cells[0].strCellContent = col_00_Str;
-                    rtf_cells[1].strCellContent = DMIn_KgStr;
-                    rtf_cells[2].strCellContent = CPIn_gm_dStr;
-                    rtf_cells[3].strCellContent = DMIn_PctStr;
-                    rtf_cells[4].strCellContent = CPIn_PctStr;
+                    rtf_cells[1].strCellContent = AmountAF_Str;
+                    rtf_cells[2].strCellContent = PctAF_Str;
+                    rtf_cells[3].strCellContent = AmountDM_Str;
+                    rtf_cells[4].strCellContent = PctDM_Str;
                     // Only the last feed row gets border style 2. The border is reset to 0 after
                     // the row is generated, so the style never carries into the next row.
                     if(i == (CPackage.DataTable_Ration.Rows.Count - 1)){
@@ -72,27 +72,27 @@ namespace TelbeVan
                     // The totals are summed from the unrounded doubles, not from the six-decimal
                     // strings. A total can therefore differ in its last digit from the sum of the
                     // printed values.
-                    fd_dmin_kg_total += fd_dmin_kg;
-                    fd_cpin_gm_d_total += fd_cpin_gm_d;
-                    fd_dmin_pct_total += fd_dmin_pct;
-                    fd_cpin_pct_total += fd_cpin_pct;
+                    fd_amount_af_total += fd_amount_af;
+                    fd_pct_af_total += fd_pct_af;
+                    fd_amount_dm_total += fd_amount_dm;
+                    fd_pct_dm_total += fd_pct_dm;
                 }
                 //Totals!
                 col_00_Str = "Totals ";
-                // The totals use fewer decimals than the feed rows: 3 for the kg and % DM columns,
-                // 2 for the CP columns.
-                DMIn_KgStr = CPackage.ToString3Decimals(fd_dmin_kg_total.ToString());
-                CPIn_gm_dStr = CPackage.ToString2Decimals(fd_cpin_gm_d_total.ToString());
-                DMIn_PctStr = CPackage.ToString3Decimals(fd_dmin_pct_total.ToString());
-                CPIn_PctStr = CPackage.ToString2Decimals(fd_cpin_pct_total.ToString());
+                // The totals use fewer decimals than the feed rows: 3 for the amount columns, 2 for
+                // the percent columns.
+                AmountAF_Str = CPackage.ToString3Decimals(fd_amount_af_total.ToString());
+                PctAF_Str = CPackage.ToString2Decimals(fd_pct_af_total.ToString());
+                AmountDM_Str = CPackage.ToString3Decimals(fd_amount_dm_total.ToString());
+                PctDM_Str = CPackage.ToString2Decimals(fd_pct_dm_total.ToString());
                 // Right alignment is set on the shared first cell and never reset. Any row written
                 // after this one with the same rtf_cells is also right-aligned.
                 rtf_cells[0].strHorizontalAllignment = "Right";
                 rtf_cells[0].strCellContent = col_00_Str;
-                rtf_cells[1].strCellContent = DMIn_KgStr;
-                rtf_cells[2].strCellContent = CPIn_gm_dStr;
-                rtf_cells[3].strCellContent = DMIn_PctStr;
-                rtf_cells[4].strCellContent = CPIn_PctStr;
+                rtf_cells[1].strCellContent = AmountAF_Str;
+                rtf_cells[2].strCellContent = PctAF_Str;
+                rtf_cells[3].strCellContent = AmountDM_Str;
+                rtf_cells[4].strCellContent = PctDM_Str;
                 rtf_ln_Str = CPackage.RtfGenerate_One_Row(rtf_cells, 11);
                 sw.WriteLine(rtf_ln_Str);
                 row++;
