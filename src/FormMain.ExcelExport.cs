@@ -28,13 +28,13 @@ namespace TelbeVan
             DateTime myDateTime = DateTime.Now;
             // The literal 'x' separates date from time and no colons are used, so the stamp can go
             // straight into a Windows file name.
-            string sqlFormattedDate = myDateTime.ToString("yyyy-MM-ddxHH-mm-ss");
+            string strTimestamp = myDateTime.ToString("yyyy-MM-ddxHH-mm-ss");
             string _xlsPath = "";
             // With the flag set, each run writes a new time-stamped workbook. Otherwise every run
             // reuses the single Feeds.xls.
             if (CPackage.Uninque_Report_Name_flg)
             {
-                _xlsPath = Application.StartupPath + Path.DirectorySeparatorChar.ToString() + "xls" + Path.DirectorySeparatorChar.ToString() + "Feeds-" + sqlFormattedDate + ".xls";
+                _xlsPath = Application.StartupPath + Path.DirectorySeparatorChar.ToString() + "xls" + Path.DirectorySeparatorChar.ToString() + "Feeds-" + strTimestamp + ".xls";
             } else
             {
                 _xlsPath = Application.StartupPath + Path.DirectorySeparatorChar.ToString() + "xls" + Path.DirectorySeparatorChar.ToString() + "Feeds" + ".xls";

@@ -478,8 +478,8 @@ namespace TelbeVan
                 // Daily fat yield is milk yield times fat percent divided by 100. For example, 40
                 // kg/d at 3.8 % gives 1.52 kg/d. The result stays in the unit of the milk yield
                 // and is not converted.
-                double dblValue_ = CPackage.ConvertToDouble(TxtMilk_Production.Text) * (CPackage.ConvertToDouble(TxtMilk_Fat.Text) / 100);
-                strCell_2 = CPackage.ToString2Decimals(dblValue_.ToString());
+                double dblFatYield = CPackage.ConvertToDouble(TxtMilk_Production.Text) * (CPackage.ConvertToDouble(TxtMilk_Fat.Text) / 100);
+                strCell_2 = CPackage.ToString2Decimals(dblFatYield.ToString());
                 strCell_3 = RdoMetric.Checked ? "kg/d" : "lb/d";
                 cellArray[0].strCellContent = strCell_1;
                 cellArray[1].strCellContent = strCell_2;
@@ -503,8 +503,8 @@ namespace TelbeVan
                 }
                 // Daily protein yield follows the same rule: 40 kg/d at 3.1 % gives 1.24 kg/d. The
                 // label says true or crude protein according to the radio button.
-                double dblValue_1 = CPackage.ConvertToDouble(TxtMilk_Production.Text) * (CPackage.ConvertToDouble(TxtMilk_Protein.Text) / 100);
-                strCell_2 = CPackage.ToString2Decimals(dblValue_1.ToString());
+                double dblProteinYield = CPackage.ConvertToDouble(TxtMilk_Production.Text) * (CPackage.ConvertToDouble(TxtMilk_Protein.Text) / 100);
+                strCell_2 = CPackage.ToString2Decimals(dblProteinYield.ToString());
                 strCell_3 = RdoMetric.Checked ? "kg/d" : "lb/d";
                 cellArray[0].strCellContent = strCell_1;
                 cellArray[1].strCellContent = strCell_2;
@@ -520,8 +520,8 @@ namespace TelbeVan
                 // Milk Lactose Prod
                 strCell_1 = "  " + LblMilk_Lactose.Text;
                 // Daily lactose yield follows the same rule: 40 kg/d at 4.8 % gives 1.92 kg/d.
-                double dblValue_2 = CPackage.ConvertToDouble(TxtMilk_Production.Text) * (CPackage.ConvertToDouble(TxtMilk_Lactose.Text) / 100);
-                strCell_2 = CPackage.ToString2Decimals(dblValue_2.ToString());
+                double dblLactoseYield = CPackage.ConvertToDouble(TxtMilk_Production.Text) * (CPackage.ConvertToDouble(TxtMilk_Lactose.Text) / 100);
+                strCell_2 = CPackage.ToString2Decimals(dblLactoseYield.ToString());
                 strCell_3 = RdoMetric.Checked ? "kg/d" : "lb/d";
                 cellArray[0].strCellContent = strCell_1;
                 cellArray[1].strCellContent = strCell_2;
@@ -578,7 +578,7 @@ namespace TelbeVan
                 strCell_3 = strMeasurement;
                 // The ECM value is kept already converted, so that the ECM/DMI ratio further down
                 // divides two numbers in the same unit.
-                double dblEnergyAllowableMilk = dblValue;
+                double dblECM = dblValue;
                 cellArray[0].strCellContent = strCell_1;
                 cellArray[1].strCellContent = strCell_2;
                 cellArray[2].strCellContent = strCell_3;
@@ -591,8 +591,8 @@ namespace TelbeVan
                 no_row++;
 
                 // Intake
-                string strAsFed = CPackage.RdoAs_Fed == "true" ? "(As Fed)" : "(Dry Matter)";
-                strCell_1 = "Intake " + strAsFed;
+                string strBasisLabel = CPackage.RdoAs_Fed == "true" ? "(As Fed)" : "(Dry Matter)";
+                strCell_1 = "Intake " + strBasisLabel;
                 boolSkip = false;
                 dblValue = CPackage.ConvertToDouble(CPackage.TxtTotal_Intake);
                 strCell_2 = CPackage.ToString2Decimals(dblValue.ToString());
@@ -615,7 +615,7 @@ namespace TelbeVan
                 // than being skipped with boolSkip.
                 if (CPackage.CboAnimal_Type == "Young Calf")
                 {
-                    strCell_1 = "  User-entered Non-Liquid Intake " + strAsFed;
+                    strCell_1 = "  User-entered Non-Liquid Intake " + strBasisLabel;
                     boolSkip = false;
                     dblValue = CPackage.ConvertToDouble(CPackage.TxtTotal_Intake_NonLiquid);
                     strCell_2 = CPackage.ToString2Decimals(dblValue.ToString());
@@ -636,25 +636,25 @@ namespace TelbeVan
                 // row are reused, and the row is written.
                 if (CPackage.CboAnimal_Type == "Young Calf")
                 {
-                    strCell_1 = "  Estimated Non-Liquid Intake " + strAsFed;
+                    strCell_1 = "  Estimated Non-Liquid Intake " + strBasisLabel;
                     dblValue = CPackage.ConvertToDouble(CPackage.TxtEstimated_Intake_Animal);
                     boolSkip = false;
                 }
                 else if (CPackage.CboAnimal_Type == "Replacement Heifer")
                 {
-                    strCell_1 = "  Estimated Intake Based on Animal " + strAsFed;
+                    strCell_1 = "  Estimated Intake Based on Animal " + strBasisLabel;
                     dblValue = CPackage.ConvertToDouble(CPackage.TxtEstimated_Intake_Animal);
                     boolSkip = false;
                 }
                 else if (CPackage.CboAnimal_Type == "Dry Cow")
                 {
-                    strCell_1 = "  Estimated Intake " + strAsFed;
+                    strCell_1 = "  Estimated Intake " + strBasisLabel;
                     dblValue = CPackage.ConvertToDouble(CPackage.TxtEstimated_Intake_Animal);
                     boolSkip = false;
                 }
                 else if (CPackage.CboAnimal_Type == "Lactating Cow")
                 {
-                    strCell_1 = "  Estimated Intake Based on Animal " + strAsFed;
+                    strCell_1 = "  Estimated Intake Based on Animal " + strBasisLabel;
                     dblValue = CPackage.ConvertToDouble(CPackage.TxtEstimated_Intake_Animal);
                     boolSkip = false;
                 }
@@ -679,7 +679,7 @@ namespace TelbeVan
                 }
                 else if (CPackage.CboAnimal_Type == "Replacement Heifer")
                 {
-                    strCell_1 = "  Estimated Intake Based on Animal/Fiber " + strAsFed;
+                    strCell_1 = "  Estimated Intake Based on Animal/Fiber " + strBasisLabel;
                     dblValue = CPackage.ConvertToDouble(CPackage.TxtEstimated_Intake_Diet);
                     boolSkip = false;
                 }
@@ -691,7 +691,7 @@ namespace TelbeVan
                 }
                 else if (CPackage.CboAnimal_Type == "Lactating Cow")
                 {
-                    strCell_1 = "  Estimated Intake Based on Animal/Fiber " + strAsFed;
+                    strCell_1 = "  Estimated Intake Based on Animal/Fiber " + strBasisLabel;
                     dblValue = CPackage.ConvertToDouble(CPackage.TxtEstimated_Intake_Diet);
                     // For a lactating cow, the animal/fiber intake row is shown only after day 60
                     // in milk. At day 60 or earlier it is hidden.
@@ -733,7 +733,7 @@ namespace TelbeVan
                 if (CPackage.CboAnimal_Type == "Lactating Cow") { boolSkip = false; }
                 // SafeDiv keeps a zero intake from reaching the division. The unit label follows
                 // RdoMetric, while both operands were scaled by DIET_SYSTEM.
-                dblValue = CPackage.SafeDiv(dblEnergyAllowableMilk, dblDMIn);
+                dblValue = CPackage.SafeDiv(dblECM, dblDMIn);
                 strCell_2 = CPackage.ToString2Decimals(dblValue.ToString());
                 strCell_3 = RdoMetric.Checked ? "kg/kg" : "lb/lb";
                 cellArray[0].strCellContent = strCell_1;

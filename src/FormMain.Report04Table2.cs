@@ -170,9 +170,9 @@ namespace TelbeVan
                 // When RUP exceeds CP the protein difference would go negative, so the total is
                 // clamped at zero. The per-feed difference below is not clamped and can print
                 // negative.
-                double tot_dcp = tot_cp - tot_rup;
-                if(tot_dcp < 0){
-                    tot_dcp = 0;
+                double tot_rdp = tot_cp - tot_rup;
+                if(tot_rdp < 0){
+                    tot_rdp = 0;
                 }
                 // CP, NDF and starch follow one unit rule. For "Young Calf" the value is
                 // multiplied by 1000 and printed with no decimals. Otherwise, for the ENGLISH diet
@@ -186,9 +186,9 @@ namespace TelbeVan
                 // RUP, dCP, dRUP and FA are always multiplied by 1000 and printed with no
                 // decimals, whatever the diet system. For example, 0.4567 becomes "457".
                 tot_rup = tot_rup * 1000.0;
-                // tot_dcp is taken from the unscaled tot_cp before tot_cp is converted, so the
+                // tot_rdp is taken from the unscaled tot_cp before tot_cp is converted, so the
                 // ENGLISH conversion of CP does not reach dCP.
-                tot_dcp = tot_dcp * 1000.0;
+                tot_rdp = tot_rdp * 1000.0;
                 double tot_dcrup = CPackage.CalcNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_DCRUP, "All Feed Types", "All Feed Categories");
                 tot_dcrup = tot_dcrup * 1000.0;
                 double tot_ndf = CPackage.CalcNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_NDF, "All Feed Types", "All Feed Categories");
@@ -230,7 +230,7 @@ namespace TelbeVan
                     double fd_RUP100PctDM = CPackage.CalcNutAmountInFeed100PctDM_Metric(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_RUP_BASE, i);
                     // Both operands are still unscaled here. The difference must be taken before
                     // the separate scaling of CP and RUP that follows.
-                    double fd_dcp100PctDM = fd_CP100PctDM - fd_RUP100PctDM;
+                    double fd_rdp100PctDM = fd_CP100PctDM - fd_RUP100PctDM;
 
                     if (CPackage.CboAnimal_Type == "Young Calf"){
                         fd_CP100PctDM = fd_CP100PctDM * 1000.0;
@@ -240,8 +240,8 @@ namespace TelbeVan
                     double fd_CP100PctDM_gm_day = fd_CP100PctDM;
                     col_03_Str = (CPackage.CboAnimal_Type == "Young Calf") ? CPackage.ToStringNoDecimals(fd_CP100PctDM_gm_day.ToString()) : CPackage.ToString2Decimals(fd_CP100PctDM_gm_day.ToString());
 
-                    double fd_dcp100PctDM_gm_day = fd_dcp100PctDM * 1000.0;
-                    col_02_Str = CPackage.ToStringNoDecimals(fd_dcp100PctDM_gm_day.ToString());
+                    double fd_rdp100PctDM_gm_day = fd_rdp100PctDM * 1000.0;
+                    col_02_Str = CPackage.ToStringNoDecimals(fd_rdp100PctDM_gm_day.ToString());
 
                     fd_RUP100PctDM = (fd_RUP100PctDM * 1000.0);
                     double fd_RUP100PctDM_gm_day = fd_RUP100PctDM;
@@ -298,7 +298,7 @@ namespace TelbeVan
                 col_05_Str = CPackage.ToString2Decimals(tot_dm_amt_pct.ToString());
                 col_04_Str = CPackage.ToString2Decimals(tot_DE.ToString());
                 col_03_Str = (CPackage.CboAnimal_Type == "Young Calf") ? CPackage.ToStringNoDecimals(tot_cp.ToString()) : CPackage.ToString2Decimals(tot_cp.ToString());
-                col_02_Str = CPackage.ToStringNoDecimals(tot_dcp.ToString());
+                col_02_Str = CPackage.ToStringNoDecimals(tot_rdp.ToString());
                 col_01_Str = CPackage.ToStringNoDecimals(tot_rup.ToString());
                 col_00_Str = CPackage.ToStringNoDecimals(tot_dcrup.ToString());
                 col_09_Str = (CPackage.CboAnimal_Type == "Young Calf") ? CPackage.ToStringNoDecimals(tot_ndf.ToString()) : CPackage.ToString2Decimals(tot_ndf.ToString());
@@ -353,7 +353,7 @@ namespace TelbeVan
                 if (cModel.Tbl4_2_data_frame.ContainsKey("Kl_ME_NE")){
                     final_kl = cModel.Tbl4_2_data_frame["Kl_ME_NE"];
                 }
-                bool blank_line = false;
+                bool skip_row = false;
                 bool is_YoundCalf = (CPackage.CboAnimal_Type == "Young Calf");
 
                 string col_00_Str = "";
@@ -366,174 +366,174 @@ namespace TelbeVan
 
                 CRtfCell[] rtf_cells = Report_04_2_Body_Heading(sw);
 
-                double meouts = 0.0;
-                double neouts = 0.0;
-                double nedes = 0.0;
-                double final_kms = 0.0;
+                double me_use = 0.0;
+                double nel_use = 0.0;
+                double ne_de_fraction = 0.0;
+                double ne_me_efficiency = 0.0;
 
-                blank_line = false;
+                skip_row = false;
                 col_00_Str = "Maintenance";
                 // A key missing from Tbl4_2_data_frame reads as 0.0, so an absent function prints
                 // 0.00 rather than throwing. The same applies to every lookup below.
-                meouts = (cModel.Tbl4_2_data_frame.ContainsKey("An_MEmUse_NS") ? cModel.Tbl4_2_data_frame["An_MEmUse_NS"] : 0.0);
-                neouts = (cModel.Tbl4_2_data_frame.ContainsKey("An_NEmUse_NS") ? cModel.Tbl4_2_data_frame["An_NEmUse_NS"] : 0.0);
-                nedes = (cModel.Tbl4_2_data_frame.ContainsKey("An_NEmNS_DE") ? cModel.Tbl4_2_data_frame["An_NEmNS_DE"] : 0.0);
-                final_kms = (cModel.Tbl4_2_data_frame.ContainsKey("Km_ME_NE") ? cModel.Tbl4_2_data_frame["Km_ME_NE"] : 0.0);
-                col_01_Str = CPackage.ToString2Decimals(meouts.ToString());
-                col_02_Str = CPackage.ToString2Decimals(neouts.ToString());
-                col_03_Str = CPackage.ToString2Decimals(nedes.ToString());
-                col_04_Str = CPackage.ToString2Decimals(final_kms.ToString());
+                me_use = (cModel.Tbl4_2_data_frame.ContainsKey("An_MEmUse_NS") ? cModel.Tbl4_2_data_frame["An_MEmUse_NS"] : 0.0);
+                nel_use = (cModel.Tbl4_2_data_frame.ContainsKey("An_NEmUse_NS") ? cModel.Tbl4_2_data_frame["An_NEmUse_NS"] : 0.0);
+                ne_de_fraction = (cModel.Tbl4_2_data_frame.ContainsKey("An_NEmNS_DE") ? cModel.Tbl4_2_data_frame["An_NEmNS_DE"] : 0.0);
+                ne_me_efficiency = (cModel.Tbl4_2_data_frame.ContainsKey("Km_ME_NE") ? cModel.Tbl4_2_data_frame["Km_ME_NE"] : 0.0);
+                col_01_Str = CPackage.ToString2Decimals(me_use.ToString());
+                col_02_Str = CPackage.ToString2Decimals(nel_use.ToString());
+                col_03_Str = CPackage.ToString2Decimals(ne_de_fraction.ToString());
+                col_04_Str = CPackage.ToString2Decimals(ne_me_efficiency.ToString());
                 rtf_cells[0].strCellContent = col_00_Str;
                 rtf_cells[1].strCellContent = col_01_Str;
                 rtf_cells[2].strCellContent = col_02_Str;
                 rtf_cells[3].strCellContent = col_03_Str;
                 rtf_cells[4].strCellContent = col_04_Str;
                 rtf_ln_Str = CPackage.RtfGenerate_One_Row(rtf_cells, 11);
-                if (!blank_line){
+                if (!skip_row){
                     sw.WriteLine(rtf_ln_Str);
                 }
-                blank_line = false;
-                tot_mejoules += meouts;
+                skip_row = false;
+                tot_mejoules += me_use;
 
                 col_00_Str = "Milk Production, User Entered";
                 // The milk row is written only for "Lactating Cow". For every other animal type
-                // blank_line is true and the row is generated but never written.
-                blank_line = !(CPackage.CboAnimal_Type == "Lactating Cow");
-                meouts = (cModel.Tbl4_2_data_frame.ContainsKey("Trg_Mlk_MEout") ? cModel.Tbl4_2_data_frame["Trg_Mlk_MEout"] : 0.0);
-                neouts = (cModel.Tbl4_2_data_frame.ContainsKey("Trg_Mlk_NEout") ? cModel.Tbl4_2_data_frame["Trg_Mlk_NEout"] : 0.0);
-                nedes = (cModel.Tbl4_2_data_frame.ContainsKey("Trg_NEmilk_DEIn") ? cModel.Tbl4_2_data_frame["Trg_NEmilk_DEIn"] : 0.0);
-                final_kms = (cModel.Tbl4_2_data_frame.ContainsKey("Kl_ME_NE") ? cModel.Tbl4_2_data_frame["Kl_ME_NE"] : 0.0);
-                col_01_Str = CPackage.ToString2Decimals(meouts.ToString());
-                col_02_Str = CPackage.ToString2Decimals(neouts.ToString());
-                col_03_Str = CPackage.ToString2Decimals(nedes.ToString());
-                col_04_Str = CPackage.ToString2Decimals(final_kms.ToString());
+                // skip_row is true and the row is generated but never written.
+                skip_row = !(CPackage.CboAnimal_Type == "Lactating Cow");
+                me_use = (cModel.Tbl4_2_data_frame.ContainsKey("Trg_Mlk_MEout") ? cModel.Tbl4_2_data_frame["Trg_Mlk_MEout"] : 0.0);
+                nel_use = (cModel.Tbl4_2_data_frame.ContainsKey("Trg_Mlk_NEout") ? cModel.Tbl4_2_data_frame["Trg_Mlk_NEout"] : 0.0);
+                ne_de_fraction = (cModel.Tbl4_2_data_frame.ContainsKey("Trg_NEmilk_DEIn") ? cModel.Tbl4_2_data_frame["Trg_NEmilk_DEIn"] : 0.0);
+                ne_me_efficiency = (cModel.Tbl4_2_data_frame.ContainsKey("Kl_ME_NE") ? cModel.Tbl4_2_data_frame["Kl_ME_NE"] : 0.0);
+                col_01_Str = CPackage.ToString2Decimals(me_use.ToString());
+                col_02_Str = CPackage.ToString2Decimals(nel_use.ToString());
+                col_03_Str = CPackage.ToString2Decimals(ne_de_fraction.ToString());
+                col_04_Str = CPackage.ToString2Decimals(ne_me_efficiency.ToString());
                 rtf_cells[0].strCellContent = col_00_Str;
                 rtf_cells[1].strCellContent = col_01_Str;
                 rtf_cells[2].strCellContent = col_02_Str;
                 rtf_cells[3].strCellContent = col_03_Str;
                 rtf_cells[4].strCellContent = col_04_Str;
                 rtf_ln_Str = CPackage.RtfGenerate_One_Row(rtf_cells, 11);
-                if (!blank_line){
+                if (!skip_row){
                     sw.WriteLine(rtf_ln_Str);
                 }
-                blank_line = false;
-                tot_mejoules += meouts;
+                skip_row = false;
+                tot_mejoules += me_use;
 
                 col_00_Str = "Pregnancy";
                 // The pregnancy row is left out only for "Young Calf"; every other type gets it.
-                blank_line = (CPackage.CboAnimal_Type == "Young Calf");
-                meouts = (cModel.Tbl4_2_data_frame.ContainsKey("Gest_MEuse") ? cModel.Tbl4_2_data_frame["Gest_MEuse"] : 0.0);
-                neouts = (cModel.Tbl4_2_data_frame.ContainsKey("Gest_NELuse") ? cModel.Tbl4_2_data_frame["Gest_NELuse"] : 0.0);
-                nedes = (cModel.Tbl4_2_data_frame.ContainsKey("Gest_NE_DE") ? cModel.Tbl4_2_data_frame["Gest_NE_DE"] : 0.0);
-                final_kms = (cModel.Tbl4_2_data_frame.ContainsKey("Ky_ME_NE") ? cModel.Tbl4_2_data_frame["Ky_ME_NE"] : 0.0);
-                col_01_Str = CPackage.ToString2Decimals(meouts.ToString());
-                col_02_Str = CPackage.ToString2Decimals(neouts.ToString());
-                col_03_Str = CPackage.ToString2Decimals(nedes.ToString());
-                col_04_Str = CPackage.ToString2Decimals(final_kms.ToString());
+                skip_row = (CPackage.CboAnimal_Type == "Young Calf");
+                me_use = (cModel.Tbl4_2_data_frame.ContainsKey("Gest_MEuse") ? cModel.Tbl4_2_data_frame["Gest_MEuse"] : 0.0);
+                nel_use = (cModel.Tbl4_2_data_frame.ContainsKey("Gest_NELuse") ? cModel.Tbl4_2_data_frame["Gest_NELuse"] : 0.0);
+                ne_de_fraction = (cModel.Tbl4_2_data_frame.ContainsKey("Gest_NE_DE") ? cModel.Tbl4_2_data_frame["Gest_NE_DE"] : 0.0);
+                ne_me_efficiency = (cModel.Tbl4_2_data_frame.ContainsKey("Ky_ME_NE") ? cModel.Tbl4_2_data_frame["Ky_ME_NE"] : 0.0);
+                col_01_Str = CPackage.ToString2Decimals(me_use.ToString());
+                col_02_Str = CPackage.ToString2Decimals(nel_use.ToString());
+                col_03_Str = CPackage.ToString2Decimals(ne_de_fraction.ToString());
+                col_04_Str = CPackage.ToString2Decimals(ne_me_efficiency.ToString());
                 rtf_cells[0].strCellContent = col_00_Str;
                 rtf_cells[1].strCellContent = col_01_Str;
                 rtf_cells[2].strCellContent = col_02_Str;
                 rtf_cells[3].strCellContent = col_03_Str;
                 rtf_cells[4].strCellContent = col_04_Str;
                 rtf_ln_Str = CPackage.RtfGenerate_One_Row(rtf_cells, 11);
-                if (!blank_line){
+                if (!skip_row){
                     sw.WriteLine(rtf_ln_Str);
                 }
-                blank_line = false;
-                tot_mejoules += meouts;
+                skip_row = false;
+                tot_mejoules += me_use;
 
                 col_00_Str = "Grazing Activity";
                 // Grazing activity is left out for young calves and replacement heifers.
-                blank_line = (is_YoundCalf || CPackage.CboAnimal_Type == "Replacement Heifer");
-                meouts = (cModel.Tbl4_2_data_frame.ContainsKey("An_MEmUse_Act") ? cModel.Tbl4_2_data_frame["An_MEmUse_Act"] : 0.0);
-                neouts = (cModel.Tbl4_2_data_frame.ContainsKey("An_NEmUse_Act") ? cModel.Tbl4_2_data_frame["An_NEmUse_Act"] : 0.0);
-                nedes = (cModel.Tbl4_2_data_frame.ContainsKey("An_NEmAct_DE") ? cModel.Tbl4_2_data_frame["An_NEmAct_DE"] : 0.0);
-                final_kms = (cModel.Tbl4_2_data_frame.ContainsKey("Km_ME_NE") ? cModel.Tbl4_2_data_frame["Km_ME_NE"] : 0.0);
-                col_01_Str = CPackage.ToString2Decimals(meouts.ToString());
-                col_02_Str = CPackage.ToString2Decimals(neouts.ToString());
-                col_03_Str = CPackage.ToString2Decimals(nedes.ToString());
-                col_04_Str = CPackage.ToString2Decimals(final_kms.ToString());
+                skip_row = (is_YoundCalf || CPackage.CboAnimal_Type == "Replacement Heifer");
+                me_use = (cModel.Tbl4_2_data_frame.ContainsKey("An_MEmUse_Act") ? cModel.Tbl4_2_data_frame["An_MEmUse_Act"] : 0.0);
+                nel_use = (cModel.Tbl4_2_data_frame.ContainsKey("An_NEmUse_Act") ? cModel.Tbl4_2_data_frame["An_NEmUse_Act"] : 0.0);
+                ne_de_fraction = (cModel.Tbl4_2_data_frame.ContainsKey("An_NEmAct_DE") ? cModel.Tbl4_2_data_frame["An_NEmAct_DE"] : 0.0);
+                ne_me_efficiency = (cModel.Tbl4_2_data_frame.ContainsKey("Km_ME_NE") ? cModel.Tbl4_2_data_frame["Km_ME_NE"] : 0.0);
+                col_01_Str = CPackage.ToString2Decimals(me_use.ToString());
+                col_02_Str = CPackage.ToString2Decimals(nel_use.ToString());
+                col_03_Str = CPackage.ToString2Decimals(ne_de_fraction.ToString());
+                col_04_Str = CPackage.ToString2Decimals(ne_me_efficiency.ToString());
                 rtf_cells[0].strCellContent = col_00_Str;
                 rtf_cells[1].strCellContent = col_01_Str;
                 rtf_cells[2].strCellContent = col_02_Str;
                 rtf_cells[3].strCellContent = col_03_Str;
                 rtf_cells[4].strCellContent = col_04_Str;
                 rtf_ln_Str = CPackage.RtfGenerate_One_Row(rtf_cells, 11);
-                if (!blank_line){
+                if (!skip_row){
                     sw.WriteLine(rtf_ln_Str);
                 }
-                blank_line = false;
-                tot_mejoules += meouts;
+                skip_row = false;
+                tot_mejoules += me_use;
 
                 col_00_Str = "Thermal Stress";
                 // Thermal stress is the reverse of the other conditions: it is written only for
                 // "Young Calf" and suppressed for all other types.
-                blank_line = !(CPackage.CboAnimal_Type == "Young Calf");
-                meouts = (cModel.Tbl4_2_data_frame.ContainsKey("An_MEmUse_Env") ? cModel.Tbl4_2_data_frame["An_MEmUse_Env"] : 0.0);
-                neouts = (cModel.Tbl4_2_data_frame.ContainsKey("An_NEmUse_Env") ? cModel.Tbl4_2_data_frame["An_NEmUse_Env"] : 0.0);
-                nedes = (cModel.Tbl4_2_data_frame.ContainsKey("An_NEmEnv_DE") ? cModel.Tbl4_2_data_frame["An_NEmEnv_DE"] : 0.0);
-                final_kms = (cModel.Tbl4_2_data_frame.ContainsKey("Km_ME_NE") ? cModel.Tbl4_2_data_frame["Km_ME_NE"] : 0.0);
-                col_01_Str = CPackage.ToString2Decimals(meouts.ToString());
-                col_02_Str = CPackage.ToString2Decimals(neouts.ToString());
-                col_03_Str = CPackage.ToString2Decimals(nedes.ToString());
-                col_04_Str = CPackage.ToString2Decimals(final_kms.ToString());
+                skip_row = !(CPackage.CboAnimal_Type == "Young Calf");
+                me_use = (cModel.Tbl4_2_data_frame.ContainsKey("An_MEmUse_Env") ? cModel.Tbl4_2_data_frame["An_MEmUse_Env"] : 0.0);
+                nel_use = (cModel.Tbl4_2_data_frame.ContainsKey("An_NEmUse_Env") ? cModel.Tbl4_2_data_frame["An_NEmUse_Env"] : 0.0);
+                ne_de_fraction = (cModel.Tbl4_2_data_frame.ContainsKey("An_NEmEnv_DE") ? cModel.Tbl4_2_data_frame["An_NEmEnv_DE"] : 0.0);
+                ne_me_efficiency = (cModel.Tbl4_2_data_frame.ContainsKey("Km_ME_NE") ? cModel.Tbl4_2_data_frame["Km_ME_NE"] : 0.0);
+                col_01_Str = CPackage.ToString2Decimals(me_use.ToString());
+                col_02_Str = CPackage.ToString2Decimals(nel_use.ToString());
+                col_03_Str = CPackage.ToString2Decimals(ne_de_fraction.ToString());
+                col_04_Str = CPackage.ToString2Decimals(ne_me_efficiency.ToString());
                 rtf_cells[0].strCellContent = col_00_Str;
                 rtf_cells[1].strCellContent = col_01_Str;
                 rtf_cells[2].strCellContent = col_02_Str;
                 rtf_cells[3].strCellContent = col_03_Str;
                 rtf_cells[4].strCellContent = col_04_Str;
                 rtf_ln_Str = CPackage.RtfGenerate_One_Row(rtf_cells, 11);
-                if (!blank_line){
+                if (!skip_row){
                     sw.WriteLine(rtf_ln_Str);
                 }
-                blank_line = false;
-                tot_mejoules += meouts;
+                skip_row = false;
+                tot_mejoules += me_use;
 
-                // blank_line is still false from the reset above, so frame gain is written for
+                // skip_row is still false from the reset above, so frame gain is written for
                 // every animal type.
                 col_00_Str = "Frame Gain";
-                meouts = (cModel.Tbl4_2_data_frame.ContainsKey("Frm_MEgain") ? cModel.Tbl4_2_data_frame["Frm_MEgain"] : 0.0);
-                neouts = (cModel.Tbl4_2_data_frame.ContainsKey("Frm_NELgain") ? cModel.Tbl4_2_data_frame["Frm_NELgain"] : 0.0);
-                nedes = (cModel.Tbl4_2_data_frame.ContainsKey("Frm_NE_DE") ? cModel.Tbl4_2_data_frame["Frm_NE_DE"] : 0.0);
-                final_kms = (cModel.Tbl4_2_data_frame.ContainsKey("Kf_ME_RE") ? cModel.Tbl4_2_data_frame["Kf_ME_RE"] : 0.0);
-                col_01_Str = CPackage.ToString2Decimals(meouts.ToString());
-                col_02_Str = CPackage.ToString2Decimals(neouts.ToString());
-                col_03_Str = CPackage.ToString2Decimals(nedes.ToString());
-                col_04_Str = CPackage.ToString2Decimals(final_kms.ToString());
+                me_use = (cModel.Tbl4_2_data_frame.ContainsKey("Frm_MEgain") ? cModel.Tbl4_2_data_frame["Frm_MEgain"] : 0.0);
+                nel_use = (cModel.Tbl4_2_data_frame.ContainsKey("Frm_NELgain") ? cModel.Tbl4_2_data_frame["Frm_NELgain"] : 0.0);
+                ne_de_fraction = (cModel.Tbl4_2_data_frame.ContainsKey("Frm_NE_DE") ? cModel.Tbl4_2_data_frame["Frm_NE_DE"] : 0.0);
+                ne_me_efficiency = (cModel.Tbl4_2_data_frame.ContainsKey("Kf_ME_RE") ? cModel.Tbl4_2_data_frame["Kf_ME_RE"] : 0.0);
+                col_01_Str = CPackage.ToString2Decimals(me_use.ToString());
+                col_02_Str = CPackage.ToString2Decimals(nel_use.ToString());
+                col_03_Str = CPackage.ToString2Decimals(ne_de_fraction.ToString());
+                col_04_Str = CPackage.ToString2Decimals(ne_me_efficiency.ToString());
                 rtf_cells[0].strCellContent = col_00_Str;
                 rtf_cells[1].strCellContent = col_01_Str;
                 rtf_cells[2].strCellContent = col_02_Str;
                 rtf_cells[3].strCellContent = col_03_Str;
                 rtf_cells[4].strCellContent = col_04_Str;
                 rtf_ln_Str = CPackage.RtfGenerate_One_Row(rtf_cells, 11);
-                if (!blank_line){
+                if (!skip_row){
                     sw.WriteLine(rtf_ln_Str);
                 }
-                blank_line = false;
-                tot_mejoules += meouts;
+                skip_row = false;
+                tot_mejoules += me_use;
 
                 col_00_Str = "Reserves Gain";
                 // Reserves gain is left out for young calves and replacement heifers, the same as
                 // grazing activity.
-                blank_line = (is_YoundCalf || CPackage.CboAnimal_Type == "Replacement Heifer");
-                meouts = (cModel.Tbl4_2_data_frame.ContainsKey("Rsrv_MEgain") ? cModel.Tbl4_2_data_frame["Rsrv_MEgain"] : 0.0);
-                neouts = (cModel.Tbl4_2_data_frame.ContainsKey("Rsrv_NELgain") ? cModel.Tbl4_2_data_frame["Rsrv_NELgain"] : 0.0);
-                nedes = (cModel.Tbl4_2_data_frame.ContainsKey("Rsrv_NE_DE") ? cModel.Tbl4_2_data_frame["Rsrv_NE_DE"] : 0.0);
-                final_kms = (cModel.Tbl4_2_data_frame.ContainsKey("Kr_ME_RE") ? cModel.Tbl4_2_data_frame["Kr_ME_RE"] : 0.0);
-                col_01_Str = CPackage.ToString2Decimals(meouts.ToString());
-                col_02_Str = CPackage.ToString2Decimals(neouts.ToString());
-                col_03_Str = CPackage.ToString2Decimals(nedes.ToString());
-                col_04_Str = CPackage.ToString2Decimals(final_kms.ToString());
+                skip_row = (is_YoundCalf || CPackage.CboAnimal_Type == "Replacement Heifer");
+                me_use = (cModel.Tbl4_2_data_frame.ContainsKey("Rsrv_MEgain") ? cModel.Tbl4_2_data_frame["Rsrv_MEgain"] : 0.0);
+                nel_use = (cModel.Tbl4_2_data_frame.ContainsKey("Rsrv_NELgain") ? cModel.Tbl4_2_data_frame["Rsrv_NELgain"] : 0.0);
+                ne_de_fraction = (cModel.Tbl4_2_data_frame.ContainsKey("Rsrv_NE_DE") ? cModel.Tbl4_2_data_frame["Rsrv_NE_DE"] : 0.0);
+                ne_me_efficiency = (cModel.Tbl4_2_data_frame.ContainsKey("Kr_ME_RE") ? cModel.Tbl4_2_data_frame["Kr_ME_RE"] : 0.0);
+                col_01_Str = CPackage.ToString2Decimals(me_use.ToString());
+                col_02_Str = CPackage.ToString2Decimals(nel_use.ToString());
+                col_03_Str = CPackage.ToString2Decimals(ne_de_fraction.ToString());
+                col_04_Str = CPackage.ToString2Decimals(ne_me_efficiency.ToString());
                 rtf_cells[0].strCellContent = col_00_Str;
                 rtf_cells[1].strCellContent = col_01_Str;
                 rtf_cells[2].strCellContent = col_02_Str;
                 rtf_cells[3].strCellContent = col_03_Str;
                 rtf_cells[4].strCellContent = col_04_Str;
                 rtf_ln_Str = CPackage.RtfGenerate_One_Row(rtf_cells, 11);
-                if (!blank_line){
+                if (!skip_row){
                     sw.WriteLine(rtf_ln_Str);
                 }
-                blank_line = false;
+                skip_row = false;
 
                 // The reserves-gain row and any rows after it are drawn without a border. This
                 // call only clears the cell border state. It must run before the totals row sets
@@ -542,17 +542,17 @@ namespace TelbeVan
                 // The reserves ME is added even when its row was suppressed. tot_mejoules
                 // therefore sums every function, whether or not its row appears. Neither it nor
                 // tot_mejoules_in or final_kl is written to the report.
-                tot_mejoules += meouts;
+                tot_mejoules += me_use;
 
                 col_00_Str = "Total Req, User Entered";
-                meouts = (cModel.Tbl4_2_data_frame.ContainsKey("Trg_MEuse") ? cModel.Tbl4_2_data_frame["Trg_MEuse"] : 0.0);
-                neouts = (cModel.Tbl4_2_data_frame.ContainsKey("Trg_NELuse") ? cModel.Tbl4_2_data_frame["Trg_NELuse"] : 0.0);
+                me_use = (cModel.Tbl4_2_data_frame.ContainsKey("Trg_MEuse") ? cModel.Tbl4_2_data_frame["Trg_MEuse"] : 0.0);
+                nel_use = (cModel.Tbl4_2_data_frame.ContainsKey("Trg_NELuse") ? cModel.Tbl4_2_data_frame["Trg_NELuse"] : 0.0);
                 // The -1111.0 values are never formatted; the last two columns of the total and
                 // balance rows are set to empty strings instead.
-                nedes = -1111.0;
-                final_kms = -1111.0;
-                col_01_Str = CPackage.ToString2Decimals(meouts.ToString());
-                col_02_Str = CPackage.ToString2Decimals(neouts.ToString());
+                ne_de_fraction = -1111.0;
+                ne_me_efficiency = -1111.0;
+                col_01_Str = CPackage.ToString2Decimals(me_use.ToString());
+                col_02_Str = CPackage.ToString2Decimals(nel_use.ToString());
                 col_03_Str = "";
                 col_04_Str = "";
 
@@ -570,18 +570,18 @@ namespace TelbeVan
                 rtf_ln_Str = CPackage.RtfGenerate_One_Row(rtf_cells, 11);
 
                 CPackage.RTf_Border(rtf_cells, Constants.RTF_BORDER_NONE);
-                if (!blank_line){
+                if (!skip_row){
                     sw.WriteLine(rtf_ln_Str);
                 }
-                blank_line = false;
+                skip_row = false;
 
                 col_00_Str = "Balance (intake - required)";
-                meouts = (cModel.Tbl4_2_data_frame.ContainsKey("Trg_MEbal") ? cModel.Tbl4_2_data_frame["Trg_MEbal"] : 0.0);
-                neouts = (cModel.Tbl4_2_data_frame.ContainsKey("Trg_NELbal") ? cModel.Tbl4_2_data_frame["Trg_NELbal"] : 0.0);
-                nedes = -1111.0;
-                final_kms = -1111.0;
-                col_01_Str = CPackage.ToString2Decimals(meouts.ToString());
-                col_02_Str = CPackage.ToString2Decimals(neouts.ToString());
+                me_use = (cModel.Tbl4_2_data_frame.ContainsKey("Trg_MEbal") ? cModel.Tbl4_2_data_frame["Trg_MEbal"] : 0.0);
+                nel_use = (cModel.Tbl4_2_data_frame.ContainsKey("Trg_NELbal") ? cModel.Tbl4_2_data_frame["Trg_NELbal"] : 0.0);
+                ne_de_fraction = -1111.0;
+                ne_me_efficiency = -1111.0;
+                col_01_Str = CPackage.ToString2Decimals(me_use.ToString());
+                col_02_Str = CPackage.ToString2Decimals(nel_use.ToString());
                 col_03_Str = "";
                 col_04_Str = "";
 
@@ -595,10 +595,10 @@ namespace TelbeVan
                 // feed reports use on their last data row.
                 CPackage.RTf_Border(rtf_cells, Constants.RTF_BORDER_BOTTOM);
                 rtf_ln_Str = CPackage.RtfGenerate_One_Row(rtf_cells, 11);
-                if (!blank_line){
+                if (!skip_row){
                     sw.WriteLine(rtf_ln_Str);
                 }
-                blank_line = false;
+                skip_row = false;
                 CPackage.RTf_Border(rtf_cells, Constants.RTF_BORDER_NONE);
                 // The table is closed here, inside the try. If an exception is raised earlier the
                 // table is left open, and the caller still writes the tail.

@@ -14,7 +14,7 @@ namespace TelbeVan
 	{
 		/// <summary>
 		/// Writes the body rows of the intake and digestibility table, one row per nutrient: NDF,
-		/// Starch, FA, rOM, CP and finally OM. The OM row's energy concentration and its Fe_Zero
+		/// Starch, FA, rOM, CP and finally OM. The OM row's energy concentration and its Fe_End
 		/// cell are built from the five rows above it. The method returns 68 on every path,
 		/// including early exit and caught exceptions, so callers cannot tell from the value alone
 		/// whether rows were written.
@@ -42,8 +42,8 @@ namespace TelbeVan
 				string strCellContent8 = "";
 				string strCellContent9 = "";
 				string strLine = "";
-				double An_DeIn_Total = 0;
-				double An_DigIn_Total = 0;
+				double An_Diga_Total = 0;
+				double Fe_End_Total = 0;
 				double En_Total = 0;
 
 				// The heading writes the column titles and returns the cell array that every body
@@ -59,7 +59,7 @@ namespace TelbeVan
 				var TT_dcBase = new double[nVectors];
 				var TT_dc = new double[nVectors];
 				var An_DigIn = new double[nVectors];
-				var Fe_Zero = new double[nVectors];
+				var Fe_End = new double[nVectors];
 				var An_Diga = new double[nVectors];
 				var TT_dca = new double[nVectors];
 				var En_EnergyConc = new double[nVectors];
@@ -90,7 +90,7 @@ namespace TelbeVan
 						0;
 				// For NDF, starch and FA this column reads the "cs_Zero" entry. Only rOM and CP
 				// read endogenous or microbial amounts, and OM uses their sum.
-				Fe_Zero[iWord - 1] =
+				Fe_End[iWord - 1] =
 						cModel.Tbl4_3_data_frame.ContainsKey("cs_Zero") ?
 						cModel.Tbl4_3_data_frame["cs_Zero"] :
 						0;
@@ -113,15 +113,15 @@ namespace TelbeVan
 				// The totals are accumulated before the unit conversion below, so they always hold
 				// metric values. If the conversion moved above this point, each row would be
 				// scaled here and the OM row would be scaled again later.
-				An_DigIn_Total += Fe_Zero[iWord - 1];
-				An_DeIn_Total += An_Diga[iWord - 1];
+				Fe_End_Total += Fe_End[iWord - 1];
+				An_Diga_Total += An_Diga[iWord - 1];
 				En_Total += An_Diga[iWord - 1] * En_EnergyConc[iWord - 1];
 
 				// Any DIET_SYSTEM value other than exactly "METRIC" is treated as imperial and
 				// scaled by the kg-to-lb factor.
 				An_In[iWord - 1] = An_In[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
 				An_DigIn[iWord - 1] = An_DigIn[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
-				Fe_Zero[iWord - 1] = Fe_Zero[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
+				Fe_End[iWord - 1] = Fe_End[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
 				An_Diga[iWord - 1] = An_Diga[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
 				// Energy concentration is per unit of mass, so in imperial it is divided by the
 				// kg-to-lb factor, while amounts are multiplied by it. Digestibility coefficients
@@ -145,7 +145,7 @@ namespace TelbeVan
 						cModel.Tbl4_3_data_frame.ContainsKey("An_DigStIn") ?
 						cModel.Tbl4_3_data_frame["An_DigStIn"] :
 						0;
-				Fe_Zero[iWord - 1] =
+				Fe_End[iWord - 1] =
 						cModel.Tbl4_3_data_frame.ContainsKey("cs_Zero") ?
 						cModel.Tbl4_3_data_frame["cs_Zero"] :
 						0; ;
@@ -166,13 +166,13 @@ namespace TelbeVan
 						cModel.Tbl4_3_data_frame["An_DEStIn"] :
 						0;
 
-				An_DigIn_Total += Fe_Zero[iWord - 1];
-				An_DeIn_Total += An_Diga[iWord - 1];
+				Fe_End_Total += Fe_End[iWord - 1];
+				An_Diga_Total += An_Diga[iWord - 1];
 				En_Total += An_Diga[iWord - 1] * En_EnergyConc[iWord - 1];
 
 				An_In[iWord - 1] = An_In[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
 				An_DigIn[iWord - 1] = An_DigIn[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
-				Fe_Zero[iWord - 1] = Fe_Zero[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
+				Fe_End[iWord - 1] = Fe_End[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
 				An_Diga[iWord - 1] = An_Diga[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
 				En_EnergyConc[iWord - 1] = En_EnergyConc[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : 1 / CPackage.dblConversion_Factor_kg_lb);
 
@@ -193,7 +193,7 @@ namespace TelbeVan
 						cModel.Tbl4_3_data_frame.ContainsKey("An_DigFAIn") ?
 						cModel.Tbl4_3_data_frame["An_DigFAIn"] :
 						0;
-				Fe_Zero[iWord - 1] =
+				Fe_End[iWord - 1] =
 						cModel.Tbl4_3_data_frame.ContainsKey("cs_Zero") ?
 						cModel.Tbl4_3_data_frame["cs_Zero"] :
 						0;
@@ -214,12 +214,12 @@ namespace TelbeVan
 						cModel.Tbl4_3_data_frame["An_DEFAIn"] :
 						0;
 
-				An_DigIn_Total += Fe_Zero[iWord - 1];
-				An_DeIn_Total += An_Diga[iWord - 1];
+				Fe_End_Total += Fe_End[iWord - 1];
+				An_Diga_Total += An_Diga[iWord - 1];
 				En_Total += An_Diga[iWord - 1] * En_EnergyConc[iWord - 1];
 				An_In[iWord - 1] = An_In[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
 				An_DigIn[iWord - 1] = An_DigIn[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
-				Fe_Zero[iWord - 1] = Fe_Zero[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
+				Fe_End[iWord - 1] = Fe_End[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
 				An_Diga[iWord - 1] = An_Diga[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
 				En_EnergyConc[iWord - 1] = En_EnergyConc[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : 1 / CPackage.dblConversion_Factor_kg_lb);
 
@@ -240,7 +240,7 @@ namespace TelbeVan
 						cModel.Tbl4_3_data_frame.ContainsKey("An_DigrOMtIn") ?
 						cModel.Tbl4_3_data_frame["An_DigrOMtIn"] :
 						0;
-				Fe_Zero[iWord - 1] =
+				Fe_End[iWord - 1] =
 						cModel.Tbl4_3_data_frame.ContainsKey("Fe_rOMend") ?
 						cModel.Tbl4_3_data_frame["Fe_rOMend"] :
 						0;
@@ -262,12 +262,12 @@ namespace TelbeVan
 						cModel.Tbl4_3_data_frame["An_DErOMIn"] :
 						0;
 
-				An_DigIn_Total += Fe_Zero[iWord - 1];
-				An_DeIn_Total += An_Diga[iWord - 1];
+				Fe_End_Total += Fe_End[iWord - 1];
+				An_Diga_Total += An_Diga[iWord - 1];
 				En_Total += An_Diga[iWord - 1] * En_EnergyConc[iWord - 1];
 				An_In[iWord - 1] = An_In[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
 				An_DigIn[iWord - 1] = An_DigIn[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
-				Fe_Zero[iWord - 1] = Fe_Zero[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
+				Fe_End[iWord - 1] = Fe_End[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
 				An_Diga[iWord - 1] = An_Diga[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
 				En_EnergyConc[iWord - 1] = En_EnergyConc[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : 1 / CPackage.dblConversion_Factor_kg_lb);
 
@@ -290,7 +290,7 @@ namespace TelbeVan
 						0;
 				// The CP column is the sum of two entries, and each missing one counts as 0. So
 				// one absent key still leaves the other's amount in the cell and in the OM total.
-				Fe_Zero[iWord - 1] =
+				Fe_End[iWord - 1] =
 						(cModel.Tbl4_3_data_frame.ContainsKey("Fe_CPend") ?
 						cModel.Tbl4_3_data_frame["Fe_CPend"] :
 						0)
@@ -319,12 +319,12 @@ namespace TelbeVan
 						cModel.Tbl4_3_data_frame["An_DECPIn"] :
 						0;
 
-				An_DigIn_Total += Fe_Zero[iWord - 1];
-				An_DeIn_Total += An_Diga[iWord - 1];
+				Fe_End_Total += Fe_End[iWord - 1];
+				An_Diga_Total += An_Diga[iWord - 1];
 				En_Total += An_Diga[iWord - 1] * En_EnergyConc[iWord - 1];
 				An_In[iWord - 1] = An_In[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
 				An_DigIn[iWord - 1] = An_DigIn[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
-				Fe_Zero[iWord - 1] = Fe_Zero[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
+				Fe_End[iWord - 1] = Fe_End[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
 				An_Diga[iWord - 1] = An_Diga[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
 				En_EnergyConc[iWord - 1] = En_EnergyConc[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : 1 / CPackage.dblConversion_Factor_kg_lb);
 
@@ -345,9 +345,9 @@ namespace TelbeVan
 						cModel.Tbl4_3_data_frame.ContainsKey("An_DigOMtIn") ?
 						cModel.Tbl4_3_data_frame["An_DigOMtIn"] :
 						0;
-				// OM takes the metric sum of the five Fe_Zero values above it, not a model key. It
+				// OM takes the metric sum of the five Fe_End values above it, not a model key. It
 				// is converted to pounds once, in the OM conversion step below.
-				Fe_Zero[iWord - 1] = An_DigIn_Total;
+				Fe_End[iWord - 1] = Fe_End_Total;
 				An_Diga[iWord - 1] =
 						cModel.Tbl4_3_data_frame.ContainsKey("An_DigOMaIn") ?
 						cModel.Tbl4_3_data_frame["An_DigOMaIn"] :
@@ -361,14 +361,14 @@ namespace TelbeVan
 				// 12) / 8 = 2.75. SafeDiv covers a zero total when every digestible amount is
 				// missing. The value is computed from metric sums and is converted only once,
 				// below.
-				En_EnergyConc[iWord - 1] = CPackage.SafeDiv(En_Total, An_DeIn_Total);
+				En_EnergyConc[iWord - 1] = CPackage.SafeDiv(En_Total, An_Diga_Total);
 				An_Dea[iWord - 1] =
 						cModel.Tbl4_3_data_frame.ContainsKey("An_DEIn") ?
 						cModel.Tbl4_3_data_frame["An_DEIn"] :
 						0;
 				An_In[iWord - 1] = An_In[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
 				An_DigIn[iWord - 1] = An_DigIn[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
-				Fe_Zero[iWord - 1] = Fe_Zero[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
+				Fe_End[iWord - 1] = Fe_End[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
 				An_Diga[iWord - 1] = An_Diga[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : CPackage.dblConversion_Factor_kg_lb);
 				En_EnergyConc[iWord - 1] = En_EnergyConc[iWord - 1] * (CPackage.DIET_SYSTEM == "METRIC" ? 1 : 1 / CPackage.dblConversion_Factor_kg_lb);
 
@@ -379,7 +379,7 @@ namespace TelbeVan
 				strCellContent2 = CPackage.ToString2Decimals(TT_dcBase[1].ToString());
 				strCellContent3 = CPackage.ToString2Decimals(TT_dc[1].ToString());
 				strCellContent4 = CPackage.ToString2Decimals(An_DigIn[1].ToString());
-				strCellContent5 = CPackage.ToString2Decimals(Fe_Zero[1].ToString());
+				strCellContent5 = CPackage.ToString2Decimals(Fe_End[1].ToString());
 				strCellContent6 = CPackage.ToString2Decimals(An_Diga[1].ToString());
 				strCellContent7 = CPackage.ToString2Decimals(TT_dca[1].ToString());
 				strCellContent8 = CPackage.ToString2Decimals(En_EnergyConc[1].ToString());
@@ -406,7 +406,7 @@ namespace TelbeVan
 				strCellContent2 = CPackage.ToString2Decimals(TT_dcBase[2].ToString());
 				strCellContent3 = CPackage.ToString2Decimals(TT_dc[2].ToString());
 				strCellContent4 = CPackage.ToString2Decimals(An_DigIn[2].ToString());
-				strCellContent5 = CPackage.ToString2Decimals(Fe_Zero[2].ToString());
+				strCellContent5 = CPackage.ToString2Decimals(Fe_End[2].ToString());
 				strCellContent6 = CPackage.ToString2Decimals(An_Diga[2].ToString());
 				strCellContent7 = CPackage.ToString2Decimals(TT_dca[2].ToString());
 				strCellContent8 = CPackage.ToString2Decimals(En_EnergyConc[2].ToString());
@@ -431,7 +431,7 @@ namespace TelbeVan
 				strCellContent2 = CPackage.ToString2Decimals(TT_dcBase[3].ToString());
 				strCellContent3 = CPackage.ToString2Decimals(TT_dc[3].ToString());
 				strCellContent4 = CPackage.ToString2Decimals(An_DigIn[3].ToString());
-				strCellContent5 = CPackage.ToString2Decimals(Fe_Zero[3].ToString());
+				strCellContent5 = CPackage.ToString2Decimals(Fe_End[3].ToString());
 				strCellContent6 = CPackage.ToString2Decimals(An_Diga[3].ToString());
 				strCellContent7 = CPackage.ToString2Decimals(TT_dca[3].ToString());
 				strCellContent8 = CPackage.ToString2Decimals(En_EnergyConc[3].ToString());
@@ -456,7 +456,7 @@ namespace TelbeVan
 				strCellContent2 = CPackage.ToString2Decimals(TT_dcBase[4].ToString());
 				strCellContent3 = CPackage.ToString2Decimals(TT_dc[4].ToString());
 				strCellContent4 = CPackage.ToString2Decimals(An_DigIn[4].ToString());
-				strCellContent5 = CPackage.ToString2Decimals(Fe_Zero[4].ToString());
+				strCellContent5 = CPackage.ToString2Decimals(Fe_End[4].ToString());
 				strCellContent6 = CPackage.ToString2Decimals(An_Diga[4].ToString());
 				strCellContent7 = CPackage.ToString2Decimals(TT_dca[4].ToString());
 				strCellContent8 = CPackage.ToString2Decimals(En_EnergyConc[4].ToString());
@@ -481,7 +481,7 @@ namespace TelbeVan
 				strCellContent2 = CPackage.ToString2Decimals(TT_dcBase[5].ToString());
 				strCellContent3 = CPackage.ToString2Decimals(TT_dc[5].ToString());
 				strCellContent4 = CPackage.ToString2Decimals(An_DigIn[5].ToString());
-				strCellContent5 = CPackage.ToString2Decimals(Fe_Zero[5].ToString());
+				strCellContent5 = CPackage.ToString2Decimals(Fe_End[5].ToString());
 				strCellContent6 = CPackage.ToString2Decimals(An_Diga[5].ToString());
 				strCellContent7 = CPackage.ToString2Decimals(TT_dca[5].ToString());
 				strCellContent8 = CPackage.ToString2Decimals(En_EnergyConc[5].ToString());
@@ -506,7 +506,7 @@ namespace TelbeVan
 				strCellContent2 = CPackage.ToString2Decimals(TT_dcBase[6].ToString());
 				strCellContent3 = CPackage.ToString2Decimals(TT_dc[6].ToString());
 				strCellContent4 = CPackage.ToString2Decimals(An_DigIn[6].ToString());
-				strCellContent5 = CPackage.ToString2Decimals(Fe_Zero[6].ToString());
+				strCellContent5 = CPackage.ToString2Decimals(Fe_End[6].ToString());
 				strCellContent6 = CPackage.ToString2Decimals(An_Diga[6].ToString());
 				strCellContent7 = CPackage.ToString2Decimals(TT_dca[6].ToString());
 				strCellContent8 = CPackage.ToString2Decimals(En_EnergyConc[6].ToString());

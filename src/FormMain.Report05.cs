@@ -41,11 +41,11 @@ namespace TelbeVan
                 // reason.
                 rtfRow = Report_04_1_Body_Heading(sw);
 
-                double dblOneVal = 0;
-                double dblTwoVal = 0;
-                double dblThrVal = 0;
-                double dblFouVal = 0;
-                double dblFivVal = 0;
+                double dblMcalPerDay = 0;
+                double dblConcentration = 0;
+                double dblPctOfGE = 0;
+                double dblPctOfDE = 0;
+                double dblPctOfME = 0;
 
 
 
@@ -53,21 +53,21 @@ namespace TelbeVan
                 strName = "GE";
                 // Every lookup falls back to 0 when the key is missing, so a model that lacks a
                 // value prints 0.00 or 0.0 instead of failing.
-                dblOneVal = cModel.Tbl4_1_data_frame.ContainsKey("An_GEIn") ? cModel.Tbl4_1_data_frame["An_GEIn"] : 0;
-                dblTwoVal = cModel.Tbl4_1_data_frame.ContainsKey("An_GE") ? cModel.Tbl4_1_data_frame["An_GE"] : 0;
+                dblMcalPerDay = cModel.Tbl4_1_data_frame.ContainsKey("An_GEIn") ? cModel.Tbl4_1_data_frame["An_GEIn"] : 0;
+                dblConcentration = cModel.Tbl4_1_data_frame.ContainsKey("An_GE") ? cModel.Tbl4_1_data_frame["An_GE"] : 0;
                 // Per-unit values are stored per metric unit. Outside the METRIC system they are
                 // multiplied by the package conversion factor. Total intakes in the first column
                 // are printed as stored.
-                dblTwoVal = (TelbeVan.CPackage.DIET_SYSTEM == "METRIC") ? dblTwoVal : (dblTwoVal * TelbeVan.CPackage.dblConversion_Factor_lb_kg);
+                dblConcentration = (TelbeVan.CPackage.DIET_SYSTEM == "METRIC") ? dblConcentration : (dblConcentration * TelbeVan.CPackage.dblConversion_Factor_lb_kg);
                 // GE is the reference for every share, so the only percentage in its row is
                 // cs_HundredPct, in the "% of GE" column.
-                dblThrVal = cModel.Tbl4_1_data_frame.ContainsKey("cs_HundredPct") ? cModel.Tbl4_1_data_frame["cs_HundredPct"] : 0;
-                dblFouVal = 0;
-                dblFivVal = 0;
+                dblPctOfGE = cModel.Tbl4_1_data_frame.ContainsKey("cs_HundredPct") ? cModel.Tbl4_1_data_frame["cs_HundredPct"] : 0;
+                dblPctOfDE = 0;
+                dblPctOfME = 0;
 
-                strOut1 = CPackage.ToString2Decimals(dblOneVal.ToString());
-                strOut2 = CPackage.ToString2Decimals(dblTwoVal.ToString());
-                strOut3 = CPackage.ToString1Decimals(dblThrVal.ToString());
+                strOut1 = CPackage.ToString2Decimals(dblMcalPerDay.ToString());
+                strOut2 = CPackage.ToString2Decimals(dblConcentration.ToString());
+                strOut3 = CPackage.ToString1Decimals(dblPctOfGE.ToString());
                 strOut4 = "";
                 strOut5 = "";
 
@@ -87,21 +87,21 @@ namespace TelbeVan
 
                  
                 strName = "DE";
-                dblOneVal = cModel.Tbl4_1_data_frame.ContainsKey("An_DEIn") ? cModel.Tbl4_1_data_frame["An_DEIn"] : 0;
-                dblTwoVal = cModel.Tbl4_1_data_frame.ContainsKey("An_DE") ? cModel.Tbl4_1_data_frame["An_DE"] : 0;
-                dblTwoVal = (TelbeVan.CPackage.DIET_SYSTEM == "METRIC") ? dblTwoVal : (dblTwoVal * TelbeVan.CPackage.dblConversion_Factor_lb_kg);
+                dblMcalPerDay = cModel.Tbl4_1_data_frame.ContainsKey("An_DEIn") ? cModel.Tbl4_1_data_frame["An_DEIn"] : 0;
+                dblConcentration = cModel.Tbl4_1_data_frame.ContainsKey("An_DE") ? cModel.Tbl4_1_data_frame["An_DE"] : 0;
+                dblConcentration = (TelbeVan.CPackage.DIET_SYSTEM == "METRIC") ? dblConcentration : (dblConcentration * TelbeVan.CPackage.dblConversion_Factor_lb_kg);
                 // Ratios are stored as fractions and shown as percentages. For example, 0.72 is
                 // printed as 72.0.
-                dblThrVal = cModel.Tbl4_1_data_frame.ContainsKey("An_DE_GE") ? 100.0 * cModel.Tbl4_1_data_frame["An_DE_GE"] : 0;
+                dblPctOfGE = cModel.Tbl4_1_data_frame.ContainsKey("An_DE_GE") ? 100.0 * cModel.Tbl4_1_data_frame["An_DE_GE"] : 0;
                 // DE is the reference for the "% of DE" column, so its own cell holds
                 // cs_HundredPct.
-                dblFouVal = cModel.Tbl4_1_data_frame.ContainsKey("cs_HundredPct") ? cModel.Tbl4_1_data_frame["cs_HundredPct"] : 0;
-                dblFivVal = 0;
+                dblPctOfDE = cModel.Tbl4_1_data_frame.ContainsKey("cs_HundredPct") ? cModel.Tbl4_1_data_frame["cs_HundredPct"] : 0;
+                dblPctOfME = 0;
 
-                strOut1 = CPackage.ToString2Decimals(dblOneVal.ToString());
-                strOut2 = CPackage.ToString2Decimals(dblTwoVal.ToString());
-                strOut3 = CPackage.ToString1Decimals(dblThrVal.ToString());
-                strOut4 = CPackage.ToString1Decimals(dblFouVal.ToString());
+                strOut1 = CPackage.ToString2Decimals(dblMcalPerDay.ToString());
+                strOut2 = CPackage.ToString2Decimals(dblConcentration.ToString());
+                strOut3 = CPackage.ToString1Decimals(dblPctOfGE.ToString());
+                strOut4 = CPackage.ToString1Decimals(dblPctOfDE.ToString());
                 strOut5 = "";
 
                 rtfRow[0].strCellContent = strName;
@@ -123,17 +123,17 @@ namespace TelbeVan
                 // Urinary energy is not shown for a Young Calf. The row is still built and counted
                 // so every animal type goes through the same steps.
                 deleteRow = (TelbeVan.CPackage.CboAnimal_Type == "Young Calf");
-                dblOneVal = cModel.Tbl4_1_data_frame.ContainsKey("Ur_DEout") ? cModel.Tbl4_1_data_frame["Ur_DEout"] : 0;
-                dblTwoVal = cModel.Tbl4_1_data_frame.ContainsKey("UrDE_DMIn") ? cModel.Tbl4_1_data_frame["UrDE_DMIn"] : 0;
-                dblTwoVal = (TelbeVan.CPackage.DIET_SYSTEM == "METRIC") ? dblTwoVal : (dblTwoVal * TelbeVan.CPackage.dblConversion_Factor_lb_kg);
-                dblThrVal = cModel.Tbl4_1_data_frame.ContainsKey("UrDE_GEIn") ? 100.0 * cModel.Tbl4_1_data_frame["UrDE_GEIn"] : 0;
-                dblFouVal = cModel.Tbl4_1_data_frame.ContainsKey("UrDE_DEIn") ? 100.0 * cModel.Tbl4_1_data_frame["UrDE_DEIn"] : 0;
-                dblFivVal = 0;
+                dblMcalPerDay = cModel.Tbl4_1_data_frame.ContainsKey("Ur_DEout") ? cModel.Tbl4_1_data_frame["Ur_DEout"] : 0;
+                dblConcentration = cModel.Tbl4_1_data_frame.ContainsKey("UrDE_DMIn") ? cModel.Tbl4_1_data_frame["UrDE_DMIn"] : 0;
+                dblConcentration = (TelbeVan.CPackage.DIET_SYSTEM == "METRIC") ? dblConcentration : (dblConcentration * TelbeVan.CPackage.dblConversion_Factor_lb_kg);
+                dblPctOfGE = cModel.Tbl4_1_data_frame.ContainsKey("UrDE_GEIn") ? 100.0 * cModel.Tbl4_1_data_frame["UrDE_GEIn"] : 0;
+                dblPctOfDE = cModel.Tbl4_1_data_frame.ContainsKey("UrDE_DEIn") ? 100.0 * cModel.Tbl4_1_data_frame["UrDE_DEIn"] : 0;
+                dblPctOfME = 0;
 
-                strOut1 = CPackage.ToString2Decimals(dblOneVal.ToString());
-                strOut2 = CPackage.ToString2Decimals(dblTwoVal.ToString());
-                strOut3 = CPackage.ToString1Decimals(dblThrVal.ToString());
-                strOut4 = CPackage.ToString1Decimals(dblFouVal.ToString());
+                strOut1 = CPackage.ToString2Decimals(dblMcalPerDay.ToString());
+                strOut2 = CPackage.ToString2Decimals(dblConcentration.ToString());
+                strOut3 = CPackage.ToString1Decimals(dblPctOfGE.ToString());
+                strOut4 = CPackage.ToString1Decimals(dblPctOfDE.ToString());
                 strOut5 = "";
 
                 rtfRow[0].strCellContent = strName;
@@ -158,17 +158,17 @@ namespace TelbeVan
                 strName = "Gaseous E";
                 // Gaseous energy follows the same Young Calf rule as urinary energy.
                 deleteRow = (TelbeVan.CPackage.CboAnimal_Type == "Young Calf");
-                dblOneVal = cModel.Tbl4_1_data_frame.ContainsKey("An_GasEOut") ? cModel.Tbl4_1_data_frame["An_GasEOut"] : 0;
-                dblTwoVal = cModel.Tbl4_1_data_frame.ContainsKey("GasE_DMIn") ? cModel.Tbl4_1_data_frame["GasE_DMIn"] : 0;
-                dblTwoVal = (TelbeVan.CPackage.DIET_SYSTEM == "METRIC") ? dblTwoVal : (dblTwoVal * TelbeVan.CPackage.dblConversion_Factor_lb_kg);
-                dblThrVal = cModel.Tbl4_1_data_frame.ContainsKey("GasE_GEIn") ? 100.0 * cModel.Tbl4_1_data_frame["GasE_GEIn"] : 0;
-                dblFouVal = cModel.Tbl4_1_data_frame.ContainsKey("GasE_DEIn") ? 100.0 * cModel.Tbl4_1_data_frame["GasE_DEIn"] : 0;
-                dblFivVal = 0;
+                dblMcalPerDay = cModel.Tbl4_1_data_frame.ContainsKey("An_GasEOut") ? cModel.Tbl4_1_data_frame["An_GasEOut"] : 0;
+                dblConcentration = cModel.Tbl4_1_data_frame.ContainsKey("GasE_DMIn") ? cModel.Tbl4_1_data_frame["GasE_DMIn"] : 0;
+                dblConcentration = (TelbeVan.CPackage.DIET_SYSTEM == "METRIC") ? dblConcentration : (dblConcentration * TelbeVan.CPackage.dblConversion_Factor_lb_kg);
+                dblPctOfGE = cModel.Tbl4_1_data_frame.ContainsKey("GasE_GEIn") ? 100.0 * cModel.Tbl4_1_data_frame["GasE_GEIn"] : 0;
+                dblPctOfDE = cModel.Tbl4_1_data_frame.ContainsKey("GasE_DEIn") ? 100.0 * cModel.Tbl4_1_data_frame["GasE_DEIn"] : 0;
+                dblPctOfME = 0;
 
-                strOut1 = CPackage.ToString2Decimals(dblOneVal.ToString());
-                strOut2 = CPackage.ToString2Decimals(dblTwoVal.ToString());
-                strOut3 = CPackage.ToString1Decimals(dblThrVal.ToString());
-                strOut4 = CPackage.ToString1Decimals(dblFouVal.ToString());
+                strOut1 = CPackage.ToString2Decimals(dblMcalPerDay.ToString());
+                strOut2 = CPackage.ToString2Decimals(dblConcentration.ToString());
+                strOut3 = CPackage.ToString1Decimals(dblPctOfGE.ToString());
+                strOut4 = CPackage.ToString1Decimals(dblPctOfDE.ToString());
                 strOut5 = "";
 
                 rtfRow[0].strCellContent = strName;
@@ -190,20 +190,20 @@ namespace TelbeVan
 
                  
                 strName = "ME";
-                dblOneVal = cModel.Tbl4_1_data_frame.ContainsKey("An_MEIn") ? cModel.Tbl4_1_data_frame["An_MEIn"] : 0;
-                dblTwoVal = cModel.Tbl4_1_data_frame.ContainsKey("An_ME") ? cModel.Tbl4_1_data_frame["An_ME"] : 0;
-                dblTwoVal = (TelbeVan.CPackage.DIET_SYSTEM == "METRIC") ? dblTwoVal : (dblTwoVal * TelbeVan.CPackage.dblConversion_Factor_lb_kg);
-                dblThrVal = cModel.Tbl4_1_data_frame.ContainsKey("An_ME_GE") ? 100.0 * cModel.Tbl4_1_data_frame["An_ME_GE"] : 0;
-                dblFouVal = cModel.Tbl4_1_data_frame.ContainsKey("An_ME_DE") ? 100.0 * cModel.Tbl4_1_data_frame["An_ME_DE"] : 0;
+                dblMcalPerDay = cModel.Tbl4_1_data_frame.ContainsKey("An_MEIn") ? cModel.Tbl4_1_data_frame["An_MEIn"] : 0;
+                dblConcentration = cModel.Tbl4_1_data_frame.ContainsKey("An_ME") ? cModel.Tbl4_1_data_frame["An_ME"] : 0;
+                dblConcentration = (TelbeVan.CPackage.DIET_SYSTEM == "METRIC") ? dblConcentration : (dblConcentration * TelbeVan.CPackage.dblConversion_Factor_lb_kg);
+                dblPctOfGE = cModel.Tbl4_1_data_frame.ContainsKey("An_ME_GE") ? 100.0 * cModel.Tbl4_1_data_frame["An_ME_GE"] : 0;
+                dblPctOfDE = cModel.Tbl4_1_data_frame.ContainsKey("An_ME_DE") ? 100.0 * cModel.Tbl4_1_data_frame["An_ME_DE"] : 0;
                 // ME is the reference for the last column, so its row is the first to fill all
                 // five value cells.
-                dblFivVal = cModel.Tbl4_1_data_frame.ContainsKey("cs_HundredPct") ? cModel.Tbl4_1_data_frame["cs_HundredPct"] : 0;
+                dblPctOfME = cModel.Tbl4_1_data_frame.ContainsKey("cs_HundredPct") ? cModel.Tbl4_1_data_frame["cs_HundredPct"] : 0;
 
-                strOut1 = CPackage.ToString2Decimals(dblOneVal.ToString());
-                strOut2 = CPackage.ToString2Decimals(dblTwoVal.ToString());
-                strOut3 = CPackage.ToString1Decimals(dblThrVal.ToString());
-                strOut4 = CPackage.ToString1Decimals(dblFouVal.ToString());
-                strOut5 = CPackage.ToString1Decimals(dblFivVal.ToString());
+                strOut1 = CPackage.ToString2Decimals(dblMcalPerDay.ToString());
+                strOut2 = CPackage.ToString2Decimals(dblConcentration.ToString());
+                strOut3 = CPackage.ToString1Decimals(dblPctOfGE.ToString());
+                strOut4 = CPackage.ToString1Decimals(dblPctOfDE.ToString());
+                strOut5 = CPackage.ToString1Decimals(dblPctOfME.ToString());
 
                 rtfRow[0].strCellContent = strName;
                 rtfRow[1].strCellContent = strOut1;
@@ -224,18 +224,18 @@ namespace TelbeVan
                 // NEL is hidden for both Replacement Heifer and Young Calf, so only other animal
                 // types see a net energy row.
                 deleteRow = ((TelbeVan.CPackage.CboAnimal_Type == "Replacement Heifer") || (TelbeVan.CPackage.CboAnimal_Type == "Young Calf"));
-                dblOneVal = cModel.Tbl4_1_data_frame.ContainsKey("An_NEIn") ? cModel.Tbl4_1_data_frame["An_NEIn"] : 0;
-                dblTwoVal = cModel.Tbl4_1_data_frame.ContainsKey("An_NE") ? cModel.Tbl4_1_data_frame["An_NE"] : 0;
-                dblTwoVal = (TelbeVan.CPackage.DIET_SYSTEM == "METRIC") ? dblTwoVal : (dblTwoVal * TelbeVan.CPackage.dblConversion_Factor_lb_kg);
-                dblThrVal = cModel.Tbl4_1_data_frame.ContainsKey("An_NE_GE") ? 100.0 * cModel.Tbl4_1_data_frame["An_NE_GE"] : 0;
-                dblFouVal = cModel.Tbl4_1_data_frame.ContainsKey("An_NE_DE") ? 100.0 * cModel.Tbl4_1_data_frame["An_NE_DE"] : 0;
-                dblFivVal = cModel.Tbl4_1_data_frame.ContainsKey("An_NE_ME") ? 100.0 * cModel.Tbl4_1_data_frame["An_NE_ME"] : 0;
+                dblMcalPerDay = cModel.Tbl4_1_data_frame.ContainsKey("An_NEIn") ? cModel.Tbl4_1_data_frame["An_NEIn"] : 0;
+                dblConcentration = cModel.Tbl4_1_data_frame.ContainsKey("An_NE") ? cModel.Tbl4_1_data_frame["An_NE"] : 0;
+                dblConcentration = (TelbeVan.CPackage.DIET_SYSTEM == "METRIC") ? dblConcentration : (dblConcentration * TelbeVan.CPackage.dblConversion_Factor_lb_kg);
+                dblPctOfGE = cModel.Tbl4_1_data_frame.ContainsKey("An_NE_GE") ? 100.0 * cModel.Tbl4_1_data_frame["An_NE_GE"] : 0;
+                dblPctOfDE = cModel.Tbl4_1_data_frame.ContainsKey("An_NE_DE") ? 100.0 * cModel.Tbl4_1_data_frame["An_NE_DE"] : 0;
+                dblPctOfME = cModel.Tbl4_1_data_frame.ContainsKey("An_NE_ME") ? 100.0 * cModel.Tbl4_1_data_frame["An_NE_ME"] : 0;
 
-                strOut1 = CPackage.ToString2Decimals(dblOneVal.ToString());
-                strOut2 = CPackage.ToString2Decimals(dblTwoVal.ToString());
-                strOut3 = CPackage.ToString1Decimals(dblThrVal.ToString());
-                strOut4 = CPackage.ToString1Decimals(dblFouVal.ToString());
-                strOut5 = CPackage.ToString1Decimals(dblFivVal.ToString());
+                strOut1 = CPackage.ToString2Decimals(dblMcalPerDay.ToString());
+                strOut2 = CPackage.ToString2Decimals(dblConcentration.ToString());
+                strOut3 = CPackage.ToString1Decimals(dblPctOfGE.ToString());
+                strOut4 = CPackage.ToString1Decimals(dblPctOfDE.ToString());
+                strOut5 = CPackage.ToString1Decimals(dblPctOfME.ToString());
 
                 rtfRow[0].strCellContent = strName;
                 rtfRow[1].strCellContent = strOut1;
@@ -330,10 +330,10 @@ namespace TelbeVan
                 double FFA_percent;
                 // All "% of diet" columns divide by the total metric dry matter amount of the
                 // diet. For example, 0.5 of fatty acid in 20 of dry matter prints as 2.50.
-                double IE_MILK = CPackage.DIET_TOTAL_AMT_DM_METRIC;
+                double DietDM_kg = CPackage.DIET_TOTAL_AMT_DM_METRIC;
                 // Amounts are summed over every feed type and every category in the ration grid.
                 double TAFA_g  = CPackage.CalcNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_FA, "All Feed Types", "All Feed Categories");
-                double TAFA    = 100.0 * CPackage.SafeDiv(TAFA_g, IE_MILK);
+                double TAFA    = 100.0 * CPackage.SafeDiv(TAFA_g, DietDM_kg);
                                  // This divides total fatty acids by themselves, so the total row
                                  // shows the whole as its own share, 100.00 whenever TAFA_g is
                                  // non-zero.
@@ -345,7 +345,7 @@ namespace TelbeVan
  
 
                 double C120_g  = CPackage.CalcNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_C120_FA, "All Feed Types", "All Feed Categories");
-                double C120    = 100.0 * CPackage.SafeDiv(C120_g, IE_MILK);
+                double C120    = 100.0 * CPackage.SafeDiv(C120_g, DietDM_kg);
                 // Each "FFA" value is that acid's share of total fatty acids, not of dry matter.
                 double C120FFA = 100.0 * CPackage.SafeDiv(C120_g, TAFA_g);
 
@@ -353,35 +353,35 @@ namespace TelbeVan
 
        
                 double C140_g  = CPackage.CalcNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_C140_FA, "All Feed Types", "All Feed Categories");
-                double C140    = 100.0 * CPackage.SafeDiv(C140_g, IE_MILK);
+                double C140    = 100.0 * CPackage.SafeDiv(C140_g, DietDM_kg);
                 double C140FFA = 100.0 * CPackage.SafeDiv(C140_g, TAFA_g);
 
                 double TDC140_g = CPackage.CalcDigestibleNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_C140_FA, Headings_Index.FD_DCFA, "All Feed Types", "All Feed Categories");
 
 
                 double C160_g  = CPackage.CalcNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_C160_FA, "All Feed Types", "All Feed Categories");
-                double C160    = 100.0 * CPackage.SafeDiv(C160_g, IE_MILK);
+                double C160    = 100.0 * CPackage.SafeDiv(C160_g, DietDM_kg);
                 double C160FFA = 100.0 * CPackage.SafeDiv(C160_g, TAFA_g);
 
                 double TDC160_g = CPackage.CalcDigestibleNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_C160_FA, Headings_Index.FD_DCFA, "All Feed Types", "All Feed Categories");
 
 
                 double C161_g  = CPackage.CalcNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_C161_FA, "All Feed Types", "All Feed Categories");
-                double C161    = 100.0 * CPackage.SafeDiv(C161_g, IE_MILK);
+                double C161    = 100.0 * CPackage.SafeDiv(C161_g, DietDM_kg);
                 double C161FFA = 100.0 * CPackage.SafeDiv(C161_g, TAFA_g);
 
                 double TDC161_g = CPackage.CalcDigestibleNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_C161_FA, Headings_Index.FD_DCFA, "All Feed Types", "All Feed Categories");
 
 
                 double C180_g  = CPackage.CalcNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_C180_FA, "All Feed Types", "All Feed Categories");
-                double C180    = 100.0 * CPackage.SafeDiv(C180_g, IE_MILK);
+                double C180    = 100.0 * CPackage.SafeDiv(C180_g, DietDM_kg);
                 double C180FFA = 100.0 * CPackage.SafeDiv(C180_g, TAFA_g);
 
                 double TDC180_g = CPackage.CalcDigestibleNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_C180_FA, Headings_Index.FD_DCFA, "All Feed Types", "All Feed Categories");
 
 
                 double C181T_g  = CPackage.CalcNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_C181T_FA, "All Feed Types", "All Feed Categories");
-                double C181T    = 100.0 * CPackage.SafeDiv(C181T_g, IE_MILK);
+                double C181T    = 100.0 * CPackage.SafeDiv(C181T_g, DietDM_kg);
                 double C181TFFA = 100.0 * CPackage.SafeDiv(C181T_g, TAFA_g);
 
                 double TDC181T_g = CPackage.CalcDigestibleNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_C181T_FA, Headings_Index.FD_DCFA, "All Feed Types", "All Feed Categories");
@@ -390,27 +390,27 @@ namespace TelbeVan
 
                 // C18:1 cis takes its amounts from the FD_C181C_FA column.
                 double C181CS_g  = CPackage.CalcNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_C181C_FA, "All Feed Types", "All Feed Categories");
-                double C181C     = 100.0 * CPackage.SafeDiv(C181CS_g, IE_MILK);
+                double C181C     = 100.0 * CPackage.SafeDiv(C181CS_g, DietDM_kg);
                 double C181CFFA  = 100.0 * CPackage.SafeDiv(C181CS_g, TAFA_g);
 
                 double TDC181CS_g = CPackage.CalcDigestibleNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_C181C_FA, Headings_Index.FD_DCFA, "All Feed Types", "All Feed Categories");
 
 
                 double C182_g  = CPackage.CalcNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_C182_FA, "All Feed Types", "All Feed Categories");
-                double C182    = 100.0 * CPackage.SafeDiv(C182_g, IE_MILK);
+                double C182    = 100.0 * CPackage.SafeDiv(C182_g, DietDM_kg);
                 double C182FFA = 100.0 * CPackage.SafeDiv(C182_g, TAFA_g);
               
                 double TDC182_g = CPackage.CalcDigestibleNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_C182_FA, Headings_Index.FD_DCFA, "All Feed Types", "All Feed Categories");
 
                 double C183_g  = CPackage.CalcNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_C183_FA, "All Feed Types", "All Feed Categories");
-                double C183    = 100.0 * CPackage.SafeDiv(C183_g, IE_MILK);
+                double C183    = 100.0 * CPackage.SafeDiv(C183_g, DietDM_kg);
                 double C183FFA = 100.0 * CPackage.SafeDiv(C183_g, TAFA_g);
 
                 double TDC183_g = CPackage.CalcDigestibleNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_C183_FA, Headings_Index.FD_DCFA, "All Feed Types", "All Feed Categories");
 
 
                 double OTHERFA_g  = CPackage.CalcNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_OTHERFA_FA, "All Feed Types", "All Feed Categories");
-                double OTHERFA    = 100.0 * CPackage.SafeDiv(OTHERFA_g, IE_MILK);
+                double OTHERFA    = 100.0 * CPackage.SafeDiv(OTHERFA_g, DietDM_kg);
                 double OTHERFFA   = 100.0 * CPackage.SafeDiv(OTHERFA_g, TAFA_g);
 
                 double TDOTHERFA_g = CPackage.CalcDigestibleNutAmountInRation(DataGridView_Ration, CPackage.GridFeeds_Con, Headings_Index.FD_OTHERFA_FA, Headings_Index.FD_DCFA, "All Feed Types", "All Feed Categories");
@@ -418,7 +418,7 @@ namespace TelbeVan
         
                 // Saturated FA
                 double SDFA_g  = C120_g + C140_g + C160_g + C180_g + OTHERFA_g;
-                double SDFA    = 100.0 * CPackage.SafeDiv(SDFA_g, IE_MILK);
+                double SDFA    = 100.0 * CPackage.SafeDiv(SDFA_g, DietDM_kg);
                 double SDFAFFA = 100.0 * CPackage.SafeDiv(SDFA_g, TAFA_g);
 
                 // Group digestible amounts are sums of the per-acid digestible amounts, not a
@@ -428,14 +428,14 @@ namespace TelbeVan
 
                 // MUFA
                 double MDFA_g  = C161_g + C181T_g + C181CS_g;
-                double MDFA    = 100.0 * CPackage.SafeDiv(MDFA_g, IE_MILK);
+                double MDFA    = 100.0 * CPackage.SafeDiv(MDFA_g, DietDM_kg);
                 double MDFAFFA = 100.0 * CPackage.SafeDiv(MDFA_g, TAFA_g);
 
                 double TDMFA_g    = TDC161_g + TDC181T_g + TDC181CS_g;
 
                 // PUFA 
                 double PDFA_g  = C182_g + C183_g;
-                double PDFA    = 100.0 * CPackage.SafeDiv(PDFA_g, IE_MILK);
+                double PDFA    = 100.0 * CPackage.SafeDiv(PDFA_g, DietDM_kg);
                 double PDFAFFA = 100.0 * CPackage.SafeDiv(PDFA_g, TAFA_g);
 
                 double TDPFA_g    = TDC182_g + TDC183_g;
@@ -445,13 +445,13 @@ namespace TelbeVan
                 double dblPercentAll = 0;
 
                 strName = "   C12:0";
-                double dblOneVal = C120FFA;
-                strOut1 = CPackage.ToString2Decimals(dblOneVal.ToString());
+                double dblPctOfTotalFA = C120FFA;
+                strOut1 = CPackage.ToString2Decimals(dblPctOfTotalFA.ToString());
                 // Every individual row adds its share before or after formatting. The order does
                 // not matter because only the sum is used.
-                dblPercentAll += dblOneVal;
-                double dblTwoVal = C120;
-                strOut2 = CPackage.ToString2Decimals(dblTwoVal.ToString());
+                dblPercentAll += dblPctOfTotalFA;
+                double dblPctOfDM = C120;
+                strOut2 = CPackage.ToString2Decimals(dblPctOfDM.ToString());
                 // Amounts are multiplied by 1000 for display with one decimal. For example, 0.0125
                 // prints as 12.5.
                 strOut3 = CPackage.ToString1Decimals((C120_g * 1000.0).ToString());
@@ -469,11 +469,11 @@ namespace TelbeVan
                
 
                 strName = "   C14:0";
-                dblOneVal = C140FFA;
-                strOut1 = CPackage.ToString2Decimals(dblOneVal.ToString());
-                dblPercentAll += dblOneVal;
-                dblTwoVal = C140;
-                strOut2 = CPackage.ToString2Decimals(dblTwoVal.ToString());
+                dblPctOfTotalFA = C140FFA;
+                strOut1 = CPackage.ToString2Decimals(dblPctOfTotalFA.ToString());
+                dblPercentAll += dblPctOfTotalFA;
+                dblPctOfDM = C140;
+                strOut2 = CPackage.ToString2Decimals(dblPctOfDM.ToString());
                 strOut3 = CPackage.ToString1Decimals((C140_g * 1000.0).ToString());
                 strOut4 = CPackage.ToString1Decimals((TDC140_g * 1000.0).ToString());
 
@@ -489,11 +489,11 @@ namespace TelbeVan
 
 
                 strName = "   C16:0";
-                dblOneVal = C160FFA;
-                dblPercentAll += dblOneVal;
-                strOut1 = CPackage.ToString2Decimals(dblOneVal.ToString());
-                dblTwoVal = C160;
-                strOut2 = CPackage.ToString2Decimals(dblTwoVal.ToString());
+                dblPctOfTotalFA = C160FFA;
+                dblPercentAll += dblPctOfTotalFA;
+                strOut1 = CPackage.ToString2Decimals(dblPctOfTotalFA.ToString());
+                dblPctOfDM = C160;
+                strOut2 = CPackage.ToString2Decimals(dblPctOfDM.ToString());
                 strOut3 = CPackage.ToString1Decimals((C160_g * 1000.0).ToString());
                 strOut4 = CPackage.ToString1Decimals((TDC160_g * 1000.0).ToString());
 
@@ -509,11 +509,11 @@ namespace TelbeVan
                 
 
                 strName = "   C16:1";
-                dblOneVal = C161FFA;
-                strOut1 = CPackage.ToString2Decimals(dblOneVal.ToString());
-                dblPercentAll += dblOneVal;
-                dblTwoVal = C161;
-                strOut2 = CPackage.ToString2Decimals(dblTwoVal.ToString());
+                dblPctOfTotalFA = C161FFA;
+                strOut1 = CPackage.ToString2Decimals(dblPctOfTotalFA.ToString());
+                dblPercentAll += dblPctOfTotalFA;
+                dblPctOfDM = C161;
+                strOut2 = CPackage.ToString2Decimals(dblPctOfDM.ToString());
                 strOut3 = CPackage.ToString1Decimals((C161_g * 1000.0).ToString());
                 strOut4 = CPackage.ToString1Decimals((TDC161_g * 1000.0).ToString());
 
@@ -529,11 +529,11 @@ namespace TelbeVan
                
 
                 strName = "   C18:0";
-                dblOneVal = C180FFA;
-                strOut1 = CPackage.ToString2Decimals(dblOneVal.ToString());
-                dblPercentAll += dblOneVal;
-                dblTwoVal = C180;
-                strOut2 = CPackage.ToString2Decimals(dblTwoVal.ToString());
+                dblPctOfTotalFA = C180FFA;
+                strOut1 = CPackage.ToString2Decimals(dblPctOfTotalFA.ToString());
+                dblPercentAll += dblPctOfTotalFA;
+                dblPctOfDM = C180;
+                strOut2 = CPackage.ToString2Decimals(dblPctOfDM.ToString());
                 strOut3 = CPackage.ToString1Decimals((C180_g * 1000.0).ToString());
                 strOut4 = CPackage.ToString1Decimals((TDC180_g * 1000.0).ToString());
 
@@ -549,11 +549,11 @@ namespace TelbeVan
 
 
                 strName = "   C18:1 trans";
-                dblOneVal = C181TFFA;
-                strOut1 = CPackage.ToString2Decimals(dblOneVal.ToString());
-                dblPercentAll += dblOneVal;
-                dblTwoVal = C181T;
-                strOut2 = CPackage.ToString2Decimals(dblTwoVal.ToString());
+                dblPctOfTotalFA = C181TFFA;
+                strOut1 = CPackage.ToString2Decimals(dblPctOfTotalFA.ToString());
+                dblPercentAll += dblPctOfTotalFA;
+                dblPctOfDM = C181T;
+                strOut2 = CPackage.ToString2Decimals(dblPctOfDM.ToString());
                 strOut3 = CPackage.ToString1Decimals((C181T_g * 1000.0).ToString());
                 strOut4 = CPackage.ToString1Decimals((TDC181T_g * 1000.0).ToString());
 
@@ -569,11 +569,11 @@ namespace TelbeVan
                 
 
                 strName = "   C18:1 cis";
-                dblOneVal = C181CFFA;
-                strOut1 = CPackage.ToString2Decimals(dblOneVal.ToString());
-                dblPercentAll += dblOneVal;
-                dblTwoVal = C181C;
-                strOut2 = CPackage.ToString2Decimals(dblTwoVal.ToString());
+                dblPctOfTotalFA = C181CFFA;
+                strOut1 = CPackage.ToString2Decimals(dblPctOfTotalFA.ToString());
+                dblPercentAll += dblPctOfTotalFA;
+                dblPctOfDM = C181C;
+                strOut2 = CPackage.ToString2Decimals(dblPctOfDM.ToString());
                 strOut3 = CPackage.ToString1Decimals((C181CS_g * 1000.0).ToString());
                 strOut4 = CPackage.ToString1Decimals((TDC181CS_g * 1000.0).ToString());
 
@@ -589,11 +589,11 @@ namespace TelbeVan
 
 
                 strName = "   C18:2";
-                dblOneVal = C182FFA;
-                strOut1 = CPackage.ToString2Decimals(dblOneVal.ToString());
-                dblPercentAll += dblOneVal;
-                dblTwoVal = C182;
-                strOut2 = CPackage.ToString2Decimals(dblTwoVal.ToString());
+                dblPctOfTotalFA = C182FFA;
+                strOut1 = CPackage.ToString2Decimals(dblPctOfTotalFA.ToString());
+                dblPercentAll += dblPctOfTotalFA;
+                dblPctOfDM = C182;
+                strOut2 = CPackage.ToString2Decimals(dblPctOfDM.ToString());
                 strOut3 = CPackage.ToString1Decimals((C182_g * 1000.0).ToString());
                 strOut4 = CPackage.ToString1Decimals((TDC182_g * 1000.0).ToString());
 
@@ -609,11 +609,11 @@ namespace TelbeVan
              
 
                 strName = "   C18:3";
-                dblOneVal = C183FFA;
-                strOut1 = CPackage.ToString2Decimals(dblOneVal.ToString());
-                dblPercentAll += dblOneVal;
-                dblTwoVal = C183;
-                strOut2 = CPackage.ToString2Decimals(dblTwoVal.ToString());
+                dblPctOfTotalFA = C183FFA;
+                strOut1 = CPackage.ToString2Decimals(dblPctOfTotalFA.ToString());
+                dblPercentAll += dblPctOfTotalFA;
+                dblPctOfDM = C183;
+                strOut2 = CPackage.ToString2Decimals(dblPctOfDM.ToString());
                 strOut3 = CPackage.ToString1Decimals((C183_g * 1000.0).ToString());
                 strOut4 = CPackage.ToString1Decimals((TDC183_g * 1000.0).ToString());
 
@@ -629,11 +629,11 @@ namespace TelbeVan
 
 
                 strName = "   Others";
-                dblOneVal = OTHERFFA;
-                strOut1 = CPackage.ToString2Decimals(dblOneVal.ToString());
-                dblPercentAll += dblOneVal;
-                dblTwoVal = OTHERFA;
-                strOut2 = CPackage.ToString2Decimals(dblTwoVal.ToString());
+                dblPctOfTotalFA = OTHERFFA;
+                strOut1 = CPackage.ToString2Decimals(dblPctOfTotalFA.ToString());
+                dblPercentAll += dblPctOfTotalFA;
+                dblPctOfDM = OTHERFA;
+                strOut2 = CPackage.ToString2Decimals(dblPctOfDM.ToString());
                 strOut3 = CPackage.ToString1Decimals((OTHERFA_g * 1000.0).ToString());
                 strOut4 = CPackage.ToString1Decimals((TDOTHERFA_g * 1000.0).ToString());
 
@@ -651,10 +651,10 @@ namespace TelbeVan
                 // Group rows do not add to dblPercentAll, because that would count each acid
                 // twice.
                 strName = "Saturated Fatty Acids";
-                dblOneVal = SDFAFFA;
-                strOut1 = CPackage.ToString2Decimals(dblOneVal.ToString());
-                dblTwoVal = SDFA;
-                strOut2 = CPackage.ToString2Decimals(dblTwoVal.ToString());
+                dblPctOfTotalFA = SDFAFFA;
+                strOut1 = CPackage.ToString2Decimals(dblPctOfTotalFA.ToString());
+                dblPctOfDM = SDFA;
+                strOut2 = CPackage.ToString2Decimals(dblPctOfDM.ToString());
                 strOut3 = CPackage.ToString1Decimals((SDFA_g * 1000.0).ToString());
                 strOut4 = CPackage.ToString1Decimals((TDSFA_g * 1000.0).ToString());
 
@@ -670,10 +670,10 @@ namespace TelbeVan
                
 
                 strName = "Mono-Unsaturated Fatty Acids";
-                dblOneVal = MDFAFFA;
-                strOut1 = CPackage.ToString2Decimals(dblOneVal.ToString());
-                dblTwoVal = MDFA;
-                strOut2 = CPackage.ToString2Decimals(dblTwoVal.ToString());
+                dblPctOfTotalFA = MDFAFFA;
+                strOut1 = CPackage.ToString2Decimals(dblPctOfTotalFA.ToString());
+                dblPctOfDM = MDFA;
+                strOut2 = CPackage.ToString2Decimals(dblPctOfDM.ToString());
                 strOut3 = CPackage.ToString1Decimals((MDFA_g * 1000.0).ToString());
                 strOut4 = CPackage.ToString1Decimals((TDMFA_g * 1000.0).ToString());
 
@@ -689,10 +689,10 @@ namespace TelbeVan
                
 
                 strName = "Poly-Unsaturated Fatty Acids";
-                dblOneVal = PDFAFFA;
-                strOut1 = CPackage.ToString2Decimals(dblOneVal.ToString());
-                dblTwoVal = PDFA;
-                strOut2 = CPackage.ToString2Decimals(dblTwoVal.ToString());
+                dblPctOfTotalFA = PDFAFFA;
+                strOut1 = CPackage.ToString2Decimals(dblPctOfTotalFA.ToString());
+                dblPctOfDM = PDFA;
+                strOut2 = CPackage.ToString2Decimals(dblPctOfDM.ToString());
                 strOut3 = CPackage.ToString1Decimals((PDFA_g * 1000.0).ToString());
                 strOut4 = CPackage.ToString1Decimals((TDPFA_g * 1000.0).ToString());
 
@@ -709,10 +709,10 @@ namespace TelbeVan
 
                 strName = "Fatty Acids";
                 // This cell shows FFA_percent, the total set against itself.
-                dblOneVal = FFA_percent;
-                strOut1 = CPackage.ToString2Decimals(dblOneVal.ToString());
-                dblTwoVal = TAFA;
-                strOut2 = CPackage.ToString2Decimals(dblTwoVal.ToString());
+                dblPctOfTotalFA = FFA_percent;
+                strOut1 = CPackage.ToString2Decimals(dblPctOfTotalFA.ToString());
+                dblPctOfDM = TAFA;
+                strOut2 = CPackage.ToString2Decimals(dblPctOfDM.ToString());
                 strOut3 = CPackage.ToString1Decimals((TAFA_g * 1000.0).ToString());
                 strOut4 = CPackage.ToString1Decimals((TDFA_g * 1000.0).ToString());
 

@@ -24,19 +24,19 @@ namespace TelbeVan
                 // The heading call must return at least four cells, because indexes 0 to 3 are
                 // filled for every row. The same array is reused for all rows, so each row
                 // overwrites the previous row's content and borders.
-                CRtfCell[] aRC = Report_06_2_Body_Heading(sw);
+                CRtfCell[] cells = Report_06_2_Body_Heading(sw);
 
                 double dblVal1;
                 double dblVal2;
                 double dblVal3;
 
-                // IsCow is 1 only when the animal type exactly matches "Lactating Cow". The
+                // intIsLactatingCow is 1 only when the animal type exactly matches "Lactating Cow". The
                 // comparison is ordinal and case-sensitive, so any other spelling hides every
                 // lactation row and footnote (b).
-                int IsCow = 0;
+                int intIsLactatingCow = 0;
                 if (CPackage.CboAnimal_Type == "Lactating Cow")
                 {
-                    IsCow = 1;
+                    intIsLactatingCow = 1;
                 }
                 // Print row data:
 
@@ -54,18 +54,18 @@ namespace TelbeVan
                 dblVal3 = cModel.Tbl6_2_data_frame.ContainsKey("Scrf_MPUse_g_Trg") ? cModel.Tbl6_2_data_frame["Scrf_MPUse_g_Trg"] : 0.0;
                 strVal3 = CPackage.ToStringNoDecimals(dblVal3.ToString());
 
-                aRC[0].strCellContent = strCellContent;
-                aRC[1].strCellContent = strVal1;
-                aRC[2].strCellContent = strVal2;
-                aRC[3].strCellContent = strVal3;
+                cells[0].strCellContent = strCellContent;
+                cells[1].strCellContent = strVal1;
+                cells[2].strCellContent = strVal2;
+                cells[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
-                strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
+                strLine = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(strLine);
 
                 // Borders are reset to style 0 before each row, so a bottom border set on an
                 // earlier row does not carry over into this one through the shared cell array.
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strCellContent = "Endogenous Urinary, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("Ur_NPend_g") ? cModel.Tbl6_2_data_frame["Ur_NPend_g"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -79,17 +79,17 @@ namespace TelbeVan
                 dblVal3 = cModel.Tbl6_2_data_frame.ContainsKey("Ur_MPendUse_g") ? cModel.Tbl6_2_data_frame["Ur_MPendUse_g"] : 0.0;
                 strVal3 = CPackage.ToStringNoDecimals(dblVal3.ToString());
 
-                aRC[0].strCellContent = strCellContent;
-                aRC[1].strCellContent = strVal1;
-                aRC[2].strCellContent = strVal2;
-                aRC[3].strCellContent = strVal3;
+                cells[0].strCellContent = strCellContent;
+                cells[1].strCellContent = strVal1;
+                cells[2].strCellContent = strVal2;
+                cells[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
-                strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
+                strLine = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(strLine);
 
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strCellContent = "Metabolic Fecal, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("Fe_NPend_g") ? cModel.Tbl6_2_data_frame["Fe_NPend_g"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -100,17 +100,17 @@ namespace TelbeVan
                 dblVal3 = cModel.Tbl6_2_data_frame.ContainsKey("Fe_MPendUse_g_Trg") ? cModel.Tbl6_2_data_frame["Fe_MPendUse_g_Trg"] : 0.0;
                 strVal3 = CPackage.ToStringNoDecimals(dblVal3.ToString());
 
-                aRC[0].strCellContent = strCellContent;
-                aRC[1].strCellContent = strVal1;
-                aRC[2].strCellContent = strVal2;
-                aRC[3].strCellContent = strVal3;
+                cells[0].strCellContent = strCellContent;
+                cells[1].strCellContent = strVal1;
+                cells[2].strCellContent = strVal2;
+                cells[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
-                strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
+                strLine = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(strLine);
 
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strCellContent = "Frame Growth, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("Frm_NPgain_g") ? cModel.Tbl6_2_data_frame["Frm_NPgain_g"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -121,17 +121,17 @@ namespace TelbeVan
                 dblVal3 = cModel.Tbl6_2_data_frame.ContainsKey("Frm_MPUse_g_Trg") ? cModel.Tbl6_2_data_frame["Frm_MPUse_g_Trg"] : 0.0;
                 strVal3 = CPackage.ToStringNoDecimals(dblVal3.ToString());
 
-                aRC[0].strCellContent = strCellContent;
-                aRC[1].strCellContent = strVal1;
-                aRC[2].strCellContent = strVal2;
-                aRC[3].strCellContent = strVal3;
+                cells[0].strCellContent = strCellContent;
+                cells[1].strCellContent = strVal1;
+                cells[2].strCellContent = strVal2;
+                cells[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
-                strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
+                strLine = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(strLine);
 
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strCellContent = "Body Reserves, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("Rsrv_NPgain_g") ? cModel.Tbl6_2_data_frame["Rsrv_NPgain_g"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -142,17 +142,17 @@ namespace TelbeVan
                 dblVal3 = cModel.Tbl6_2_data_frame.ContainsKey("Rsrv_MPUse_g_Trg") ? cModel.Tbl6_2_data_frame["Rsrv_MPUse_g_Trg"] : 0.0;
                 strVal3 = CPackage.ToStringNoDecimals(dblVal3.ToString());
 
-                aRC[0].strCellContent = strCellContent;
-                aRC[1].strCellContent = strVal1;
-                aRC[2].strCellContent = strVal2;
-                aRC[3].strCellContent = strVal3;
+                cells[0].strCellContent = strCellContent;
+                cells[1].strCellContent = strVal1;
+                cells[2].strCellContent = strVal2;
+                cells[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
-                strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
+                strLine = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(strLine);
 
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strCellContent = "Pregnancy, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("Gest_NPgain_g") ? cModel.Tbl6_2_data_frame["Gest_NPgain_g"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -163,31 +163,31 @@ namespace TelbeVan
                 dblVal3 = cModel.Tbl6_2_data_frame.ContainsKey("Gest_MPUse_g_Trg") ? cModel.Tbl6_2_data_frame["Gest_MPUse_g_Trg"] : 0.0;
                 strVal3 = CPackage.ToStringNoDecimals(dblVal3.ToString());
 
-                aRC[0].strCellContent = strCellContent;
-                aRC[1].strCellContent = strVal1;
-                aRC[2].strCellContent = strVal2;
-                aRC[3].strCellContent = strVal3;
+                cells[0].strCellContent = strCellContent;
+                cells[1].strCellContent = strVal1;
+                cells[2].strCellContent = strVal2;
+                cells[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 // For animals other than lactating cows, the lactation row below is never written.
                 // This row then becomes the last of the required-by-function block and needs the
                 // closing border itself.
-                if (IsCow == 0)
+                if (intIsLactatingCow == 0)
                 {
                     // Add border at the bottom if not a lactating cow
-                    CPackage.RTf_Border(aRC, Constants.RTF_BORDER_BOTTOM);
+                    CPackage.RTf_Border(cells, Constants.RTF_BORDER_BOTTOM);
                 }
                 // The row is always built, but it is written only for animal types other than
                 // "Young Calf". Footnote (a) drops the pregnancy efficiency for the same animal
                 // type, so the two must change together.
-                strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
+                strLine = CPackage.RtfGenerate_One_Row(cells, 11);
                 if (CPackage.CboAnimal_Type != "Young Calf")
                 {
                     sw.WriteLine(strLine);
                 }
 
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strCellContent = "Lactation, User Entered, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("Trg_Mlk_NP_g") ? cModel.Tbl6_2_data_frame["Trg_Mlk_NP_g"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -198,17 +198,17 @@ namespace TelbeVan
                 dblVal3 = cModel.Tbl6_2_data_frame.ContainsKey("Mlk_MPUse_g_Trg") ? cModel.Tbl6_2_data_frame["Mlk_MPUse_g_Trg"] : 0.0;
                 strVal3 = CPackage.ToStringNoDecimals(dblVal3.ToString());
 
-                aRC[0].strCellContent = strCellContent;
-                aRC[1].strCellContent = strVal1;
-                aRC[2].strCellContent = strVal2;
-                aRC[3].strCellContent = strVal3;
+                cells[0].strCellContent = strCellContent;
+                cells[1].strCellContent = strVal1;
+                cells[2].strCellContent = strVal2;
+                cells[3].strCellContent = strVal3;
 
                 // This row always carries border style 2, which ends the required-by-function
                 // block. It is written only for lactating cows, so for other animals the pregnancy
                 // row supplies that border.
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_BOTTOM);
-                strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
-                if (IsCow != 0)
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_BOTTOM);
+                strLine = CPackage.RtfGenerate_One_Row(cells, 11);
+                if (intIsLactatingCow != 0)
                 {
                     sw.WriteLine(strLine);
                 }
@@ -216,7 +216,7 @@ namespace TelbeVan
 
                 // The total and balance rows at user-entered level are written for every animal
                 // type, unlike the nutrient-allowable rows further down.
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strCellContent = "Total Required at User Entered, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("Trg_NPuse_g") ? cModel.Tbl6_2_data_frame["Trg_NPuse_g"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -227,17 +227,17 @@ namespace TelbeVan
                 dblVal3 = cModel.Tbl6_2_data_frame.ContainsKey("An_MPuse_g_Trg") ? cModel.Tbl6_2_data_frame["An_MPuse_g_Trg"] : 0.0;
                 strVal3 = CPackage.ToStringNoDecimals(dblVal3.ToString());
 
-                aRC[0].strCellContent = strCellContent;
-                aRC[1].strCellContent = strVal1;
-                aRC[2].strCellContent = strVal2;
-                aRC[3].strCellContent = strVal3;
+                cells[0].strCellContent = strCellContent;
+                cells[1].strCellContent = strVal1;
+                cells[2].strCellContent = strVal2;
+                cells[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
-                strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
+                strLine = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(strLine);
 
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strCellContent = "Supply, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_2_data_frame["cs_NA"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -248,17 +248,17 @@ namespace TelbeVan
                 dblVal3 = cModel.Tbl6_2_data_frame.ContainsKey("An_MPIn_g") ? cModel.Tbl6_2_data_frame["An_MPIn_g"] : 0.0;
                 strVal3 = CPackage.ToStringNoDecimals(dblVal3.ToString());
 
-                aRC[0].strCellContent = strCellContent;
-                aRC[1].strCellContent = strVal1;
-                aRC[2].strCellContent = strVal2;
-                aRC[3].strCellContent = strVal3;
+                cells[0].strCellContent = strCellContent;
+                cells[1].strCellContent = strVal1;
+                cells[2].strCellContent = strVal2;
+                cells[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
-                strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
+                strLine = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(strLine);
 
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strCellContent = "Supply - Required at User Entered, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_2_data_frame["cs_NA"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -269,17 +269,17 @@ namespace TelbeVan
                 dblVal3 = cModel.Tbl6_2_data_frame.ContainsKey("An_MPBal_g_Trg") ? cModel.Tbl6_2_data_frame["An_MPBal_g_Trg"] : 0.0;
                 strVal3 = CPackage.ToStringNoDecimals(dblVal3.ToString());
 
-                aRC[0].strCellContent = strCellContent;
-                aRC[1].strCellContent = strVal1;
-                aRC[2].strCellContent = strVal2;
-                aRC[3].strCellContent = strVal3;
+                cells[0].strCellContent = strCellContent;
+                cells[1].strCellContent = strVal1;
+                cells[2].strCellContent = strVal2;
+                cells[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
-                strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
+                strLine = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(strLine);
 
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 // Efficiency is a g/g ratio, so it keeps two decimals, while the g/d rows drop
                 // decimals. For example, 0.6871 shows as 0.69 here, but would show as 1 through
                 // the no-decimals formatter.
@@ -293,22 +293,22 @@ namespace TelbeVan
                 dblVal3 = cModel.Tbl6_2_data_frame.ContainsKey("Xprt_NP_MP_Trg") ? cModel.Tbl6_2_data_frame["Xprt_NP_MP_Trg"] : 0.0;
                 strVal3 = CPackage.ToString2Decimals(dblVal3.ToString());
 
-                aRC[0].strCellContent = strCellContent;
-                aRC[1].strCellContent = strVal1;
-                aRC[2].strCellContent = strVal2;
-                aRC[3].strCellContent = strVal3;
+                cells[0].strCellContent = strCellContent;
+                cells[1].strCellContent = strVal1;
+                cells[2].strCellContent = strVal2;
+                cells[3].strCellContent = strVal3;
 
                 // Border style 2 closes the user-entered block. This is always the last row of the
                 // table for animals other than lactating cows.
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_BOTTOM);
-                strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_BOTTOM);
+                strLine = CPackage.RtfGenerate_One_Row(cells, 11);
                 sw.WriteLine(strLine);
 
 
                 // The following four rows repeat the lactation, total, balance and efficiency
                 // figures at nutrient-allowable level. They use the keys without the _Trg suffix
-                // and are written only when IsCow is set.
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
+                // and are written only when intIsLactatingCow is set.
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strCellContent = "Lactation, Nutrient Allowable, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("Mlk_NP_g") ? cModel.Tbl6_2_data_frame["Mlk_NP_g"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -319,20 +319,20 @@ namespace TelbeVan
                 dblVal3 = cModel.Tbl6_2_data_frame.ContainsKey("Mlk_MPUse_g") ? cModel.Tbl6_2_data_frame["Mlk_MPUse_g"] : 0.0;
                 strVal3 = CPackage.ToStringNoDecimals(dblVal3.ToString());
 
-                aRC[0].strCellContent = strCellContent;
-                aRC[1].strCellContent = strVal1;
-                aRC[2].strCellContent = strVal2;
-                aRC[3].strCellContent = strVal3;
+                cells[0].strCellContent = strCellContent;
+                cells[1].strCellContent = strVal1;
+                cells[2].strCellContent = strVal2;
+                cells[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
-                strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
-                if (IsCow != 0)
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
+                strLine = CPackage.RtfGenerate_One_Row(cells, 11);
+                if (intIsLactatingCow != 0)
                 {
                     sw.WriteLine(strLine);
                 }
 
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strCellContent = "Total Required at Nutrient Allowable, g/d";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("An_NPuse_g") ? cModel.Tbl6_2_data_frame["An_NPuse_g"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -343,20 +343,20 @@ namespace TelbeVan
                 dblVal3 = cModel.Tbl6_2_data_frame.ContainsKey("An_MPuse_g") ? cModel.Tbl6_2_data_frame["An_MPuse_g"] : 0.0;
                 strVal3 = CPackage.ToStringNoDecimals(dblVal3.ToString());
 
-                aRC[0].strCellContent = strCellContent;
-                aRC[1].strCellContent = strVal1;
-                aRC[2].strCellContent = strVal2;
-                aRC[3].strCellContent = strVal3;
+                cells[0].strCellContent = strCellContent;
+                cells[1].strCellContent = strVal1;
+                cells[2].strCellContent = strVal2;
+                cells[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
-                strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
-                if (IsCow != 0)
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
+                strLine = CPackage.RtfGenerate_One_Row(cells, 11);
+                if (intIsLactatingCow != 0)
                 {
                     sw.WriteLine(strLine);
                 }
 
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strCellContent = "Supply - Required at Nutrient Allowable";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_2_data_frame["cs_NA"] : 0.0;
                 strVal1 = CPackage.ToStringNoDecimals(dblVal1.ToString());
@@ -367,20 +367,20 @@ namespace TelbeVan
                 dblVal3 = cModel.Tbl6_2_data_frame.ContainsKey("An_MPBal_g") ? cModel.Tbl6_2_data_frame["An_MPBal_g"] : 0.0;
                 strVal3 = CPackage.ToStringNoDecimals(dblVal3.ToString());
 
-                aRC[0].strCellContent = strCellContent;
-                aRC[1].strCellContent = strVal1;
-                aRC[2].strCellContent = strVal2;
-                aRC[3].strCellContent = strVal3;
+                cells[0].strCellContent = strCellContent;
+                cells[1].strCellContent = strVal1;
+                cells[2].strCellContent = strVal2;
+                cells[3].strCellContent = strVal3;
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
-                strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
-                if (IsCow != 0)
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
+                strLine = CPackage.RtfGenerate_One_Row(cells, 11);
+                if (intIsLactatingCow != 0)
                 {
                     sw.WriteLine(strLine);
                 }
 
 
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strCellContent = "Predicted Eff at Nutr Allowable g/g (b)";
                 dblVal1 = cModel.Tbl6_2_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_2_data_frame["cs_NA"] : 0.0;
                 strVal1 = CPackage.ToString2Decimals(dblVal1.ToString());
@@ -391,22 +391,22 @@ namespace TelbeVan
                 dblVal3 = cModel.Tbl6_2_data_frame.ContainsKey("Xprt_NP_MP") ? cModel.Tbl6_2_data_frame["Xprt_NP_MP"] : 0.0;
                 strVal3 = CPackage.ToString2Decimals(dblVal3.ToString());
 
-                aRC[0].strCellContent = strCellContent;
-                aRC[1].strCellContent = strVal1;
-                aRC[2].strCellContent = strVal2;
-                aRC[3].strCellContent = strVal3;
+                cells[0].strCellContent = strCellContent;
+                cells[1].strCellContent = strVal1;
+                cells[2].strCellContent = strVal2;
+                cells[3].strCellContent = strVal3;
 
                 // This row carries the closing border for lactating cows. For other animals it is
                 // skipped, and the border written after the efficiency row above ends the table.
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_BOTTOM);
-                strLine = CPackage.RtfGenerate_One_Row(aRC, 11);
-                if (IsCow != 0)
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_BOTTOM);
+                strLine = CPackage.RtfGenerate_One_Row(cells, 11);
+                if (intIsLactatingCow != 0)
                 {
                     sw.WriteLine(strLine);
                 }
                 // The border state is reset before the table is closed, so the shared cells end in
                 // style 0.
-                CPackage.RTf_Border(aRC, Constants.RTF_BORDER_NONE);
+                CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 Report_Table_Ends(sw);
 
                 // The efficiencies quoted here are fixed text. They are not read from the model,
@@ -425,7 +425,7 @@ namespace TelbeVan
                 // where that row appears.
                 strFootNote = "(b) Calculated using predicted MP efficiency for nutrient allowable milk protein production. ";
                 strFootNote = CPackage.RtfFormatReport_Footnote(strFootNote, 11);
-                if (IsCow != 0)
+                if (intIsLactatingCow != 0)
                 {
                     sw.WriteLine(strFootNote);
                 }

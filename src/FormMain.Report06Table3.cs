@@ -16,13 +16,13 @@ namespace TelbeVan
         /// </summary>
         private int Report_06_3_Body(StreamWriter sw, CModel cModel)
         {
-            int gI5_Error = 69;
+            int intReturn = 69;
             try
             {
                 // This is an exact, case-sensitive match on the animal type text. Any other value,
                 // including a different spelling, gets the "not applicable" note instead of the
                 // rows.
-                bool L = (CPackage.CboAnimal_Type == "Lactating Cow");
+                bool isLactatingCow = (CPackage.CboAnimal_Type == "Lactating Cow");
                 string s = "";
                 string s1 = "";
                 string s2 = "";
@@ -36,24 +36,24 @@ namespace TelbeVan
 
                 // These three hold one row at a time and are overwritten by each row. They are the
                 // supply, the regression coefficient and the contribution, in that column order.
-                double d_T = 0F;
-                double d_EST = 0F;
-                double d_SXE = 0F;
+                double d_IndependentVar = 0F;
+                double d_RegressionCoef = 0F;
+                double d_MilkProtein = 0F;
                 // Intercept
                 s = "Intercept";
 
                 // A key missing from the data frame shows as 0 in the report rather than throwing.
                 // So a zero cell can mean either a true zero or an absent term. The intercept has
                 // no supply or coefficient, so both of those cells read the "cs_NA" entry.
-                d_T = cModel.Tbl6_3_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_3_data_frame["cs_NA"] : 0;
-                d_EST = cModel.Tbl6_3_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_3_data_frame["cs_NA"] : 0;
-                d_SXE = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_Int") ? cModel.Tbl6_3_data_frame["mPrt_Int"] : 0;
+                d_IndependentVar = cModel.Tbl6_3_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_3_data_frame["cs_NA"] : 0;
+                d_RegressionCoef = cModel.Tbl6_3_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_3_data_frame["cs_NA"] : 0;
+                d_MilkProtein = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_Int") ? cModel.Tbl6_3_data_frame["mPrt_Int"] : 0;
                 // The supply and contribution columns use 2 decimals, and the coefficient column
                 // uses 5 decimals. Coefficients are small, and 0.00012 would show as 0.00 at 2
                 // decimals.
-                s1 = CPackage.ToString2Decimals(d_T.ToString());
-                s2 = CPackage.ToString5Decimals(d_EST.ToString());
-                s3 = CPackage.ToString2Decimals(d_SXE.ToString());
+                s1 = CPackage.ToString2Decimals(d_IndependentVar.ToString());
+                s2 = CPackage.ToString5Decimals(d_RegressionCoef.ToString());
+                s3 = CPackage.ToString2Decimals(d_MilkProtein.ToString());
 
                 // All four cells are reassigned for every row, so nothing carries over from the
                 // previous row. Keep the label in cell 0 and the values in cells 1 to 3 to match
@@ -69,7 +69,7 @@ namespace TelbeVan
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
                 // The row string is generated even when it is not written, so the formatting calls
                 // run for every animal type.
-                if (L)
+                if (isLactatingCow)
                 {
                     sw.WriteLine(s4);
                 }
@@ -78,12 +78,12 @@ namespace TelbeVan
                 // (BW - 612), kg
                 s = "(BW - 612), kg (b)";
 
-                d_T = cModel.Tbl6_3_data_frame.ContainsKey("An_BW_612") ? cModel.Tbl6_3_data_frame["An_BW_612"] : 0;
-                d_EST = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_BW") ? cModel.Tbl6_3_data_frame["mPrt_k_BW"] : 0;
-                d_SXE = cModel.Tbl6_3_data_frame.ContainsKey("An_BW_612_X_mPrt_k_BW") ? cModel.Tbl6_3_data_frame["An_BW_612_X_mPrt_k_BW"] : 0;
-                s1 = CPackage.ToString2Decimals(d_T.ToString());
-                s2 = CPackage.ToString5Decimals(d_EST.ToString());
-                s3 = CPackage.ToString2Decimals(d_SXE.ToString());
+                d_IndependentVar = cModel.Tbl6_3_data_frame.ContainsKey("An_BW_612") ? cModel.Tbl6_3_data_frame["An_BW_612"] : 0;
+                d_RegressionCoef = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_BW") ? cModel.Tbl6_3_data_frame["mPrt_k_BW"] : 0;
+                d_MilkProtein = cModel.Tbl6_3_data_frame.ContainsKey("An_BW_612_X_mPrt_k_BW") ? cModel.Tbl6_3_data_frame["An_BW_612_X_mPrt_k_BW"] : 0;
+                s1 = CPackage.ToString2Decimals(d_IndependentVar.ToString());
+                s2 = CPackage.ToString5Decimals(d_RegressionCoef.ToString());
+                s3 = CPackage.ToString2Decimals(d_MilkProtein.ToString());
 
                 ca_RtfCell[0].strCellContent = s;
                 ca_RtfCell[1].strCellContent = s1;
@@ -91,7 +91,7 @@ namespace TelbeVan
                 ca_RtfCell[3].strCellContent = s3;
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
-                if (L)
+                if (isLactatingCow)
                 {
                     sw.WriteLine(s4);
                 }
@@ -101,12 +101,12 @@ namespace TelbeVan
                 // (Digested NDF - 17.06)
                 s = "(Digested NDF - 17.06), % DM (c)";
 
-                d_T = cModel.Tbl6_3_data_frame.ContainsKey("An_DigNDF_17_06") ? cModel.Tbl6_3_data_frame["An_DigNDF_17_06"] : 0;
-                d_EST = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_DigNDF") ? cModel.Tbl6_3_data_frame["mPrt_k_DigNDF"] : 0;
-                d_SXE = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_NDF") ? cModel.Tbl6_3_data_frame["MlkNP_NDF"] : 0;
-                s1 = CPackage.ToString2Decimals(d_T.ToString());
-                s2 = CPackage.ToString5Decimals(d_EST.ToString());
-                s3 = CPackage.ToString2Decimals(d_SXE.ToString());
+                d_IndependentVar = cModel.Tbl6_3_data_frame.ContainsKey("An_DigNDF_17_06") ? cModel.Tbl6_3_data_frame["An_DigNDF_17_06"] : 0;
+                d_RegressionCoef = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_DigNDF") ? cModel.Tbl6_3_data_frame["mPrt_k_DigNDF"] : 0;
+                d_MilkProtein = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_NDF") ? cModel.Tbl6_3_data_frame["MlkNP_NDF"] : 0;
+                s1 = CPackage.ToString2Decimals(d_IndependentVar.ToString());
+                s2 = CPackage.ToString5Decimals(d_RegressionCoef.ToString());
+                s3 = CPackage.ToString2Decimals(d_MilkProtein.ToString());
 
                 ca_RtfCell[0].strCellContent = s;
                 ca_RtfCell[1].strCellContent = s1;
@@ -114,7 +114,7 @@ namespace TelbeVan
                 ca_RtfCell[3].strCellContent = s3;
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
-                if (L)
+                if (isLactatingCow)
                 {
                     sw.WriteLine(s4);
                 }
@@ -123,12 +123,12 @@ namespace TelbeVan
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s = "Non-protein DEIn, Mcal/d ";
 
-                d_T = cModel.Tbl6_3_data_frame.ContainsKey("An_DEInp") ? cModel.Tbl6_3_data_frame["An_DEInp"] : 0;
-                d_EST = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_DEInp") ? cModel.Tbl6_3_data_frame["mPrt_k_DEInp"] : 0;
-                d_SXE = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_DEInp") ? cModel.Tbl6_3_data_frame["MlkNP_DEInp"] : 0;
-                s1 = CPackage.ToString2Decimals(d_T.ToString());
-                s2 = CPackage.ToString5Decimals(d_EST.ToString());
-                s3 = CPackage.ToString2Decimals(d_SXE.ToString());
+                d_IndependentVar = cModel.Tbl6_3_data_frame.ContainsKey("An_DEInp") ? cModel.Tbl6_3_data_frame["An_DEInp"] : 0;
+                d_RegressionCoef = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_DEInp") ? cModel.Tbl6_3_data_frame["mPrt_k_DEInp"] : 0;
+                d_MilkProtein = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_DEInp") ? cModel.Tbl6_3_data_frame["MlkNP_DEInp"] : 0;
+                s1 = CPackage.ToString2Decimals(d_IndependentVar.ToString());
+                s2 = CPackage.ToString5Decimals(d_RegressionCoef.ToString());
+                s3 = CPackage.ToString2Decimals(d_MilkProtein.ToString());
 
                 ca_RtfCell[0].strCellContent = s;
                 ca_RtfCell[1].strCellContent = s1;
@@ -136,7 +136,7 @@ namespace TelbeVan
                 ca_RtfCell[3].strCellContent = s3;
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
-                if (L)
+                if (isLactatingCow)
                 {
                     sw.WriteLine(s4);
                 }
@@ -149,12 +149,12 @@ namespace TelbeVan
                 // same pattern.
                 s = "Absorbed Arg, g/d ";
 
-                d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Arg_g") ? cModel.Tbl6_3_data_frame["Abs_Arg_g"] : 0;
-                d_EST = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_Arg") ? cModel.Tbl6_3_data_frame["mPrt_k_Arg"] : 0;
-                d_SXE = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsArg") ? cModel.Tbl6_3_data_frame["MlkNP_AbsArg"] : 0;
-                s1 = CPackage.ToString2Decimals(d_T.ToString());
-                s2 = CPackage.ToString5Decimals(d_EST.ToString());
-                s3 = CPackage.ToString2Decimals(d_SXE.ToString());
+                d_IndependentVar = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Arg_g") ? cModel.Tbl6_3_data_frame["Abs_Arg_g"] : 0;
+                d_RegressionCoef = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_Arg") ? cModel.Tbl6_3_data_frame["mPrt_k_Arg"] : 0;
+                d_MilkProtein = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsArg") ? cModel.Tbl6_3_data_frame["MlkNP_AbsArg"] : 0;
+                s1 = CPackage.ToString2Decimals(d_IndependentVar.ToString());
+                s2 = CPackage.ToString5Decimals(d_RegressionCoef.ToString());
+                s3 = CPackage.ToString2Decimals(d_MilkProtein.ToString());
 
                 ca_RtfCell[0].strCellContent = s;
                 ca_RtfCell[1].strCellContent = s1;
@@ -162,7 +162,7 @@ namespace TelbeVan
                 ca_RtfCell[3].strCellContent = s3;
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
-                if (L)
+                if (isLactatingCow)
                 {
                     sw.WriteLine(s4);
                 }
@@ -171,12 +171,12 @@ namespace TelbeVan
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s = "Absorbed His, g/d ";
 
-                d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_His_g") ? cModel.Tbl6_3_data_frame["Abs_His_g"] : 0;
-                d_EST = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_His") ? cModel.Tbl6_3_data_frame["mPrt_k_His"] : 0;
-                d_SXE = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsHis") ? cModel.Tbl6_3_data_frame["MlkNP_AbsHis"] : 0;
-                s1 = CPackage.ToString2Decimals(d_T.ToString());
-                s2 = CPackage.ToString5Decimals(d_EST.ToString());
-                s3 = CPackage.ToString2Decimals(d_SXE.ToString());
+                d_IndependentVar = cModel.Tbl6_3_data_frame.ContainsKey("Abs_His_g") ? cModel.Tbl6_3_data_frame["Abs_His_g"] : 0;
+                d_RegressionCoef = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_His") ? cModel.Tbl6_3_data_frame["mPrt_k_His"] : 0;
+                d_MilkProtein = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsHis") ? cModel.Tbl6_3_data_frame["MlkNP_AbsHis"] : 0;
+                s1 = CPackage.ToString2Decimals(d_IndependentVar.ToString());
+                s2 = CPackage.ToString5Decimals(d_RegressionCoef.ToString());
+                s3 = CPackage.ToString2Decimals(d_MilkProtein.ToString());
 
                 ca_RtfCell[0].strCellContent = s;
                 ca_RtfCell[1].strCellContent = s1;
@@ -184,7 +184,7 @@ namespace TelbeVan
                 ca_RtfCell[3].strCellContent = s3;
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
-                if (L)
+                if (isLactatingCow)
                 {
                     sw.WriteLine(s4);
                 }
@@ -193,12 +193,12 @@ namespace TelbeVan
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s = "Absorbed Ile, g/d ";
 
-                d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Ile_g") ? cModel.Tbl6_3_data_frame["Abs_Ile_g"] : 0;
-                d_EST = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_Ile") ? cModel.Tbl6_3_data_frame["mPrt_k_Ile"] : 0;
-                d_SXE = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsIle") ? cModel.Tbl6_3_data_frame["MlkNP_AbsIle"] : 0;
-                s1 = CPackage.ToString2Decimals(d_T.ToString());
-                s2 = CPackage.ToString5Decimals(d_EST.ToString());
-                s3 = CPackage.ToString2Decimals(d_SXE.ToString());
+                d_IndependentVar = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Ile_g") ? cModel.Tbl6_3_data_frame["Abs_Ile_g"] : 0;
+                d_RegressionCoef = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_Ile") ? cModel.Tbl6_3_data_frame["mPrt_k_Ile"] : 0;
+                d_MilkProtein = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsIle") ? cModel.Tbl6_3_data_frame["MlkNP_AbsIle"] : 0;
+                s1 = CPackage.ToString2Decimals(d_IndependentVar.ToString());
+                s2 = CPackage.ToString5Decimals(d_RegressionCoef.ToString());
+                s3 = CPackage.ToString2Decimals(d_MilkProtein.ToString());
 
                 ca_RtfCell[0].strCellContent = s;
                 ca_RtfCell[1].strCellContent = s1;
@@ -206,7 +206,7 @@ namespace TelbeVan
                 ca_RtfCell[3].strCellContent = s3;
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
-                if (L)
+                if (isLactatingCow)
                 {
                     sw.WriteLine(s4);
                 }
@@ -215,12 +215,12 @@ namespace TelbeVan
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s = "Absorbed Leu, g/d ";
 
-                d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Leu_g") ? cModel.Tbl6_3_data_frame["Abs_Leu_g"] : 0;
-                d_EST = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_Leu") ? cModel.Tbl6_3_data_frame["mPrt_k_Leu"] : 0;
-                d_SXE = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsLeu") ? cModel.Tbl6_3_data_frame["MlkNP_AbsLeu"] : 0;
-                s1 = CPackage.ToString2Decimals(d_T.ToString());
-                s2 = CPackage.ToString5Decimals(d_EST.ToString());
-                s3 = CPackage.ToString2Decimals(d_SXE.ToString());
+                d_IndependentVar = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Leu_g") ? cModel.Tbl6_3_data_frame["Abs_Leu_g"] : 0;
+                d_RegressionCoef = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_Leu") ? cModel.Tbl6_3_data_frame["mPrt_k_Leu"] : 0;
+                d_MilkProtein = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsLeu") ? cModel.Tbl6_3_data_frame["MlkNP_AbsLeu"] : 0;
+                s1 = CPackage.ToString2Decimals(d_IndependentVar.ToString());
+                s2 = CPackage.ToString5Decimals(d_RegressionCoef.ToString());
+                s3 = CPackage.ToString2Decimals(d_MilkProtein.ToString());
 
                 ca_RtfCell[0].strCellContent = s;
                 ca_RtfCell[1].strCellContent = s1;
@@ -228,7 +228,7 @@ namespace TelbeVan
                 ca_RtfCell[3].strCellContent = s3;
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
-                if (L)
+                if (isLactatingCow)
                 {
                     sw.WriteLine(s4);
                 }
@@ -237,12 +237,12 @@ namespace TelbeVan
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s = "Absorbed Lys, g/d ";
 
-                d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Lys_g") ? cModel.Tbl6_3_data_frame["Abs_Lys_g"] : 0;
-                d_EST = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_Lys") ? cModel.Tbl6_3_data_frame["mPrt_k_Lys"] : 0;
-                d_SXE = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsLys") ? cModel.Tbl6_3_data_frame["MlkNP_AbsLys"] : 0;
-                s1 = CPackage.ToString2Decimals(d_T.ToString());
-                s2 = CPackage.ToString5Decimals(d_EST.ToString());
-                s3 = CPackage.ToString2Decimals(d_SXE.ToString());
+                d_IndependentVar = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Lys_g") ? cModel.Tbl6_3_data_frame["Abs_Lys_g"] : 0;
+                d_RegressionCoef = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_Lys") ? cModel.Tbl6_3_data_frame["mPrt_k_Lys"] : 0;
+                d_MilkProtein = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsLys") ? cModel.Tbl6_3_data_frame["MlkNP_AbsLys"] : 0;
+                s1 = CPackage.ToString2Decimals(d_IndependentVar.ToString());
+                s2 = CPackage.ToString5Decimals(d_RegressionCoef.ToString());
+                s3 = CPackage.ToString2Decimals(d_MilkProtein.ToString());
 
                 ca_RtfCell[0].strCellContent = s;
                 ca_RtfCell[1].strCellContent = s1;
@@ -250,7 +250,7 @@ namespace TelbeVan
                 ca_RtfCell[3].strCellContent = s3;
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
-                if (L)
+                if (isLactatingCow)
                 {
                     sw.WriteLine(s4);
                 }
@@ -259,12 +259,12 @@ namespace TelbeVan
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s = "Absorbed Met, g/d ";
 
-                d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Met_g") ? cModel.Tbl6_3_data_frame["Abs_Met_g"] : 0;
-                d_EST = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_Met") ? cModel.Tbl6_3_data_frame["mPrt_k_Met"] : 0;
-                d_SXE = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsMet") ? cModel.Tbl6_3_data_frame["MlkNP_AbsMet"] : 0;
-                s1 = CPackage.ToString2Decimals(d_T.ToString());
-                s2 = CPackage.ToString5Decimals(d_EST.ToString());
-                s3 = CPackage.ToString2Decimals(d_SXE.ToString());
+                d_IndependentVar = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Met_g") ? cModel.Tbl6_3_data_frame["Abs_Met_g"] : 0;
+                d_RegressionCoef = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_Met") ? cModel.Tbl6_3_data_frame["mPrt_k_Met"] : 0;
+                d_MilkProtein = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsMet") ? cModel.Tbl6_3_data_frame["MlkNP_AbsMet"] : 0;
+                s1 = CPackage.ToString2Decimals(d_IndependentVar.ToString());
+                s2 = CPackage.ToString5Decimals(d_RegressionCoef.ToString());
+                s3 = CPackage.ToString2Decimals(d_MilkProtein.ToString());
 
                 ca_RtfCell[0].strCellContent = s;
                 ca_RtfCell[1].strCellContent = s1;
@@ -272,7 +272,7 @@ namespace TelbeVan
                 ca_RtfCell[3].strCellContent = s3;
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
-                if (L)
+                if (isLactatingCow)
                 {
                     sw.WriteLine(s4);
                 }
@@ -281,12 +281,12 @@ namespace TelbeVan
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s = "Absorbed Phe, g/d ";
 
-                d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Phe_g") ? cModel.Tbl6_3_data_frame["Abs_Phe_g"] : 0;
-                d_EST = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_Phe") ? cModel.Tbl6_3_data_frame["mPrt_k_Phe"] : 0;
-                d_SXE = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsPhe") ? cModel.Tbl6_3_data_frame["MlkNP_AbsPhe"] : 0;
-                s1 = CPackage.ToString2Decimals(d_T.ToString());
-                s2 = CPackage.ToString5Decimals(d_EST.ToString());
-                s3 = CPackage.ToString2Decimals(d_SXE.ToString());
+                d_IndependentVar = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Phe_g") ? cModel.Tbl6_3_data_frame["Abs_Phe_g"] : 0;
+                d_RegressionCoef = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_Phe") ? cModel.Tbl6_3_data_frame["mPrt_k_Phe"] : 0;
+                d_MilkProtein = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsPhe") ? cModel.Tbl6_3_data_frame["MlkNP_AbsPhe"] : 0;
+                s1 = CPackage.ToString2Decimals(d_IndependentVar.ToString());
+                s2 = CPackage.ToString5Decimals(d_RegressionCoef.ToString());
+                s3 = CPackage.ToString2Decimals(d_MilkProtein.ToString());
 
                 ca_RtfCell[0].strCellContent = s;
                 ca_RtfCell[1].strCellContent = s1;
@@ -294,7 +294,7 @@ namespace TelbeVan
                 ca_RtfCell[3].strCellContent = s3;
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
-                if (L)
+                if (isLactatingCow)
                 {
                     sw.WriteLine(s4);
                 }
@@ -303,12 +303,12 @@ namespace TelbeVan
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s = "Absorbed Thr, g/d ";
 
-                d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Thr_g") ? cModel.Tbl6_3_data_frame["Abs_Thr_g"] : 0;
-                d_EST = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_Thr") ? cModel.Tbl6_3_data_frame["mPrt_k_Thr"] : 0;
-                d_SXE = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsThr") ? cModel.Tbl6_3_data_frame["MlkNP_AbsThr"] : 0;
-                s1 = CPackage.ToString2Decimals(d_T.ToString());
-                s2 = CPackage.ToString5Decimals(d_EST.ToString());
-                s3 = CPackage.ToString2Decimals(d_SXE.ToString());
+                d_IndependentVar = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Thr_g") ? cModel.Tbl6_3_data_frame["Abs_Thr_g"] : 0;
+                d_RegressionCoef = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_Thr") ? cModel.Tbl6_3_data_frame["mPrt_k_Thr"] : 0;
+                d_MilkProtein = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsThr") ? cModel.Tbl6_3_data_frame["MlkNP_AbsThr"] : 0;
+                s1 = CPackage.ToString2Decimals(d_IndependentVar.ToString());
+                s2 = CPackage.ToString5Decimals(d_RegressionCoef.ToString());
+                s3 = CPackage.ToString2Decimals(d_MilkProtein.ToString());
 
                 ca_RtfCell[0].strCellContent = s;
                 ca_RtfCell[1].strCellContent = s1;
@@ -316,7 +316,7 @@ namespace TelbeVan
                 ca_RtfCell[3].strCellContent = s3;
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
-                if (L)
+                if (isLactatingCow)
                 {
                     sw.WriteLine(s4);
                 }
@@ -325,12 +325,12 @@ namespace TelbeVan
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s = "Absorbed Trp, g/d ";
 
-                d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Trp_g") ? cModel.Tbl6_3_data_frame["Abs_Trp_g"] : 0;
-                d_EST = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_Trp") ? cModel.Tbl6_3_data_frame["mPrt_k_Trp"] : 0;
-                d_SXE = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsTrp") ? cModel.Tbl6_3_data_frame["MlkNP_AbsTrp"] : 0;
-                s1 = CPackage.ToString2Decimals(d_T.ToString());
-                s2 = CPackage.ToString5Decimals(d_EST.ToString());
-                s3 = CPackage.ToString2Decimals(d_SXE.ToString());
+                d_IndependentVar = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Trp_g") ? cModel.Tbl6_3_data_frame["Abs_Trp_g"] : 0;
+                d_RegressionCoef = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_Trp") ? cModel.Tbl6_3_data_frame["mPrt_k_Trp"] : 0;
+                d_MilkProtein = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsTrp") ? cModel.Tbl6_3_data_frame["MlkNP_AbsTrp"] : 0;
+                s1 = CPackage.ToString2Decimals(d_IndependentVar.ToString());
+                s2 = CPackage.ToString5Decimals(d_RegressionCoef.ToString());
+                s3 = CPackage.ToString2Decimals(d_MilkProtein.ToString());
 
                 ca_RtfCell[0].strCellContent = s;
                 ca_RtfCell[1].strCellContent = s1;
@@ -338,7 +338,7 @@ namespace TelbeVan
                 ca_RtfCell[3].strCellContent = s3;
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
-                if (L)
+                if (isLactatingCow)
                 {
                     sw.WriteLine(s4);
                 }
@@ -347,12 +347,12 @@ namespace TelbeVan
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s = "Absorbed Val, g/d ";
 
-                d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Val_g") ? cModel.Tbl6_3_data_frame["Abs_Val_g"] : 0;
-                d_EST = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_Val") ? cModel.Tbl6_3_data_frame["mPrt_k_Val"] : 0;
-                d_SXE = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsVal") ? cModel.Tbl6_3_data_frame["MlkNP_AbsVal"] : 0;
-                s1 = CPackage.ToString2Decimals(d_T.ToString());
-                s2 = CPackage.ToString5Decimals(d_EST.ToString());
-                s3 = CPackage.ToString2Decimals(d_SXE.ToString());
+                d_IndependentVar = cModel.Tbl6_3_data_frame.ContainsKey("Abs_Val_g") ? cModel.Tbl6_3_data_frame["Abs_Val_g"] : 0;
+                d_RegressionCoef = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_Val") ? cModel.Tbl6_3_data_frame["mPrt_k_Val"] : 0;
+                d_MilkProtein = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsVal") ? cModel.Tbl6_3_data_frame["MlkNP_AbsVal"] : 0;
+                s1 = CPackage.ToString2Decimals(d_IndependentVar.ToString());
+                s2 = CPackage.ToString5Decimals(d_RegressionCoef.ToString());
+                s3 = CPackage.ToString2Decimals(d_MilkProtein.ToString());
 
                 ca_RtfCell[0].strCellContent = s;
                 ca_RtfCell[1].strCellContent = s1;
@@ -360,7 +360,7 @@ namespace TelbeVan
                 ca_RtfCell[3].strCellContent = s3;
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
-                if (L)
+                if (isLactatingCow)
                 {
                     sw.WriteLine(s4);
                 }
@@ -373,12 +373,12 @@ namespace TelbeVan
                 // on the sum of squared supplies.
                 s = "Squared EAA, g^2/d (d) ";
 
-                d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_EAA2b_g") ? cModel.Tbl6_3_data_frame["Abs_EAA2b_g"] : 0;
-                d_EST = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_EAA2") ? cModel.Tbl6_3_data_frame["mPrt_k_EAA2"] : 0;
-                d_SXE = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsEAA") ? cModel.Tbl6_3_data_frame["MlkNP_AbsEAA"] : 0;
-                s1 = CPackage.ToString2Decimals(d_T.ToString());
-                s2 = CPackage.ToString5Decimals(d_EST.ToString());
-                s3 = CPackage.ToString2Decimals(d_SXE.ToString());
+                d_IndependentVar = cModel.Tbl6_3_data_frame.ContainsKey("Abs_EAA2b_g") ? cModel.Tbl6_3_data_frame["Abs_EAA2b_g"] : 0;
+                d_RegressionCoef = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_EAA2") ? cModel.Tbl6_3_data_frame["mPrt_k_EAA2"] : 0;
+                d_MilkProtein = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsEAA") ? cModel.Tbl6_3_data_frame["MlkNP_AbsEAA"] : 0;
+                s1 = CPackage.ToString2Decimals(d_IndependentVar.ToString());
+                s2 = CPackage.ToString5Decimals(d_RegressionCoef.ToString());
+                s3 = CPackage.ToString2Decimals(d_MilkProtein.ToString());
 
                 ca_RtfCell[0].strCellContent = s;
                 ca_RtfCell[1].strCellContent = s1;
@@ -386,7 +386,7 @@ namespace TelbeVan
                 ca_RtfCell[3].strCellContent = s3;
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
-                if (L)
+                if (isLactatingCow)
                 {
                     sw.WriteLine(s4);
                 }
@@ -397,12 +397,12 @@ namespace TelbeVan
                 // not listed above.
                 s = "Absorbed Other AA, g/d (e)";
 
-                d_T = cModel.Tbl6_3_data_frame.ContainsKey("Abs_OthAA_g") ? cModel.Tbl6_3_data_frame["Abs_OthAA_g"] : 0;
-                d_EST = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_OthAA") ? cModel.Tbl6_3_data_frame["mPrt_k_OthAA"] : 0;
-                d_SXE = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsOthAA") ? cModel.Tbl6_3_data_frame["MlkNP_AbsOthAA"] : 0;
-                s1 = CPackage.ToString2Decimals(d_T.ToString());
-                s2 = CPackage.ToString5Decimals(d_EST.ToString());
-                s3 = CPackage.ToString2Decimals(d_SXE.ToString());
+                d_IndependentVar = cModel.Tbl6_3_data_frame.ContainsKey("Abs_OthAA_g") ? cModel.Tbl6_3_data_frame["Abs_OthAA_g"] : 0;
+                d_RegressionCoef = cModel.Tbl6_3_data_frame.ContainsKey("mPrt_k_OthAA") ? cModel.Tbl6_3_data_frame["mPrt_k_OthAA"] : 0;
+                d_MilkProtein = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_AbsOthAA") ? cModel.Tbl6_3_data_frame["MlkNP_AbsOthAA"] : 0;
+                s1 = CPackage.ToString2Decimals(d_IndependentVar.ToString());
+                s2 = CPackage.ToString5Decimals(d_RegressionCoef.ToString());
+                s3 = CPackage.ToString2Decimals(d_MilkProtein.ToString());
 
                 ca_RtfCell[0].strCellContent = s;
                 ca_RtfCell[1].strCellContent = s1;
@@ -410,7 +410,7 @@ namespace TelbeVan
                 ca_RtfCell[3].strCellContent = s3;
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
-                if (L)
+                if (isLactatingCow)
                 {
                     sw.WriteLine(s4);
                 }
@@ -422,12 +422,12 @@ namespace TelbeVan
                 // value, read from "Mlk_NP_g".
                 s = "Nutr Allow Milk NP, g/d ";
 
-                d_T = cModel.Tbl6_3_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_3_data_frame["cs_NA"] : 0;
-                d_EST = cModel.Tbl6_3_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_3_data_frame["cs_NA"] : 0;
-                d_SXE = cModel.Tbl6_3_data_frame.ContainsKey("Mlk_NP_g") ? cModel.Tbl6_3_data_frame["Mlk_NP_g"] : 0;
-                s1 = CPackage.ToString2Decimals(d_T.ToString());
-                s2 = CPackage.ToString5Decimals(d_EST.ToString());
-                s3 = CPackage.ToString2Decimals(d_SXE.ToString());
+                d_IndependentVar = cModel.Tbl6_3_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_3_data_frame["cs_NA"] : 0;
+                d_RegressionCoef = cModel.Tbl6_3_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_3_data_frame["cs_NA"] : 0;
+                d_MilkProtein = cModel.Tbl6_3_data_frame.ContainsKey("Mlk_NP_g") ? cModel.Tbl6_3_data_frame["Mlk_NP_g"] : 0;
+                s1 = CPackage.ToString2Decimals(d_IndependentVar.ToString());
+                s2 = CPackage.ToString5Decimals(d_RegressionCoef.ToString());
+                s3 = CPackage.ToString2Decimals(d_MilkProtein.ToString());
 
                 ca_RtfCell[0].strCellContent = s;
                 ca_RtfCell[1].strCellContent = s1;
@@ -435,7 +435,7 @@ namespace TelbeVan
                 ca_RtfCell[3].strCellContent = s3;
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_NONE);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
-                if (L)
+                if (isLactatingCow)
                 {
                     sw.WriteLine(s4);
                 }
@@ -446,12 +446,12 @@ namespace TelbeVan
                 // points to the footnote that gives 0.80 as the usual upper bound for this ratio.
                 s = "Nutr Allow Milk NP / User Enter Max NP (305d RHA) (f)";
 
-                d_T = cModel.Tbl6_3_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_3_data_frame["cs_NA"] : 0;
-                d_EST = cModel.Tbl6_3_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_3_data_frame["cs_NA"] : 0;
-                d_SXE = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_MlkNPmx") ? cModel.Tbl6_3_data_frame["MlkNP_MlkNPmx"] : 0;
-                s1 = CPackage.ToString2Decimals(d_T.ToString());
-                s2 = CPackage.ToString5Decimals(d_EST.ToString());
-                s3 = CPackage.ToString2Decimals(d_SXE.ToString());
+                d_IndependentVar = cModel.Tbl6_3_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_3_data_frame["cs_NA"] : 0;
+                d_RegressionCoef = cModel.Tbl6_3_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_3_data_frame["cs_NA"] : 0;
+                d_MilkProtein = cModel.Tbl6_3_data_frame.ContainsKey("MlkNP_MlkNPmx") ? cModel.Tbl6_3_data_frame["MlkNP_MlkNPmx"] : 0;
+                s1 = CPackage.ToString2Decimals(d_IndependentVar.ToString());
+                s2 = CPackage.ToString5Decimals(d_RegressionCoef.ToString());
+                s3 = CPackage.ToString2Decimals(d_MilkProtein.ToString());
 
                 ca_RtfCell[0].strCellContent = s;
                 ca_RtfCell[1].strCellContent = s1;
@@ -462,7 +462,7 @@ namespace TelbeVan
                 // to 0.
                 CPackage.RTf_Border(ca_RtfCell, Constants.RTF_BORDER_BOTTOM);
                 s4 = CPackage.RtfGenerate_One_Row(ca_RtfCell, 11);
-                if (L)
+                if (isLactatingCow)
                 {
                     sw.WriteLine(s4);
                 }
@@ -480,7 +480,7 @@ namespace TelbeVan
                 // The footnotes are written only when the rows were written, so the "(a)" to "(f)"
                 // markers are never printed without the rows that use them. The "(a)" marker is
                 // not in any row label here, so it is expected to appear in the heading.
-                if (L)
+                if (isLactatingCow)
                 {
                     s4 = "(a) Regression coefficient from Eqn. 6.6 adjusted based on user entered Rolling Herd Average Protein,";
                     s4 = CPackage.RtfFormatReport_Footnote(s4, 11);
@@ -532,7 +532,7 @@ namespace TelbeVan
 
             // This is reached both after success and after a caught exception, so the return value
             // does not tell a caller which one happened.
-            return gI5_Error;
+            return intReturn;
         }
     }
 }

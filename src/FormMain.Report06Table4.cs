@@ -19,21 +19,21 @@ namespace TelbeVan
         {
             // This value is returned on every path, including after an exception has been caught
             // and reported, so callers cannot use it to tell whether the body was written.
-            int OK = 69;
+            int intReturn = 69;
             try
             {
                 string str1;
-                string str2;
-                string str3;
-                string str4;
-                string str5;
-                string str6;
-                string str7;
-                string str8;
-                string str9;
-                string str10;
-                string str11;
-                string str12;
+                string strDtIn;
+                string strDtRUPIn;
+                string strDuMic;
+                string strDuEndP;
+                string strDuTotal;
+                string strDu24h;
+                string strBlank;
+                string strDtIdRUPIn;
+                string strDuIdMic;
+                string strAbsTotal;
+                string strTrgAbs;
                 string strLine;
 
                 // The heading must be written before any row, and the array it returns is reused
@@ -43,19 +43,19 @@ namespace TelbeVan
                 // lands in the catch block.
                 CRtfCell[] cells = Report_06_4_Body_Heading(sw);
 
-                // dbl1 to dbl11 fill cells 1 to 11 in that order. Moving a value between these
+                // dblDtIn to dblTrgAbs fill cells 1 to 11 in that order. Moving a value between these
                 // variables moves it to a different column in every row.
-                double dbl1;
-                double dbl2;
-                double dbl3;
-                double dbl4;
-                double dbl5;
-                double dbl6;
-                double dbl7;
-                double dbl8;
-                double dbl9;
-                double dbl10;
-                double dbl11;
+                double dblDtIn;
+                double dblDtRUPIn;
+                double dblDuMic;
+                double dblDuEndP;
+                double dblDuTotal;
+                double dblDu24h;
+                double dblBlank;
+                double dblDtIdRUPIn;
+                double dblDuIdMic;
+                double dblAbsTotal;
+                double dblTrgAbs;
 
 
                 #region ARG: Line 1047
@@ -64,54 +64,54 @@ namespace TelbeVan
                 // Every lookup uses ContainsKey before the indexer, so a key missing from the
                 // frame prints as 0 instead of throwing. As a result, an absent value and a real
                 // zero look the same in the report.
-                dbl1 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_ArgIn") ? cModel.Tbl6_4_data_frame["Dt_ArgIn"] : 0;
-                dbl2 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_ArgRUPIn") ? cModel.Tbl6_4_data_frame["Dt_ArgRUPIn"] : 0;
-                dbl3 = cModel.Tbl6_4_data_frame.ContainsKey("Du_ArgMic") ? cModel.Tbl6_4_data_frame["Du_ArgMic"] : 0;
-                dbl4 = cModel.Tbl6_4_data_frame.ContainsKey("Du_ArgEndP") ? cModel.Tbl6_4_data_frame["Du_ArgEndP"] : 0;
-                dbl5 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Arg") ? cModel.Tbl6_4_data_frame["Du_Arg"] : 0;
-                dbl6 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Arg24h") ? cModel.Tbl6_4_data_frame["Du_Arg24h"] : 0;
+                dblDtIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_ArgIn") ? cModel.Tbl6_4_data_frame["Dt_ArgIn"] : 0;
+                dblDtRUPIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_ArgRUPIn") ? cModel.Tbl6_4_data_frame["Dt_ArgRUPIn"] : 0;
+                dblDuMic = cModel.Tbl6_4_data_frame.ContainsKey("Du_ArgMic") ? cModel.Tbl6_4_data_frame["Du_ArgMic"] : 0;
+                dblDuEndP = cModel.Tbl6_4_data_frame.ContainsKey("Du_ArgEndP") ? cModel.Tbl6_4_data_frame["Du_ArgEndP"] : 0;
+                dblDuTotal = cModel.Tbl6_4_data_frame.ContainsKey("Du_Arg") ? cModel.Tbl6_4_data_frame["Du_Arg"] : 0;
+                dblDu24h = cModel.Tbl6_4_data_frame.ContainsKey("Du_Arg24h") ? cModel.Tbl6_4_data_frame["Du_Arg24h"] : 0;
                 // The seventh numeric column is not read from the model. It gets this fixed value
                 // in every row, so that cell always shows the same figure whatever the model
                 // holds.
-                dbl7 = Constants.DOUBLE_BLANK;
-                dbl8 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdArgRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdArgRUPIn"] : 0;
-                dbl9 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdArgMic") ? cModel.Tbl6_4_data_frame["Du_IdArgMic"] : 0;
-                dbl10 = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Arg_g") ? cModel.Tbl6_4_data_frame["Abs_Arg_g"] : 0;
+                dblBlank = Constants.DOUBLE_BLANK;
+                dblDtIdRUPIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdArgRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdArgRUPIn"] : 0;
+                dblDuIdMic = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdArgMic") ? cModel.Tbl6_4_data_frame["Du_IdArgMic"] : 0;
+                dblAbsTotal = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Arg_g") ? cModel.Tbl6_4_data_frame["Abs_Arg_g"] : 0;
                 // In this row the last column comes from the key "cs_NA". The other rows read it
                 // from a Trg_Abs<AA>_g key. If the key is absent, the cell shows 0 like any other
                 // missing value.
-                dbl11 = cModel.Tbl6_4_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_4_data_frame["cs_NA"] : 0;
+                dblTrgAbs = cModel.Tbl6_4_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_4_data_frame["cs_NA"] : 0;
 
                 // Each value is turned into text with the default double ToString and then passed
                 // through ToStringNoDecimals. Because ToString follows the current culture, the
                 // text handed to the formatter can use a comma or a point as the decimal
                 // separator, depending on the machine's settings.
-                str2 = CPackage.ToStringNoDecimals(dbl1.ToString());
-                str3 = CPackage.ToStringNoDecimals(dbl2.ToString());
-                str4 = CPackage.ToStringNoDecimals(dbl3.ToString());
-                str5 = CPackage.ToStringNoDecimals(dbl4.ToString());
-                str6 = CPackage.ToStringNoDecimals(dbl5.ToString());
-                str7 = CPackage.ToStringNoDecimals(dbl6.ToString());
-                str8 = CPackage.ToStringNoDecimals(dbl7.ToString());
-                str9 = CPackage.ToStringNoDecimals(dbl8.ToString());
-                str10 = CPackage.ToStringNoDecimals(dbl9.ToString());
-                str11 = CPackage.ToStringNoDecimals(dbl10.ToString());
-                str12 = CPackage.ToStringNoDecimals(dbl11.ToString());
+                strDtIn = CPackage.ToStringNoDecimals(dblDtIn.ToString());
+                strDtRUPIn = CPackage.ToStringNoDecimals(dblDtRUPIn.ToString());
+                strDuMic = CPackage.ToStringNoDecimals(dblDuMic.ToString());
+                strDuEndP = CPackage.ToStringNoDecimals(dblDuEndP.ToString());
+                strDuTotal = CPackage.ToStringNoDecimals(dblDuTotal.ToString());
+                strDu24h = CPackage.ToStringNoDecimals(dblDu24h.ToString());
+                strBlank = CPackage.ToStringNoDecimals(dblBlank.ToString());
+                strDtIdRUPIn = CPackage.ToStringNoDecimals(dblDtIdRUPIn.ToString());
+                strDuIdMic = CPackage.ToStringNoDecimals(dblDuIdMic.ToString());
+                strAbsTotal = CPackage.ToStringNoDecimals(dblAbsTotal.ToString());
+                strTrgAbs = CPackage.ToStringNoDecimals(dblTrgAbs.ToString());
 
                 // Cell 0 holds the amino acid label, and cells 1 to 11 hold the formatted numbers
-                // in the same order as dbl1 to dbl11.
+                // in the same order as dblDtIn to dblTrgAbs.
                 cells[0].strCellContent = str1;
-                cells[1].strCellContent = str2;
-                cells[2].strCellContent = str3;
-                cells[3].strCellContent = str4;
-                cells[4].strCellContent = str5;
-                cells[5].strCellContent = str6;
-                cells[6].strCellContent = str7;
-                cells[7].strCellContent = str8;
-                cells[8].strCellContent = str9;
-                cells[9].strCellContent = str10;
-                cells[10].strCellContent = str11;
-                cells[11].strCellContent = str12;
+                cells[1].strCellContent = strDtIn;
+                cells[2].strCellContent = strDtRUPIn;
+                cells[3].strCellContent = strDuMic;
+                cells[4].strCellContent = strDuEndP;
+                cells[5].strCellContent = strDuTotal;
+                cells[6].strCellContent = strDu24h;
+                cells[7].strCellContent = strBlank;
+                cells[8].strCellContent = strDtIdRUPIn;
+                cells[9].strCellContent = strDuIdMic;
+                cells[10].strCellContent = strAbsTotal;
+                cells[11].strCellContent = strTrgAbs;
 
                 // Border style 0 is applied before the row is rendered, because
                 // RtfGenerate_One_Row reads the borders currently set on the cells. Only the final
@@ -134,43 +134,43 @@ namespace TelbeVan
                 // names. Only the label, the key names and, for the last row, the border style
                 // differ between blocks.
                 str1 = "His";
-                dbl1 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_HisIn") ? cModel.Tbl6_4_data_frame["Dt_HisIn"] : 0;
-                dbl2 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_HisRUPIn") ? cModel.Tbl6_4_data_frame["Dt_HisRUPIn"] : 0;
-                dbl3 = cModel.Tbl6_4_data_frame.ContainsKey("Du_HisMic") ? cModel.Tbl6_4_data_frame["Du_HisMic"] : 0;
-                dbl4 = cModel.Tbl6_4_data_frame.ContainsKey("Du_HisEndP") ? cModel.Tbl6_4_data_frame["Du_HisEndP"] : 0;
-                dbl5 = cModel.Tbl6_4_data_frame.ContainsKey("Du_His") ? cModel.Tbl6_4_data_frame["Du_His"] : 0;
-                dbl6 = cModel.Tbl6_4_data_frame.ContainsKey("Du_His24h") ? cModel.Tbl6_4_data_frame["Du_His24h"] : 0;
-                dbl7 = Constants.DOUBLE_BLANK;
-                dbl8 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdHisRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdHisRUPIn"] : 0;
-                dbl9 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdHisMic") ? cModel.Tbl6_4_data_frame["Du_IdHisMic"] : 0;
-                dbl10 = cModel.Tbl6_4_data_frame.ContainsKey("Abs_His_g") ? cModel.Tbl6_4_data_frame["Abs_His_g"] : 0;
+                dblDtIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_HisIn") ? cModel.Tbl6_4_data_frame["Dt_HisIn"] : 0;
+                dblDtRUPIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_HisRUPIn") ? cModel.Tbl6_4_data_frame["Dt_HisRUPIn"] : 0;
+                dblDuMic = cModel.Tbl6_4_data_frame.ContainsKey("Du_HisMic") ? cModel.Tbl6_4_data_frame["Du_HisMic"] : 0;
+                dblDuEndP = cModel.Tbl6_4_data_frame.ContainsKey("Du_HisEndP") ? cModel.Tbl6_4_data_frame["Du_HisEndP"] : 0;
+                dblDuTotal = cModel.Tbl6_4_data_frame.ContainsKey("Du_His") ? cModel.Tbl6_4_data_frame["Du_His"] : 0;
+                dblDu24h = cModel.Tbl6_4_data_frame.ContainsKey("Du_His24h") ? cModel.Tbl6_4_data_frame["Du_His24h"] : 0;
+                dblBlank = Constants.DOUBLE_BLANK;
+                dblDtIdRUPIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdHisRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdHisRUPIn"] : 0;
+                dblDuIdMic = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdHisMic") ? cModel.Tbl6_4_data_frame["Du_IdHisMic"] : 0;
+                dblAbsTotal = cModel.Tbl6_4_data_frame.ContainsKey("Abs_His_g") ? cModel.Tbl6_4_data_frame["Abs_His_g"] : 0;
                 // From His onward, the last column reads Trg_Abs<AA>_g.
-                dbl11 = cModel.Tbl6_4_data_frame.ContainsKey("Trg_AbsHis_g") ? cModel.Tbl6_4_data_frame["Trg_AbsHis_g"] : 0;
+                dblTrgAbs = cModel.Tbl6_4_data_frame.ContainsKey("Trg_AbsHis_g") ? cModel.Tbl6_4_data_frame["Trg_AbsHis_g"] : 0;
 
-                str2 = CPackage.ToStringNoDecimals(dbl1.ToString());
-                str3 = CPackage.ToStringNoDecimals(dbl2.ToString());
-                str4 = CPackage.ToStringNoDecimals(dbl3.ToString());
-                str5 = CPackage.ToStringNoDecimals(dbl4.ToString());
-                str6 = CPackage.ToStringNoDecimals(dbl5.ToString());
-                str7 = CPackage.ToStringNoDecimals(dbl6.ToString());
-                str8 = CPackage.ToStringNoDecimals(dbl7.ToString());
-                str9 = CPackage.ToStringNoDecimals(dbl8.ToString());
-                str10 = CPackage.ToStringNoDecimals(dbl9.ToString());
-                str11 = CPackage.ToStringNoDecimals(dbl10.ToString());
-                str12 = CPackage.ToStringNoDecimals(dbl11.ToString());
+                strDtIn = CPackage.ToStringNoDecimals(dblDtIn.ToString());
+                strDtRUPIn = CPackage.ToStringNoDecimals(dblDtRUPIn.ToString());
+                strDuMic = CPackage.ToStringNoDecimals(dblDuMic.ToString());
+                strDuEndP = CPackage.ToStringNoDecimals(dblDuEndP.ToString());
+                strDuTotal = CPackage.ToStringNoDecimals(dblDuTotal.ToString());
+                strDu24h = CPackage.ToStringNoDecimals(dblDu24h.ToString());
+                strBlank = CPackage.ToStringNoDecimals(dblBlank.ToString());
+                strDtIdRUPIn = CPackage.ToStringNoDecimals(dblDtIdRUPIn.ToString());
+                strDuIdMic = CPackage.ToStringNoDecimals(dblDuIdMic.ToString());
+                strAbsTotal = CPackage.ToStringNoDecimals(dblAbsTotal.ToString());
+                strTrgAbs = CPackage.ToStringNoDecimals(dblTrgAbs.ToString());
 
                 cells[0].strCellContent = str1;
-                cells[1].strCellContent = str2;
-                cells[2].strCellContent = str3;
-                cells[3].strCellContent = str4;
-                cells[4].strCellContent = str5;
-                cells[5].strCellContent = str6;
-                cells[6].strCellContent = str7;
-                cells[7].strCellContent = str8;
-                cells[8].strCellContent = str9;
-                cells[9].strCellContent = str10;
-                cells[10].strCellContent = str11;
-                cells[11].strCellContent = str12;
+                cells[1].strCellContent = strDtIn;
+                cells[2].strCellContent = strDtRUPIn;
+                cells[3].strCellContent = strDuMic;
+                cells[4].strCellContent = strDuEndP;
+                cells[5].strCellContent = strDuTotal;
+                cells[6].strCellContent = strDu24h;
+                cells[7].strCellContent = strBlank;
+                cells[8].strCellContent = strDtIdRUPIn;
+                cells[9].strCellContent = strDuIdMic;
+                cells[10].strCellContent = strAbsTotal;
+                cells[11].strCellContent = strTrgAbs;
 
                 CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(cells, 11);
@@ -182,43 +182,43 @@ namespace TelbeVan
                 #region ILE: Line 1085
 
                 str1 = "Ile";
-                dbl1 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IleIn") ? cModel.Tbl6_4_data_frame["Dt_IleIn"] : 0;
-                dbl2 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IleRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IleRUPIn"] : 0;
-                dbl3 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IleMic") ? cModel.Tbl6_4_data_frame["Du_IleMic"] : 0;
-                dbl4 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IleEndP") ? cModel.Tbl6_4_data_frame["Du_IleEndP"] : 0;
-                dbl5 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Ile") ? cModel.Tbl6_4_data_frame["Du_Ile"] : 0;
-                dbl6 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Ile24h") ? cModel.Tbl6_4_data_frame["Du_Ile24h"] : 0;
+                dblDtIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IleIn") ? cModel.Tbl6_4_data_frame["Dt_IleIn"] : 0;
+                dblDtRUPIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IleRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IleRUPIn"] : 0;
+                dblDuMic = cModel.Tbl6_4_data_frame.ContainsKey("Du_IleMic") ? cModel.Tbl6_4_data_frame["Du_IleMic"] : 0;
+                dblDuEndP = cModel.Tbl6_4_data_frame.ContainsKey("Du_IleEndP") ? cModel.Tbl6_4_data_frame["Du_IleEndP"] : 0;
+                dblDuTotal = cModel.Tbl6_4_data_frame.ContainsKey("Du_Ile") ? cModel.Tbl6_4_data_frame["Du_Ile"] : 0;
+                dblDu24h = cModel.Tbl6_4_data_frame.ContainsKey("Du_Ile24h") ? cModel.Tbl6_4_data_frame["Du_Ile24h"] : 0;
                 // The same fixed value as in every other row goes into the seventh numeric column.
-                dbl7 = Constants.DOUBLE_BLANK;
-                dbl8 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdIleRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdIleRUPIn"] : 0;
-                dbl9 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdIleMic") ? cModel.Tbl6_4_data_frame["Du_IdIleMic"] : 0;
-                dbl10 = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Ile_g") ? cModel.Tbl6_4_data_frame["Abs_Ile_g"] : 0;
-                dbl11 = cModel.Tbl6_4_data_frame.ContainsKey("Trg_AbsIle_g") ? cModel.Tbl6_4_data_frame["Trg_AbsIle_g"] : 0;
+                dblBlank = Constants.DOUBLE_BLANK;
+                dblDtIdRUPIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdIleRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdIleRUPIn"] : 0;
+                dblDuIdMic = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdIleMic") ? cModel.Tbl6_4_data_frame["Du_IdIleMic"] : 0;
+                dblAbsTotal = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Ile_g") ? cModel.Tbl6_4_data_frame["Abs_Ile_g"] : 0;
+                dblTrgAbs = cModel.Tbl6_4_data_frame.ContainsKey("Trg_AbsIle_g") ? cModel.Tbl6_4_data_frame["Trg_AbsIle_g"] : 0;
 
-                str2 = CPackage.ToStringNoDecimals(dbl1.ToString());
-                str3 = CPackage.ToStringNoDecimals(dbl2.ToString());
-                str4 = CPackage.ToStringNoDecimals(dbl3.ToString());
-                str5 = CPackage.ToStringNoDecimals(dbl4.ToString());
-                str6 = CPackage.ToStringNoDecimals(dbl5.ToString());
-                str7 = CPackage.ToStringNoDecimals(dbl6.ToString());
-                str8 = CPackage.ToStringNoDecimals(dbl7.ToString());
-                str9 = CPackage.ToStringNoDecimals(dbl8.ToString());
-                str10 = CPackage.ToStringNoDecimals(dbl9.ToString());
-                str11 = CPackage.ToStringNoDecimals(dbl10.ToString());
-                str12 = CPackage.ToStringNoDecimals(dbl11.ToString());
+                strDtIn = CPackage.ToStringNoDecimals(dblDtIn.ToString());
+                strDtRUPIn = CPackage.ToStringNoDecimals(dblDtRUPIn.ToString());
+                strDuMic = CPackage.ToStringNoDecimals(dblDuMic.ToString());
+                strDuEndP = CPackage.ToStringNoDecimals(dblDuEndP.ToString());
+                strDuTotal = CPackage.ToStringNoDecimals(dblDuTotal.ToString());
+                strDu24h = CPackage.ToStringNoDecimals(dblDu24h.ToString());
+                strBlank = CPackage.ToStringNoDecimals(dblBlank.ToString());
+                strDtIdRUPIn = CPackage.ToStringNoDecimals(dblDtIdRUPIn.ToString());
+                strDuIdMic = CPackage.ToStringNoDecimals(dblDuIdMic.ToString());
+                strAbsTotal = CPackage.ToStringNoDecimals(dblAbsTotal.ToString());
+                strTrgAbs = CPackage.ToStringNoDecimals(dblTrgAbs.ToString());
 
                 cells[0].strCellContent = str1;
-                cells[1].strCellContent = str2;
-                cells[2].strCellContent = str3;
-                cells[3].strCellContent = str4;
-                cells[4].strCellContent = str5;
-                cells[5].strCellContent = str6;
-                cells[6].strCellContent = str7;
-                cells[7].strCellContent = str8;
-                cells[8].strCellContent = str9;
-                cells[9].strCellContent = str10;
-                cells[10].strCellContent = str11;
-                cells[11].strCellContent = str12;
+                cells[1].strCellContent = strDtIn;
+                cells[2].strCellContent = strDtRUPIn;
+                cells[3].strCellContent = strDuMic;
+                cells[4].strCellContent = strDuEndP;
+                cells[5].strCellContent = strDuTotal;
+                cells[6].strCellContent = strDu24h;
+                cells[7].strCellContent = strBlank;
+                cells[8].strCellContent = strDtIdRUPIn;
+                cells[9].strCellContent = strDuIdMic;
+                cells[10].strCellContent = strAbsTotal;
+                cells[11].strCellContent = strTrgAbs;
 
                 CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(cells, 11);
@@ -230,43 +230,43 @@ namespace TelbeVan
                 #region LEU: Line 1104
 
                 str1 = "Leu";
-                dbl1 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_LeuIn") ? cModel.Tbl6_4_data_frame["Dt_LeuIn"] : 0;
-                dbl2 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_LeuRUPIn") ? cModel.Tbl6_4_data_frame["Dt_LeuRUPIn"] : 0;
-                dbl3 = cModel.Tbl6_4_data_frame.ContainsKey("Du_LeuMic") ? cModel.Tbl6_4_data_frame["Du_LeuMic"] : 0;
-                dbl4 = cModel.Tbl6_4_data_frame.ContainsKey("Du_LeuEndP") ? cModel.Tbl6_4_data_frame["Du_LeuEndP"] : 0;
-                dbl5 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Leu") ? cModel.Tbl6_4_data_frame["Du_Leu"] : 0;
-                dbl6 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Leu24h") ? cModel.Tbl6_4_data_frame["Du_Leu24h"] : 0;
+                dblDtIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_LeuIn") ? cModel.Tbl6_4_data_frame["Dt_LeuIn"] : 0;
+                dblDtRUPIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_LeuRUPIn") ? cModel.Tbl6_4_data_frame["Dt_LeuRUPIn"] : 0;
+                dblDuMic = cModel.Tbl6_4_data_frame.ContainsKey("Du_LeuMic") ? cModel.Tbl6_4_data_frame["Du_LeuMic"] : 0;
+                dblDuEndP = cModel.Tbl6_4_data_frame.ContainsKey("Du_LeuEndP") ? cModel.Tbl6_4_data_frame["Du_LeuEndP"] : 0;
+                dblDuTotal = cModel.Tbl6_4_data_frame.ContainsKey("Du_Leu") ? cModel.Tbl6_4_data_frame["Du_Leu"] : 0;
+                dblDu24h = cModel.Tbl6_4_data_frame.ContainsKey("Du_Leu24h") ? cModel.Tbl6_4_data_frame["Du_Leu24h"] : 0;
                 // The same fixed value goes into the seventh numeric column here as well.
-                dbl7 = Constants.DOUBLE_BLANK;
-                dbl8 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdLeuRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdLeuRUPIn"] : 0;
-                dbl9 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdLeuMic") ? cModel.Tbl6_4_data_frame["Du_IdLeuMic"] : 0;
-                dbl10 = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Leu_g") ? cModel.Tbl6_4_data_frame["Abs_Leu_g"] : 0;
-                dbl11 = cModel.Tbl6_4_data_frame.ContainsKey("Trg_AbsLeu_g") ? cModel.Tbl6_4_data_frame["Trg_AbsLeu_g"] : 0;
+                dblBlank = Constants.DOUBLE_BLANK;
+                dblDtIdRUPIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdLeuRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdLeuRUPIn"] : 0;
+                dblDuIdMic = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdLeuMic") ? cModel.Tbl6_4_data_frame["Du_IdLeuMic"] : 0;
+                dblAbsTotal = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Leu_g") ? cModel.Tbl6_4_data_frame["Abs_Leu_g"] : 0;
+                dblTrgAbs = cModel.Tbl6_4_data_frame.ContainsKey("Trg_AbsLeu_g") ? cModel.Tbl6_4_data_frame["Trg_AbsLeu_g"] : 0;
 
-                str2 = CPackage.ToStringNoDecimals(dbl1.ToString());
-                str3 = CPackage.ToStringNoDecimals(dbl2.ToString());
-                str4 = CPackage.ToStringNoDecimals(dbl3.ToString());
-                str5 = CPackage.ToStringNoDecimals(dbl4.ToString());
-                str6 = CPackage.ToStringNoDecimals(dbl5.ToString());
-                str7 = CPackage.ToStringNoDecimals(dbl6.ToString());
-                str8 = CPackage.ToStringNoDecimals(dbl7.ToString());
-                str9 = CPackage.ToStringNoDecimals(dbl8.ToString());
-                str10 = CPackage.ToStringNoDecimals(dbl9.ToString());
-                str11 = CPackage.ToStringNoDecimals(dbl10.ToString());
-                str12 = CPackage.ToStringNoDecimals(dbl11.ToString());
+                strDtIn = CPackage.ToStringNoDecimals(dblDtIn.ToString());
+                strDtRUPIn = CPackage.ToStringNoDecimals(dblDtRUPIn.ToString());
+                strDuMic = CPackage.ToStringNoDecimals(dblDuMic.ToString());
+                strDuEndP = CPackage.ToStringNoDecimals(dblDuEndP.ToString());
+                strDuTotal = CPackage.ToStringNoDecimals(dblDuTotal.ToString());
+                strDu24h = CPackage.ToStringNoDecimals(dblDu24h.ToString());
+                strBlank = CPackage.ToStringNoDecimals(dblBlank.ToString());
+                strDtIdRUPIn = CPackage.ToStringNoDecimals(dblDtIdRUPIn.ToString());
+                strDuIdMic = CPackage.ToStringNoDecimals(dblDuIdMic.ToString());
+                strAbsTotal = CPackage.ToStringNoDecimals(dblAbsTotal.ToString());
+                strTrgAbs = CPackage.ToStringNoDecimals(dblTrgAbs.ToString());
 
                 cells[0].strCellContent = str1;
-                cells[1].strCellContent = str2;
-                cells[2].strCellContent = str3;
-                cells[3].strCellContent = str4;
-                cells[4].strCellContent = str5;
-                cells[5].strCellContent = str6;
-                cells[6].strCellContent = str7;
-                cells[7].strCellContent = str8;
-                cells[8].strCellContent = str9;
-                cells[9].strCellContent = str10;
-                cells[10].strCellContent = str11;
-                cells[11].strCellContent = str12;
+                cells[1].strCellContent = strDtIn;
+                cells[2].strCellContent = strDtRUPIn;
+                cells[3].strCellContent = strDuMic;
+                cells[4].strCellContent = strDuEndP;
+                cells[5].strCellContent = strDuTotal;
+                cells[6].strCellContent = strDu24h;
+                cells[7].strCellContent = strBlank;
+                cells[8].strCellContent = strDtIdRUPIn;
+                cells[9].strCellContent = strDuIdMic;
+                cells[10].strCellContent = strAbsTotal;
+                cells[11].strCellContent = strTrgAbs;
 
                 CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(cells, 11);
@@ -278,42 +278,42 @@ namespace TelbeVan
                 #region LYS: Line 1123
 
                 str1 = "Lys";
-                dbl1 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_LysIn") ? cModel.Tbl6_4_data_frame["Dt_LysIn"] : 0;
-                dbl2 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_LysRUPIn") ? cModel.Tbl6_4_data_frame["Dt_LysRUPIn"] : 0;
-                dbl3 = cModel.Tbl6_4_data_frame.ContainsKey("Du_LysMic") ? cModel.Tbl6_4_data_frame["Du_LysMic"] : 0;
-                dbl4 = cModel.Tbl6_4_data_frame.ContainsKey("Du_LysEndP") ? cModel.Tbl6_4_data_frame["Du_LysEndP"] : 0;
-                dbl5 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Lys") ? cModel.Tbl6_4_data_frame["Du_Lys"] : 0;
-                dbl6 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Lys24h") ? cModel.Tbl6_4_data_frame["Du_Lys24h"] : 0;
-                dbl7 = Constants.DOUBLE_BLANK;
-                dbl8 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdLysRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdLysRUPIn"] : 0;
-                dbl9 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdLysMic") ? cModel.Tbl6_4_data_frame["Du_IdLysMic"] : 0;
-                dbl10 = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Lys_g") ? cModel.Tbl6_4_data_frame["Abs_Lys_g"] : 0;
-                dbl11 = cModel.Tbl6_4_data_frame.ContainsKey("Trg_AbsLys_g") ? cModel.Tbl6_4_data_frame["Trg_AbsLys_g"] : 0;
+                dblDtIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_LysIn") ? cModel.Tbl6_4_data_frame["Dt_LysIn"] : 0;
+                dblDtRUPIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_LysRUPIn") ? cModel.Tbl6_4_data_frame["Dt_LysRUPIn"] : 0;
+                dblDuMic = cModel.Tbl6_4_data_frame.ContainsKey("Du_LysMic") ? cModel.Tbl6_4_data_frame["Du_LysMic"] : 0;
+                dblDuEndP = cModel.Tbl6_4_data_frame.ContainsKey("Du_LysEndP") ? cModel.Tbl6_4_data_frame["Du_LysEndP"] : 0;
+                dblDuTotal = cModel.Tbl6_4_data_frame.ContainsKey("Du_Lys") ? cModel.Tbl6_4_data_frame["Du_Lys"] : 0;
+                dblDu24h = cModel.Tbl6_4_data_frame.ContainsKey("Du_Lys24h") ? cModel.Tbl6_4_data_frame["Du_Lys24h"] : 0;
+                dblBlank = Constants.DOUBLE_BLANK;
+                dblDtIdRUPIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdLysRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdLysRUPIn"] : 0;
+                dblDuIdMic = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdLysMic") ? cModel.Tbl6_4_data_frame["Du_IdLysMic"] : 0;
+                dblAbsTotal = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Lys_g") ? cModel.Tbl6_4_data_frame["Abs_Lys_g"] : 0;
+                dblTrgAbs = cModel.Tbl6_4_data_frame.ContainsKey("Trg_AbsLys_g") ? cModel.Tbl6_4_data_frame["Trg_AbsLys_g"] : 0;
 
-                str2 = CPackage.ToStringNoDecimals(dbl1.ToString());
-                str3 = CPackage.ToStringNoDecimals(dbl2.ToString());
-                str4 = CPackage.ToStringNoDecimals(dbl3.ToString());
-                str5 = CPackage.ToStringNoDecimals(dbl4.ToString());
-                str6 = CPackage.ToStringNoDecimals(dbl5.ToString());
-                str7 = CPackage.ToStringNoDecimals(dbl6.ToString());
-                str8 = CPackage.ToStringNoDecimals(dbl7.ToString());
-                str9 = CPackage.ToStringNoDecimals(dbl8.ToString());
-                str10 = CPackage.ToStringNoDecimals(dbl9.ToString());
-                str11 = CPackage.ToStringNoDecimals(dbl10.ToString());
-                str12 = CPackage.ToStringNoDecimals(dbl11.ToString());
+                strDtIn = CPackage.ToStringNoDecimals(dblDtIn.ToString());
+                strDtRUPIn = CPackage.ToStringNoDecimals(dblDtRUPIn.ToString());
+                strDuMic = CPackage.ToStringNoDecimals(dblDuMic.ToString());
+                strDuEndP = CPackage.ToStringNoDecimals(dblDuEndP.ToString());
+                strDuTotal = CPackage.ToStringNoDecimals(dblDuTotal.ToString());
+                strDu24h = CPackage.ToStringNoDecimals(dblDu24h.ToString());
+                strBlank = CPackage.ToStringNoDecimals(dblBlank.ToString());
+                strDtIdRUPIn = CPackage.ToStringNoDecimals(dblDtIdRUPIn.ToString());
+                strDuIdMic = CPackage.ToStringNoDecimals(dblDuIdMic.ToString());
+                strAbsTotal = CPackage.ToStringNoDecimals(dblAbsTotal.ToString());
+                strTrgAbs = CPackage.ToStringNoDecimals(dblTrgAbs.ToString());
 
                 cells[0].strCellContent = str1;
-                cells[1].strCellContent = str2;
-                cells[2].strCellContent = str3;
-                cells[3].strCellContent = str4;
-                cells[4].strCellContent = str5;
-                cells[5].strCellContent = str6;
-                cells[6].strCellContent = str7;
-                cells[7].strCellContent = str8;
-                cells[8].strCellContent = str9;
-                cells[9].strCellContent = str10;
-                cells[10].strCellContent = str11;
-                cells[11].strCellContent = str12;
+                cells[1].strCellContent = strDtIn;
+                cells[2].strCellContent = strDtRUPIn;
+                cells[3].strCellContent = strDuMic;
+                cells[4].strCellContent = strDuEndP;
+                cells[5].strCellContent = strDuTotal;
+                cells[6].strCellContent = strDu24h;
+                cells[7].strCellContent = strBlank;
+                cells[8].strCellContent = strDtIdRUPIn;
+                cells[9].strCellContent = strDuIdMic;
+                cells[10].strCellContent = strAbsTotal;
+                cells[11].strCellContent = strTrgAbs;
 
                 CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(cells, 11);
@@ -325,42 +325,42 @@ namespace TelbeVan
                 #region MET: Line 1142
 
                 str1 = "Met";
-                dbl1 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_MetIn") ? cModel.Tbl6_4_data_frame["Dt_MetIn"] : 0;
-                dbl2 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_MetRUPIn") ? cModel.Tbl6_4_data_frame["Dt_MetRUPIn"] : 0;
-                dbl3 = cModel.Tbl6_4_data_frame.ContainsKey("Du_MetMic") ? cModel.Tbl6_4_data_frame["Du_MetMic"] : 0;
-                dbl4 = cModel.Tbl6_4_data_frame.ContainsKey("Du_MetEndP") ? cModel.Tbl6_4_data_frame["Du_MetEndP"] : 0;
-                dbl5 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Met") ? cModel.Tbl6_4_data_frame["Du_Met"] : 0;
-                dbl6 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Met24h") ? cModel.Tbl6_4_data_frame["Du_Met24h"] : 0;
-                dbl7 = Constants.DOUBLE_BLANK;
-                dbl8 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdMetRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdMetRUPIn"] : 0;
-                dbl9 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdMetMic") ? cModel.Tbl6_4_data_frame["Du_IdMetMic"] : 0;
-                dbl10 = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Met_g") ? cModel.Tbl6_4_data_frame["Abs_Met_g"] : 0;
-                dbl11 = cModel.Tbl6_4_data_frame.ContainsKey("Trg_AbsMet_g") ? cModel.Tbl6_4_data_frame["Trg_AbsMet_g"] : 0;
+                dblDtIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_MetIn") ? cModel.Tbl6_4_data_frame["Dt_MetIn"] : 0;
+                dblDtRUPIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_MetRUPIn") ? cModel.Tbl6_4_data_frame["Dt_MetRUPIn"] : 0;
+                dblDuMic = cModel.Tbl6_4_data_frame.ContainsKey("Du_MetMic") ? cModel.Tbl6_4_data_frame["Du_MetMic"] : 0;
+                dblDuEndP = cModel.Tbl6_4_data_frame.ContainsKey("Du_MetEndP") ? cModel.Tbl6_4_data_frame["Du_MetEndP"] : 0;
+                dblDuTotal = cModel.Tbl6_4_data_frame.ContainsKey("Du_Met") ? cModel.Tbl6_4_data_frame["Du_Met"] : 0;
+                dblDu24h = cModel.Tbl6_4_data_frame.ContainsKey("Du_Met24h") ? cModel.Tbl6_4_data_frame["Du_Met24h"] : 0;
+                dblBlank = Constants.DOUBLE_BLANK;
+                dblDtIdRUPIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdMetRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdMetRUPIn"] : 0;
+                dblDuIdMic = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdMetMic") ? cModel.Tbl6_4_data_frame["Du_IdMetMic"] : 0;
+                dblAbsTotal = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Met_g") ? cModel.Tbl6_4_data_frame["Abs_Met_g"] : 0;
+                dblTrgAbs = cModel.Tbl6_4_data_frame.ContainsKey("Trg_AbsMet_g") ? cModel.Tbl6_4_data_frame["Trg_AbsMet_g"] : 0;
 
-                str2 = CPackage.ToStringNoDecimals(dbl1.ToString());
-                str3 = CPackage.ToStringNoDecimals(dbl2.ToString());
-                str4 = CPackage.ToStringNoDecimals(dbl3.ToString());
-                str5 = CPackage.ToStringNoDecimals(dbl4.ToString());
-                str6 = CPackage.ToStringNoDecimals(dbl5.ToString());
-                str7 = CPackage.ToStringNoDecimals(dbl6.ToString());
-                str8 = CPackage.ToStringNoDecimals(dbl7.ToString());
-                str9 = CPackage.ToStringNoDecimals(dbl8.ToString());
-                str10 = CPackage.ToStringNoDecimals(dbl9.ToString());
-                str11 = CPackage.ToStringNoDecimals(dbl10.ToString());
-                str12 = CPackage.ToStringNoDecimals(dbl11.ToString());
+                strDtIn = CPackage.ToStringNoDecimals(dblDtIn.ToString());
+                strDtRUPIn = CPackage.ToStringNoDecimals(dblDtRUPIn.ToString());
+                strDuMic = CPackage.ToStringNoDecimals(dblDuMic.ToString());
+                strDuEndP = CPackage.ToStringNoDecimals(dblDuEndP.ToString());
+                strDuTotal = CPackage.ToStringNoDecimals(dblDuTotal.ToString());
+                strDu24h = CPackage.ToStringNoDecimals(dblDu24h.ToString());
+                strBlank = CPackage.ToStringNoDecimals(dblBlank.ToString());
+                strDtIdRUPIn = CPackage.ToStringNoDecimals(dblDtIdRUPIn.ToString());
+                strDuIdMic = CPackage.ToStringNoDecimals(dblDuIdMic.ToString());
+                strAbsTotal = CPackage.ToStringNoDecimals(dblAbsTotal.ToString());
+                strTrgAbs = CPackage.ToStringNoDecimals(dblTrgAbs.ToString());
 
                 cells[0].strCellContent = str1;
-                cells[1].strCellContent = str2;
-                cells[2].strCellContent = str3;
-                cells[3].strCellContent = str4;
-                cells[4].strCellContent = str5;
-                cells[5].strCellContent = str6;
-                cells[6].strCellContent = str7;
-                cells[7].strCellContent = str8;
-                cells[8].strCellContent = str9;
-                cells[9].strCellContent = str10;
-                cells[10].strCellContent = str11;
-                cells[11].strCellContent = str12;
+                cells[1].strCellContent = strDtIn;
+                cells[2].strCellContent = strDtRUPIn;
+                cells[3].strCellContent = strDuMic;
+                cells[4].strCellContent = strDuEndP;
+                cells[5].strCellContent = strDuTotal;
+                cells[6].strCellContent = strDu24h;
+                cells[7].strCellContent = strBlank;
+                cells[8].strCellContent = strDtIdRUPIn;
+                cells[9].strCellContent = strDuIdMic;
+                cells[10].strCellContent = strAbsTotal;
+                cells[11].strCellContent = strTrgAbs;
 
                 CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(cells, 11);
@@ -372,42 +372,42 @@ namespace TelbeVan
                 #region PHE: Line 1161
 
                 str1 = "Phe";
-                dbl1 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_PheIn") ? cModel.Tbl6_4_data_frame["Dt_PheIn"] : 0;
-                dbl2 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_PheRUPIn") ? cModel.Tbl6_4_data_frame["Dt_PheRUPIn"] : 0;
-                dbl3 = cModel.Tbl6_4_data_frame.ContainsKey("Du_PheMic") ? cModel.Tbl6_4_data_frame["Du_PheMic"] : 0;
-                dbl4 = cModel.Tbl6_4_data_frame.ContainsKey("Du_PheEndP") ? cModel.Tbl6_4_data_frame["Du_PheEndP"] : 0;
-                dbl5 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Phe") ? cModel.Tbl6_4_data_frame["Du_Phe"] : 0;
-                dbl6 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Phe24h") ? cModel.Tbl6_4_data_frame["Du_Phe24h"] : 0;
-                dbl7 = Constants.DOUBLE_BLANK;
-                dbl8 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdPheRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdPheRUPIn"] : 0;
-                dbl9 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdPheMic") ? cModel.Tbl6_4_data_frame["Du_IdPheMic"] : 0;
-                dbl10 = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Phe_g") ? cModel.Tbl6_4_data_frame["Abs_Phe_g"] : 0;
-                dbl11 = cModel.Tbl6_4_data_frame.ContainsKey("Trg_AbsPhe_g") ? cModel.Tbl6_4_data_frame["Trg_AbsPhe_g"] : 0;
+                dblDtIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_PheIn") ? cModel.Tbl6_4_data_frame["Dt_PheIn"] : 0;
+                dblDtRUPIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_PheRUPIn") ? cModel.Tbl6_4_data_frame["Dt_PheRUPIn"] : 0;
+                dblDuMic = cModel.Tbl6_4_data_frame.ContainsKey("Du_PheMic") ? cModel.Tbl6_4_data_frame["Du_PheMic"] : 0;
+                dblDuEndP = cModel.Tbl6_4_data_frame.ContainsKey("Du_PheEndP") ? cModel.Tbl6_4_data_frame["Du_PheEndP"] : 0;
+                dblDuTotal = cModel.Tbl6_4_data_frame.ContainsKey("Du_Phe") ? cModel.Tbl6_4_data_frame["Du_Phe"] : 0;
+                dblDu24h = cModel.Tbl6_4_data_frame.ContainsKey("Du_Phe24h") ? cModel.Tbl6_4_data_frame["Du_Phe24h"] : 0;
+                dblBlank = Constants.DOUBLE_BLANK;
+                dblDtIdRUPIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdPheRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdPheRUPIn"] : 0;
+                dblDuIdMic = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdPheMic") ? cModel.Tbl6_4_data_frame["Du_IdPheMic"] : 0;
+                dblAbsTotal = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Phe_g") ? cModel.Tbl6_4_data_frame["Abs_Phe_g"] : 0;
+                dblTrgAbs = cModel.Tbl6_4_data_frame.ContainsKey("Trg_AbsPhe_g") ? cModel.Tbl6_4_data_frame["Trg_AbsPhe_g"] : 0;
 
-                str2 = CPackage.ToStringNoDecimals(dbl1.ToString());
-                str3 = CPackage.ToStringNoDecimals(dbl2.ToString());
-                str4 = CPackage.ToStringNoDecimals(dbl3.ToString());
-                str5 = CPackage.ToStringNoDecimals(dbl4.ToString());
-                str6 = CPackage.ToStringNoDecimals(dbl5.ToString());
-                str7 = CPackage.ToStringNoDecimals(dbl6.ToString());
-                str8 = CPackage.ToStringNoDecimals(dbl7.ToString());
-                str9 = CPackage.ToStringNoDecimals(dbl8.ToString());
-                str10 = CPackage.ToStringNoDecimals(dbl9.ToString());
-                str11 = CPackage.ToStringNoDecimals(dbl10.ToString());
-                str12 = CPackage.ToStringNoDecimals(dbl11.ToString());
+                strDtIn = CPackage.ToStringNoDecimals(dblDtIn.ToString());
+                strDtRUPIn = CPackage.ToStringNoDecimals(dblDtRUPIn.ToString());
+                strDuMic = CPackage.ToStringNoDecimals(dblDuMic.ToString());
+                strDuEndP = CPackage.ToStringNoDecimals(dblDuEndP.ToString());
+                strDuTotal = CPackage.ToStringNoDecimals(dblDuTotal.ToString());
+                strDu24h = CPackage.ToStringNoDecimals(dblDu24h.ToString());
+                strBlank = CPackage.ToStringNoDecimals(dblBlank.ToString());
+                strDtIdRUPIn = CPackage.ToStringNoDecimals(dblDtIdRUPIn.ToString());
+                strDuIdMic = CPackage.ToStringNoDecimals(dblDuIdMic.ToString());
+                strAbsTotal = CPackage.ToStringNoDecimals(dblAbsTotal.ToString());
+                strTrgAbs = CPackage.ToStringNoDecimals(dblTrgAbs.ToString());
 
                 cells[0].strCellContent = str1;
-                cells[1].strCellContent = str2;
-                cells[2].strCellContent = str3;
-                cells[3].strCellContent = str4;
-                cells[4].strCellContent = str5;
-                cells[5].strCellContent = str6;
-                cells[6].strCellContent = str7;
-                cells[7].strCellContent = str8;
-                cells[8].strCellContent = str9;
-                cells[9].strCellContent = str10;
-                cells[10].strCellContent = str11;
-                cells[11].strCellContent = str12;
+                cells[1].strCellContent = strDtIn;
+                cells[2].strCellContent = strDtRUPIn;
+                cells[3].strCellContent = strDuMic;
+                cells[4].strCellContent = strDuEndP;
+                cells[5].strCellContent = strDuTotal;
+                cells[6].strCellContent = strDu24h;
+                cells[7].strCellContent = strBlank;
+                cells[8].strCellContent = strDtIdRUPIn;
+                cells[9].strCellContent = strDuIdMic;
+                cells[10].strCellContent = strAbsTotal;
+                cells[11].strCellContent = strTrgAbs;
 
                 CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(cells, 11);
@@ -419,42 +419,42 @@ namespace TelbeVan
                 #region THR: Line 1180
 
                 str1 = "Thr";
-                dbl1 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_ThrIn") ? cModel.Tbl6_4_data_frame["Dt_ThrIn"] : 0;
-                dbl2 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_ThrRUPIn") ? cModel.Tbl6_4_data_frame["Dt_ThrRUPIn"] : 0;
-                dbl3 = cModel.Tbl6_4_data_frame.ContainsKey("Du_ThrMic") ? cModel.Tbl6_4_data_frame["Du_ThrMic"] : 0;
-                dbl4 = cModel.Tbl6_4_data_frame.ContainsKey("Du_ThrEndP") ? cModel.Tbl6_4_data_frame["Du_ThrEndP"] : 0;
-                dbl5 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Thr") ? cModel.Tbl6_4_data_frame["Du_Thr"] : 0;
-                dbl6 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Thr24h") ? cModel.Tbl6_4_data_frame["Du_Thr24h"] : 0;
-                dbl7 = Constants.DOUBLE_BLANK;
-                dbl8 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdThrRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdThrRUPIn"] : 0;
-                dbl9 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdThrMic") ? cModel.Tbl6_4_data_frame["Du_IdThrMic"] : 0;
-                dbl10 = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Thr_g") ? cModel.Tbl6_4_data_frame["Abs_Thr_g"] : 0;
-                dbl11 = cModel.Tbl6_4_data_frame.ContainsKey("Trg_AbsThr_g") ? cModel.Tbl6_4_data_frame["Trg_AbsThr_g"] : 0;
+                dblDtIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_ThrIn") ? cModel.Tbl6_4_data_frame["Dt_ThrIn"] : 0;
+                dblDtRUPIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_ThrRUPIn") ? cModel.Tbl6_4_data_frame["Dt_ThrRUPIn"] : 0;
+                dblDuMic = cModel.Tbl6_4_data_frame.ContainsKey("Du_ThrMic") ? cModel.Tbl6_4_data_frame["Du_ThrMic"] : 0;
+                dblDuEndP = cModel.Tbl6_4_data_frame.ContainsKey("Du_ThrEndP") ? cModel.Tbl6_4_data_frame["Du_ThrEndP"] : 0;
+                dblDuTotal = cModel.Tbl6_4_data_frame.ContainsKey("Du_Thr") ? cModel.Tbl6_4_data_frame["Du_Thr"] : 0;
+                dblDu24h = cModel.Tbl6_4_data_frame.ContainsKey("Du_Thr24h") ? cModel.Tbl6_4_data_frame["Du_Thr24h"] : 0;
+                dblBlank = Constants.DOUBLE_BLANK;
+                dblDtIdRUPIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdThrRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdThrRUPIn"] : 0;
+                dblDuIdMic = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdThrMic") ? cModel.Tbl6_4_data_frame["Du_IdThrMic"] : 0;
+                dblAbsTotal = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Thr_g") ? cModel.Tbl6_4_data_frame["Abs_Thr_g"] : 0;
+                dblTrgAbs = cModel.Tbl6_4_data_frame.ContainsKey("Trg_AbsThr_g") ? cModel.Tbl6_4_data_frame["Trg_AbsThr_g"] : 0;
 
-                str2 = CPackage.ToStringNoDecimals(dbl1.ToString());
-                str3 = CPackage.ToStringNoDecimals(dbl2.ToString());
-                str4 = CPackage.ToStringNoDecimals(dbl3.ToString());
-                str5 = CPackage.ToStringNoDecimals(dbl4.ToString());
-                str6 = CPackage.ToStringNoDecimals(dbl5.ToString());
-                str7 = CPackage.ToStringNoDecimals(dbl6.ToString());
-                str8 = CPackage.ToStringNoDecimals(dbl7.ToString());
-                str9 = CPackage.ToStringNoDecimals(dbl8.ToString());
-                str10 = CPackage.ToStringNoDecimals(dbl9.ToString());
-                str11 = CPackage.ToStringNoDecimals(dbl10.ToString());
-                str12 = CPackage.ToStringNoDecimals(dbl11.ToString());
+                strDtIn = CPackage.ToStringNoDecimals(dblDtIn.ToString());
+                strDtRUPIn = CPackage.ToStringNoDecimals(dblDtRUPIn.ToString());
+                strDuMic = CPackage.ToStringNoDecimals(dblDuMic.ToString());
+                strDuEndP = CPackage.ToStringNoDecimals(dblDuEndP.ToString());
+                strDuTotal = CPackage.ToStringNoDecimals(dblDuTotal.ToString());
+                strDu24h = CPackage.ToStringNoDecimals(dblDu24h.ToString());
+                strBlank = CPackage.ToStringNoDecimals(dblBlank.ToString());
+                strDtIdRUPIn = CPackage.ToStringNoDecimals(dblDtIdRUPIn.ToString());
+                strDuIdMic = CPackage.ToStringNoDecimals(dblDuIdMic.ToString());
+                strAbsTotal = CPackage.ToStringNoDecimals(dblAbsTotal.ToString());
+                strTrgAbs = CPackage.ToStringNoDecimals(dblTrgAbs.ToString());
 
                 cells[0].strCellContent = str1;
-                cells[1].strCellContent = str2;
-                cells[2].strCellContent = str3;
-                cells[3].strCellContent = str4;
-                cells[4].strCellContent = str5;
-                cells[5].strCellContent = str6;
-                cells[6].strCellContent = str7;
-                cells[7].strCellContent = str8;
-                cells[8].strCellContent = str9;
-                cells[9].strCellContent = str10;
-                cells[10].strCellContent = str11;
-                cells[11].strCellContent = str12;
+                cells[1].strCellContent = strDtIn;
+                cells[2].strCellContent = strDtRUPIn;
+                cells[3].strCellContent = strDuMic;
+                cells[4].strCellContent = strDuEndP;
+                cells[5].strCellContent = strDuTotal;
+                cells[6].strCellContent = strDu24h;
+                cells[7].strCellContent = strBlank;
+                cells[8].strCellContent = strDtIdRUPIn;
+                cells[9].strCellContent = strDuIdMic;
+                cells[10].strCellContent = strAbsTotal;
+                cells[11].strCellContent = strTrgAbs;
 
                 CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(cells, 11);
@@ -466,42 +466,42 @@ namespace TelbeVan
                 #region TRP: Line 1199
 
                 str1 = "Trp";
-                dbl1 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_TrpIn") ? cModel.Tbl6_4_data_frame["Dt_TrpIn"] : 0;
-                dbl2 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_TrpRUPIn") ? cModel.Tbl6_4_data_frame["Dt_TrpRUPIn"] : 0;
-                dbl3 = cModel.Tbl6_4_data_frame.ContainsKey("Du_TrpMic") ? cModel.Tbl6_4_data_frame["Du_TrpMic"] : 0;
-                dbl4 = cModel.Tbl6_4_data_frame.ContainsKey("Du_TrpEndP") ? cModel.Tbl6_4_data_frame["Du_TrpEndP"] : 0;
-                dbl5 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Trp") ? cModel.Tbl6_4_data_frame["Du_Trp"] : 0;
-                dbl6 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Trp24h") ? cModel.Tbl6_4_data_frame["Du_Trp24h"] : 0;
-                dbl7 = Constants.DOUBLE_BLANK;
-                dbl8 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdTrpRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdTrpRUPIn"] : 0;
-                dbl9 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdTrpMic") ? cModel.Tbl6_4_data_frame["Du_IdTrpMic"] : 0;
-                dbl10 = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Trp_g") ? cModel.Tbl6_4_data_frame["Abs_Trp_g"] : 0;
-                dbl11 = cModel.Tbl6_4_data_frame.ContainsKey("Trg_AbsTrp_g") ? cModel.Tbl6_4_data_frame["Trg_AbsTrp_g"] : 0;
+                dblDtIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_TrpIn") ? cModel.Tbl6_4_data_frame["Dt_TrpIn"] : 0;
+                dblDtRUPIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_TrpRUPIn") ? cModel.Tbl6_4_data_frame["Dt_TrpRUPIn"] : 0;
+                dblDuMic = cModel.Tbl6_4_data_frame.ContainsKey("Du_TrpMic") ? cModel.Tbl6_4_data_frame["Du_TrpMic"] : 0;
+                dblDuEndP = cModel.Tbl6_4_data_frame.ContainsKey("Du_TrpEndP") ? cModel.Tbl6_4_data_frame["Du_TrpEndP"] : 0;
+                dblDuTotal = cModel.Tbl6_4_data_frame.ContainsKey("Du_Trp") ? cModel.Tbl6_4_data_frame["Du_Trp"] : 0;
+                dblDu24h = cModel.Tbl6_4_data_frame.ContainsKey("Du_Trp24h") ? cModel.Tbl6_4_data_frame["Du_Trp24h"] : 0;
+                dblBlank = Constants.DOUBLE_BLANK;
+                dblDtIdRUPIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdTrpRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdTrpRUPIn"] : 0;
+                dblDuIdMic = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdTrpMic") ? cModel.Tbl6_4_data_frame["Du_IdTrpMic"] : 0;
+                dblAbsTotal = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Trp_g") ? cModel.Tbl6_4_data_frame["Abs_Trp_g"] : 0;
+                dblTrgAbs = cModel.Tbl6_4_data_frame.ContainsKey("Trg_AbsTrp_g") ? cModel.Tbl6_4_data_frame["Trg_AbsTrp_g"] : 0;
 
-                str2 = CPackage.ToStringNoDecimals(dbl1.ToString());
-                str3 = CPackage.ToStringNoDecimals(dbl2.ToString());
-                str4 = CPackage.ToStringNoDecimals(dbl3.ToString());
-                str5 = CPackage.ToStringNoDecimals(dbl4.ToString());
-                str6 = CPackage.ToStringNoDecimals(dbl5.ToString());
-                str7 = CPackage.ToStringNoDecimals(dbl6.ToString());
-                str8 = CPackage.ToStringNoDecimals(dbl7.ToString());
-                str9 = CPackage.ToStringNoDecimals(dbl8.ToString());
-                str10 = CPackage.ToStringNoDecimals(dbl9.ToString());
-                str11 = CPackage.ToStringNoDecimals(dbl10.ToString());
-                str12 = CPackage.ToStringNoDecimals(dbl11.ToString());
+                strDtIn = CPackage.ToStringNoDecimals(dblDtIn.ToString());
+                strDtRUPIn = CPackage.ToStringNoDecimals(dblDtRUPIn.ToString());
+                strDuMic = CPackage.ToStringNoDecimals(dblDuMic.ToString());
+                strDuEndP = CPackage.ToStringNoDecimals(dblDuEndP.ToString());
+                strDuTotal = CPackage.ToStringNoDecimals(dblDuTotal.ToString());
+                strDu24h = CPackage.ToStringNoDecimals(dblDu24h.ToString());
+                strBlank = CPackage.ToStringNoDecimals(dblBlank.ToString());
+                strDtIdRUPIn = CPackage.ToStringNoDecimals(dblDtIdRUPIn.ToString());
+                strDuIdMic = CPackage.ToStringNoDecimals(dblDuIdMic.ToString());
+                strAbsTotal = CPackage.ToStringNoDecimals(dblAbsTotal.ToString());
+                strTrgAbs = CPackage.ToStringNoDecimals(dblTrgAbs.ToString());
 
                 cells[0].strCellContent = str1;
-                cells[1].strCellContent = str2;
-                cells[2].strCellContent = str3;
-                cells[3].strCellContent = str4;
-                cells[4].strCellContent = str5;
-                cells[5].strCellContent = str6;
-                cells[6].strCellContent = str7;
-                cells[7].strCellContent = str8;
-                cells[8].strCellContent = str9;
-                cells[9].strCellContent = str10;
-                cells[10].strCellContent = str11;
-                cells[11].strCellContent = str12;
+                cells[1].strCellContent = strDtIn;
+                cells[2].strCellContent = strDtRUPIn;
+                cells[3].strCellContent = strDuMic;
+                cells[4].strCellContent = strDuEndP;
+                cells[5].strCellContent = strDuTotal;
+                cells[6].strCellContent = strDu24h;
+                cells[7].strCellContent = strBlank;
+                cells[8].strCellContent = strDtIdRUPIn;
+                cells[9].strCellContent = strDuIdMic;
+                cells[10].strCellContent = strAbsTotal;
+                cells[11].strCellContent = strTrgAbs;
 
                 CPackage.RTf_Border(cells, Constants.RTF_BORDER_NONE);
                 strLine = CPackage.RtfGenerate_One_Row(cells, 11);
@@ -513,42 +513,42 @@ namespace TelbeVan
                 #region VAL: Line 1218
 
                 str1 = "Val";
-                dbl1 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_ValIn") ? cModel.Tbl6_4_data_frame["Dt_ValIn"] : 0;
-                dbl2 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_ValRUPIn") ? cModel.Tbl6_4_data_frame["Dt_ValRUPIn"] : 0;
-                dbl3 = cModel.Tbl6_4_data_frame.ContainsKey("Du_ValMic") ? cModel.Tbl6_4_data_frame["Du_ValMic"] : 0;
-                dbl4 = cModel.Tbl6_4_data_frame.ContainsKey("Du_ValEndP") ? cModel.Tbl6_4_data_frame["Du_ValEndP"] : 0;
-                dbl5 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Val") ? cModel.Tbl6_4_data_frame["Du_Val"] : 0;
-                dbl6 = cModel.Tbl6_4_data_frame.ContainsKey("Du_Val24h") ? cModel.Tbl6_4_data_frame["Du_Val24h"] : 0;
-                dbl7 = Constants.DOUBLE_BLANK;
-                dbl8 = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdValRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdValRUPIn"] : 0;
-                dbl9 = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdValMic") ? cModel.Tbl6_4_data_frame["Du_IdValMic"] : 0;
-                dbl10 = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Val_g") ? cModel.Tbl6_4_data_frame["Abs_Val_g"] : 0;
-                dbl11 = cModel.Tbl6_4_data_frame.ContainsKey("Trg_AbsVal_g") ? cModel.Tbl6_4_data_frame["Trg_AbsVal_g"] : 0;
+                dblDtIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_ValIn") ? cModel.Tbl6_4_data_frame["Dt_ValIn"] : 0;
+                dblDtRUPIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_ValRUPIn") ? cModel.Tbl6_4_data_frame["Dt_ValRUPIn"] : 0;
+                dblDuMic = cModel.Tbl6_4_data_frame.ContainsKey("Du_ValMic") ? cModel.Tbl6_4_data_frame["Du_ValMic"] : 0;
+                dblDuEndP = cModel.Tbl6_4_data_frame.ContainsKey("Du_ValEndP") ? cModel.Tbl6_4_data_frame["Du_ValEndP"] : 0;
+                dblDuTotal = cModel.Tbl6_4_data_frame.ContainsKey("Du_Val") ? cModel.Tbl6_4_data_frame["Du_Val"] : 0;
+                dblDu24h = cModel.Tbl6_4_data_frame.ContainsKey("Du_Val24h") ? cModel.Tbl6_4_data_frame["Du_Val24h"] : 0;
+                dblBlank = Constants.DOUBLE_BLANK;
+                dblDtIdRUPIn = cModel.Tbl6_4_data_frame.ContainsKey("Dt_IdValRUPIn") ? cModel.Tbl6_4_data_frame["Dt_IdValRUPIn"] : 0;
+                dblDuIdMic = cModel.Tbl6_4_data_frame.ContainsKey("Du_IdValMic") ? cModel.Tbl6_4_data_frame["Du_IdValMic"] : 0;
+                dblAbsTotal = cModel.Tbl6_4_data_frame.ContainsKey("Abs_Val_g") ? cModel.Tbl6_4_data_frame["Abs_Val_g"] : 0;
+                dblTrgAbs = cModel.Tbl6_4_data_frame.ContainsKey("Trg_AbsVal_g") ? cModel.Tbl6_4_data_frame["Trg_AbsVal_g"] : 0;
 
-                str2 = CPackage.ToStringNoDecimals(dbl1.ToString());
-                str3 = CPackage.ToStringNoDecimals(dbl2.ToString());
-                str4 = CPackage.ToStringNoDecimals(dbl3.ToString());
-                str5 = CPackage.ToStringNoDecimals(dbl4.ToString());
-                str6 = CPackage.ToStringNoDecimals(dbl5.ToString());
-                str7 = CPackage.ToStringNoDecimals(dbl6.ToString());
-                str8 = CPackage.ToStringNoDecimals(dbl7.ToString());
-                str9 = CPackage.ToStringNoDecimals(dbl8.ToString());
-                str10 = CPackage.ToStringNoDecimals(dbl9.ToString());
-                str11 = CPackage.ToStringNoDecimals(dbl10.ToString());
-                str12 = CPackage.ToStringNoDecimals(dbl11.ToString());
+                strDtIn = CPackage.ToStringNoDecimals(dblDtIn.ToString());
+                strDtRUPIn = CPackage.ToStringNoDecimals(dblDtRUPIn.ToString());
+                strDuMic = CPackage.ToStringNoDecimals(dblDuMic.ToString());
+                strDuEndP = CPackage.ToStringNoDecimals(dblDuEndP.ToString());
+                strDuTotal = CPackage.ToStringNoDecimals(dblDuTotal.ToString());
+                strDu24h = CPackage.ToStringNoDecimals(dblDu24h.ToString());
+                strBlank = CPackage.ToStringNoDecimals(dblBlank.ToString());
+                strDtIdRUPIn = CPackage.ToStringNoDecimals(dblDtIdRUPIn.ToString());
+                strDuIdMic = CPackage.ToStringNoDecimals(dblDuIdMic.ToString());
+                strAbsTotal = CPackage.ToStringNoDecimals(dblAbsTotal.ToString());
+                strTrgAbs = CPackage.ToStringNoDecimals(dblTrgAbs.ToString());
 
                 cells[0].strCellContent = str1;
-                cells[1].strCellContent = str2;
-                cells[2].strCellContent = str3;
-                cells[3].strCellContent = str4;
-                cells[4].strCellContent = str5;
-                cells[5].strCellContent = str6;
-                cells[6].strCellContent = str7;
-                cells[7].strCellContent = str8;
-                cells[8].strCellContent = str9;
-                cells[9].strCellContent = str10;
-                cells[10].strCellContent = str11;
-                cells[11].strCellContent = str12;
+                cells[1].strCellContent = strDtIn;
+                cells[2].strCellContent = strDtRUPIn;
+                cells[3].strCellContent = strDuMic;
+                cells[4].strCellContent = strDuEndP;
+                cells[5].strCellContent = strDuTotal;
+                cells[6].strCellContent = strDu24h;
+                cells[7].strCellContent = strBlank;
+                cells[8].strCellContent = strDtIdRUPIn;
+                cells[9].strCellContent = strDuIdMic;
+                cells[10].strCellContent = strAbsTotal;
+                cells[11].strCellContent = strTrgAbs;
 
                 // Val is the last data row, so it gets border style 2 instead of 0 to mark the
                 // bottom of the table. If a row is added after Val, move this style to the new
@@ -588,7 +588,7 @@ namespace TelbeVan
                 CPackage.MessageBox_OK_Error(strMsg, caption);
             }
             // The same value is returned whether the body was written in full or stopped part-way.
-            return OK;
+            return intReturn;
         }
     }
 }

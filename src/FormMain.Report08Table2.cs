@@ -268,10 +268,10 @@ namespace TelbeVan
 
         int Report_08_2_Body(System.IO.StreamWriter sw, CModel cModel)
         {
-            int return_lin_count = 0;
+            int intReturn = 0;
             // The returned count is fixed at 69. It is the same however many rows are written and
             // whether or not an exception occurs.
-            return_lin_count = 69;
+            intReturn = 69;
             try
             {
 
@@ -286,10 +286,10 @@ namespace TelbeVan
                 // NullReferenceException. The catch here then shows a second error box for the
                 // same failure.
                 CRtfCell[] celadj = Report_08_2_Body_Heading(sw);
-                double X0 = 0.0;
-                double X1 = 0.0;
-                double X2 = 0.0;
-                double X3 = 0.0;
+                double dblIntake = 0.0;
+                double dblRetained = 0.0;
+                double dblExcreted = 0.0;
+                double dblRetainedPerIntake = 0.0;
 
                 //Heading Row
                 strcell01 = "Nitrogen and Macro-minerals";
@@ -318,19 +318,19 @@ namespace TelbeVan
                 // Every key is looked up with ContainsKey first, so a value missing from
                 // rpt082_data_frame prints as 0 rather than throwing KeyNotFoundException. A zero
                 // in the report can therefore mean either a true zero or a missing key.
-                X0 = cModel.rpt082_data_frame.ContainsKey("An_NIn_g") ? cModel.rpt082_data_frame["An_NIn_g"] : 0.0;
-                X1 = cModel.rpt082_data_frame.ContainsKey("An_Nprod_g") ? cModel.rpt082_data_frame["An_Nprod_g"] : 0.0;
-                X2 = cModel.rpt082_data_frame.ContainsKey("Man_Nout_g") ? cModel.rpt082_data_frame["Man_Nout_g"] : 0.0;
-                X3 = cModel.rpt082_data_frame.ContainsKey("An_Nprod_NIn") ? cModel.rpt082_data_frame["An_Nprod_NIn"] : 0.0;
+                dblIntake = cModel.rpt082_data_frame.ContainsKey("An_NIn_g") ? cModel.rpt082_data_frame["An_NIn_g"] : 0.0;
+                dblRetained = cModel.rpt082_data_frame.ContainsKey("An_Nprod_g") ? cModel.rpt082_data_frame["An_Nprod_g"] : 0.0;
+                dblExcreted = cModel.rpt082_data_frame.ContainsKey("Man_Nout_g") ? cModel.rpt082_data_frame["Man_Nout_g"] : 0.0;
+                dblRetainedPerIntake = cModel.rpt082_data_frame.ContainsKey("An_Nprod_NIn") ? cModel.rpt082_data_frame["An_Nprod_NIn"] : 0.0;
 
                 // Amounts are written with no decimals and the retained/intake ratio with two. For
                 // example, a ratio of 0.284 shows as 0.28, while 0 decimals would turn it into 0.
                 // The double is turned into text with the current culture before the formatter
                 // gets it.
-                strcell02 = CPackage.ToStringNoDecimals(X0.ToString());
-                strcell03 = CPackage.ToStringNoDecimals(X1.ToString());
-                strcell04 = CPackage.ToStringNoDecimals(X2.ToString());
-                strcell05 = CPackage.ToString2Decimals(X3.ToString());
+                strcell02 = CPackage.ToStringNoDecimals(dblIntake.ToString());
+                strcell03 = CPackage.ToStringNoDecimals(dblRetained.ToString());
+                strcell04 = CPackage.ToStringNoDecimals(dblExcreted.ToString());
+                strcell05 = CPackage.ToString2Decimals(dblRetainedPerIntake.ToString());
 
                 celadj[0].strCellContent = strcell01;
                 celadj[1].strCellContent = strcell02;
@@ -348,15 +348,15 @@ namespace TelbeVan
                 // Ca
 
                 strcell01 = "Ca";
-                X0 = cModel.rpt082_data_frame.ContainsKey("Dt_CaIn") ? cModel.rpt082_data_frame["Dt_CaIn"] : 0.0;
-                X1 = cModel.rpt082_data_frame.ContainsKey("An_Ca_prod") ? cModel.rpt082_data_frame["An_Ca_prod"] : 0.0;
-                X2 = cModel.rpt082_data_frame.ContainsKey("Man_Ca_out") ? cModel.rpt082_data_frame["Man_Ca_out"] : 0.0;
-                X3 = cModel.rpt082_data_frame.ContainsKey("CaProd_CaIn") ? cModel.rpt082_data_frame["CaProd_CaIn"] : 0.0;
+                dblIntake = cModel.rpt082_data_frame.ContainsKey("Dt_CaIn") ? cModel.rpt082_data_frame["Dt_CaIn"] : 0.0;
+                dblRetained = cModel.rpt082_data_frame.ContainsKey("An_Ca_prod") ? cModel.rpt082_data_frame["An_Ca_prod"] : 0.0;
+                dblExcreted = cModel.rpt082_data_frame.ContainsKey("Man_Ca_out") ? cModel.rpt082_data_frame["Man_Ca_out"] : 0.0;
+                dblRetainedPerIntake = cModel.rpt082_data_frame.ContainsKey("CaProd_CaIn") ? cModel.rpt082_data_frame["CaProd_CaIn"] : 0.0;
 
-                strcell02 = CPackage.ToStringNoDecimals(X0.ToString());
-                strcell03 = CPackage.ToStringNoDecimals(X1.ToString());
-                strcell04 = CPackage.ToStringNoDecimals(X2.ToString());
-                strcell05 = CPackage.ToString2Decimals(X3.ToString());
+                strcell02 = CPackage.ToStringNoDecimals(dblIntake.ToString());
+                strcell03 = CPackage.ToStringNoDecimals(dblRetained.ToString());
+                strcell04 = CPackage.ToStringNoDecimals(dblExcreted.ToString());
+                strcell05 = CPackage.ToString2Decimals(dblRetainedPerIntake.ToString());
                 
                 celadj[0].strCellContent = strcell01;
                 celadj[1].strCellContent = strcell02;
@@ -372,14 +372,14 @@ namespace TelbeVan
                 // P
 
                 strcell01 = "P";
-                X0 = cModel.rpt082_data_frame.ContainsKey("Dt_PIn") ? cModel.rpt082_data_frame["Dt_PIn"] : 0.0;
-                X1 = cModel.rpt082_data_frame.ContainsKey("An_P_prod") ? cModel.rpt082_data_frame["An_P_prod"] : 0.0;
-                X2 = cModel.rpt082_data_frame.ContainsKey("Man_P_out") ? cModel.rpt082_data_frame["Man_P_out"] : 0.0;
-                X3 = cModel.rpt082_data_frame.ContainsKey("PProd_PIn") ? cModel.rpt082_data_frame["PProd_PIn"] : 0.0;
-                strcell02 = CPackage.ToStringNoDecimals(X0.ToString());
-                strcell03 = CPackage.ToStringNoDecimals(X1.ToString());
-                strcell04 = CPackage.ToStringNoDecimals(X2.ToString());
-                strcell05 = CPackage.ToString2Decimals(X3.ToString());
+                dblIntake = cModel.rpt082_data_frame.ContainsKey("Dt_PIn") ? cModel.rpt082_data_frame["Dt_PIn"] : 0.0;
+                dblRetained = cModel.rpt082_data_frame.ContainsKey("An_P_prod") ? cModel.rpt082_data_frame["An_P_prod"] : 0.0;
+                dblExcreted = cModel.rpt082_data_frame.ContainsKey("Man_P_out") ? cModel.rpt082_data_frame["Man_P_out"] : 0.0;
+                dblRetainedPerIntake = cModel.rpt082_data_frame.ContainsKey("PProd_PIn") ? cModel.rpt082_data_frame["PProd_PIn"] : 0.0;
+                strcell02 = CPackage.ToStringNoDecimals(dblIntake.ToString());
+                strcell03 = CPackage.ToStringNoDecimals(dblRetained.ToString());
+                strcell04 = CPackage.ToStringNoDecimals(dblExcreted.ToString());
+                strcell05 = CPackage.ToString2Decimals(dblRetainedPerIntake.ToString());
                 
                 celadj[0].strCellContent = strcell01;
                 celadj[1].strCellContent = strcell02;
@@ -393,15 +393,15 @@ namespace TelbeVan
                 // Mg
 
                 strcell01 = "Mg";
-                X0 = cModel.rpt082_data_frame.ContainsKey("Dt_MgIn") ? cModel.rpt082_data_frame["Dt_MgIn"] : 0.0;
-                X1 = cModel.rpt082_data_frame.ContainsKey("An_Mg_prod") ? cModel.rpt082_data_frame["An_Mg_prod"] : 0.0;
-                X2 = cModel.rpt082_data_frame.ContainsKey("Man_Mg_out") ? cModel.rpt082_data_frame["Man_Mg_out"] : 0.0;
-                X3 = cModel.rpt082_data_frame.ContainsKey("MgProd_MgIn") ? cModel.rpt082_data_frame["MgProd_MgIn"] : 0.0;
+                dblIntake = cModel.rpt082_data_frame.ContainsKey("Dt_MgIn") ? cModel.rpt082_data_frame["Dt_MgIn"] : 0.0;
+                dblRetained = cModel.rpt082_data_frame.ContainsKey("An_Mg_prod") ? cModel.rpt082_data_frame["An_Mg_prod"] : 0.0;
+                dblExcreted = cModel.rpt082_data_frame.ContainsKey("Man_Mg_out") ? cModel.rpt082_data_frame["Man_Mg_out"] : 0.0;
+                dblRetainedPerIntake = cModel.rpt082_data_frame.ContainsKey("MgProd_MgIn") ? cModel.rpt082_data_frame["MgProd_MgIn"] : 0.0;
 
-                strcell02 = CPackage.ToStringNoDecimals(X0.ToString());
-                strcell03 = CPackage.ToStringNoDecimals(X1.ToString());
-                strcell04 = CPackage.ToStringNoDecimals(X2.ToString());
-                strcell05 = CPackage.ToString2Decimals(X3.ToString());
+                strcell02 = CPackage.ToStringNoDecimals(dblIntake.ToString());
+                strcell03 = CPackage.ToStringNoDecimals(dblRetained.ToString());
+                strcell04 = CPackage.ToStringNoDecimals(dblExcreted.ToString());
+                strcell05 = CPackage.ToString2Decimals(dblRetainedPerIntake.ToString());
                 
                 celadj[0].strCellContent = strcell01;
                 celadj[1].strCellContent = strcell02;
@@ -415,15 +415,15 @@ namespace TelbeVan
                 // Cl
 
                 strcell01 = "Cl";
-                X0 = cModel.rpt082_data_frame.ContainsKey("Dt_ClIn") ? cModel.rpt082_data_frame["Dt_ClIn"] : 0.0;
-                X1 = cModel.rpt082_data_frame.ContainsKey("An_Cl_prod") ? cModel.rpt082_data_frame["An_Cl_prod"] : 0.0;
-                X2 = cModel.rpt082_data_frame.ContainsKey("Man_Cl_out") ? cModel.rpt082_data_frame["Man_Cl_out"] : 0.0;
-                X3 = cModel.rpt082_data_frame.ContainsKey("ClProd_ClIn") ? cModel.rpt082_data_frame["ClProd_ClIn"] : 0.0;
+                dblIntake = cModel.rpt082_data_frame.ContainsKey("Dt_ClIn") ? cModel.rpt082_data_frame["Dt_ClIn"] : 0.0;
+                dblRetained = cModel.rpt082_data_frame.ContainsKey("An_Cl_prod") ? cModel.rpt082_data_frame["An_Cl_prod"] : 0.0;
+                dblExcreted = cModel.rpt082_data_frame.ContainsKey("Man_Cl_out") ? cModel.rpt082_data_frame["Man_Cl_out"] : 0.0;
+                dblRetainedPerIntake = cModel.rpt082_data_frame.ContainsKey("ClProd_ClIn") ? cModel.rpt082_data_frame["ClProd_ClIn"] : 0.0;
 
-                strcell02 = CPackage.ToStringNoDecimals(X0.ToString());
-                strcell03 = CPackage.ToStringNoDecimals(X1.ToString());
-                strcell04 = CPackage.ToStringNoDecimals(X2.ToString());
-                strcell05 = CPackage.ToString2Decimals(X3.ToString());
+                strcell02 = CPackage.ToStringNoDecimals(dblIntake.ToString());
+                strcell03 = CPackage.ToStringNoDecimals(dblRetained.ToString());
+                strcell04 = CPackage.ToStringNoDecimals(dblExcreted.ToString());
+                strcell05 = CPackage.ToString2Decimals(dblRetainedPerIntake.ToString());
                 
                 celadj[0].strCellContent = strcell01;
                 celadj[1].strCellContent = strcell02;
@@ -437,15 +437,15 @@ namespace TelbeVan
                 // K
 
                 strcell01 = "K";
-                X0 = cModel.rpt082_data_frame.ContainsKey("Dt_KIn") ? cModel.rpt082_data_frame["Dt_KIn"] : 0.0;
-                X1 = cModel.rpt082_data_frame.ContainsKey("An_K_prod") ? cModel.rpt082_data_frame["An_K_prod"] : 0.0;
-                X2 = cModel.rpt082_data_frame.ContainsKey("Man_K_out") ? cModel.rpt082_data_frame["Man_K_out"] : 0.0;
-                X3 = cModel.rpt082_data_frame.ContainsKey("KProd_KIn") ? cModel.rpt082_data_frame["KProd_KIn"] : 0.0;
+                dblIntake = cModel.rpt082_data_frame.ContainsKey("Dt_KIn") ? cModel.rpt082_data_frame["Dt_KIn"] : 0.0;
+                dblRetained = cModel.rpt082_data_frame.ContainsKey("An_K_prod") ? cModel.rpt082_data_frame["An_K_prod"] : 0.0;
+                dblExcreted = cModel.rpt082_data_frame.ContainsKey("Man_K_out") ? cModel.rpt082_data_frame["Man_K_out"] : 0.0;
+                dblRetainedPerIntake = cModel.rpt082_data_frame.ContainsKey("KProd_KIn") ? cModel.rpt082_data_frame["KProd_KIn"] : 0.0;
 
-                strcell02 = CPackage.ToStringNoDecimals(X0.ToString());
-                strcell03 = CPackage.ToStringNoDecimals(X1.ToString());
-                strcell04 = CPackage.ToStringNoDecimals(X2.ToString());
-                strcell05 = CPackage.ToString2Decimals(X3.ToString());
+                strcell02 = CPackage.ToStringNoDecimals(dblIntake.ToString());
+                strcell03 = CPackage.ToStringNoDecimals(dblRetained.ToString());
+                strcell04 = CPackage.ToStringNoDecimals(dblExcreted.ToString());
+                strcell05 = CPackage.ToString2Decimals(dblRetainedPerIntake.ToString());
                 
                 celadj[0].strCellContent = strcell01;
                 celadj[1].strCellContent = strcell02;
@@ -459,15 +459,15 @@ namespace TelbeVan
                 // Na
 
                 strcell01 = "Na";
-                X0 = cModel.rpt082_data_frame.ContainsKey("Dt_NaIn") ? cModel.rpt082_data_frame["Dt_NaIn"] : 0.0;
-                X1 = cModel.rpt082_data_frame.ContainsKey("An_Na_prod") ? cModel.rpt082_data_frame["An_Na_prod"] : 0.0;
-                X2 = cModel.rpt082_data_frame.ContainsKey("Man_Na_out") ? cModel.rpt082_data_frame["Man_Na_out"] : 0.0;
-                X3 = cModel.rpt082_data_frame.ContainsKey("NaProd_NaIn") ? cModel.rpt082_data_frame["NaProd_NaIn"] : 0.0;
+                dblIntake = cModel.rpt082_data_frame.ContainsKey("Dt_NaIn") ? cModel.rpt082_data_frame["Dt_NaIn"] : 0.0;
+                dblRetained = cModel.rpt082_data_frame.ContainsKey("An_Na_prod") ? cModel.rpt082_data_frame["An_Na_prod"] : 0.0;
+                dblExcreted = cModel.rpt082_data_frame.ContainsKey("Man_Na_out") ? cModel.rpt082_data_frame["Man_Na_out"] : 0.0;
+                dblRetainedPerIntake = cModel.rpt082_data_frame.ContainsKey("NaProd_NaIn") ? cModel.rpt082_data_frame["NaProd_NaIn"] : 0.0;
 
-                strcell02 = CPackage.ToStringNoDecimals(X0.ToString());
-                strcell03 = CPackage.ToStringNoDecimals(X1.ToString());
-                strcell04 = CPackage.ToStringNoDecimals(X2.ToString());
-                strcell05 = CPackage.ToString2Decimals(X3.ToString());
+                strcell02 = CPackage.ToStringNoDecimals(dblIntake.ToString());
+                strcell03 = CPackage.ToStringNoDecimals(dblRetained.ToString());
+                strcell04 = CPackage.ToStringNoDecimals(dblExcreted.ToString());
+                strcell05 = CPackage.ToString2Decimals(dblRetainedPerIntake.ToString());
                 
                 celadj[0].strCellContent = strcell01;
                 celadj[1].strCellContent = strcell02;
@@ -510,15 +510,15 @@ namespace TelbeVan
                 // Micro-mineral keys follow the same Dt_xIn, An_x_prod, Man_x_out, xProd_xIn
                 // pattern as the macro-minerals. A renamed key in the model silently prints as 0
                 // here.
-                X0 = cModel.rpt082_data_frame.ContainsKey("Dt_CuIn") ? cModel.rpt082_data_frame["Dt_CuIn"] : 0.0;
-                X1 = cModel.rpt082_data_frame.ContainsKey("An_Cu_prod") ? cModel.rpt082_data_frame["An_Cu_prod"] : 0.0;
-                X2 = cModel.rpt082_data_frame.ContainsKey("Man_Cu_out") ? cModel.rpt082_data_frame["Man_Cu_out"] : 0.0;
-                X3 = cModel.rpt082_data_frame.ContainsKey("CuProd_CuIn") ? cModel.rpt082_data_frame["CuProd_CuIn"] : 0.0;
+                dblIntake = cModel.rpt082_data_frame.ContainsKey("Dt_CuIn") ? cModel.rpt082_data_frame["Dt_CuIn"] : 0.0;
+                dblRetained = cModel.rpt082_data_frame.ContainsKey("An_Cu_prod") ? cModel.rpt082_data_frame["An_Cu_prod"] : 0.0;
+                dblExcreted = cModel.rpt082_data_frame.ContainsKey("Man_Cu_out") ? cModel.rpt082_data_frame["Man_Cu_out"] : 0.0;
+                dblRetainedPerIntake = cModel.rpt082_data_frame.ContainsKey("CuProd_CuIn") ? cModel.rpt082_data_frame["CuProd_CuIn"] : 0.0;
 
-                strcell02 = CPackage.ToStringNoDecimals(X0.ToString());
-                strcell03 = CPackage.ToStringNoDecimals(X1.ToString());
-                strcell04 = CPackage.ToStringNoDecimals(X2.ToString());
-                strcell05 = CPackage.ToString2Decimals(X3.ToString());
+                strcell02 = CPackage.ToStringNoDecimals(dblIntake.ToString());
+                strcell03 = CPackage.ToStringNoDecimals(dblRetained.ToString());
+                strcell04 = CPackage.ToStringNoDecimals(dblExcreted.ToString());
+                strcell05 = CPackage.ToString2Decimals(dblRetainedPerIntake.ToString());
                 
                 celadj[0].strCellContent = strcell01;
                 celadj[1].strCellContent = strcell02;
@@ -532,15 +532,15 @@ namespace TelbeVan
                 // Fe
 
                 strcell01 = "Fe";
-                X0 = cModel.rpt082_data_frame.ContainsKey("Dt_FeIn") ? cModel.rpt082_data_frame["Dt_FeIn"] : 0.0;
-                X1 = cModel.rpt082_data_frame.ContainsKey("An_Fe_prod") ? cModel.rpt082_data_frame["An_Fe_prod"] : 0.0;
-                X2 = cModel.rpt082_data_frame.ContainsKey("Man_Fe_out") ? cModel.rpt082_data_frame["Man_Fe_out"] : 0.0;
-                X3 = cModel.rpt082_data_frame.ContainsKey("FeProd_FeIn") ? cModel.rpt082_data_frame["FeProd_FeIn"] : 0.0;
+                dblIntake = cModel.rpt082_data_frame.ContainsKey("Dt_FeIn") ? cModel.rpt082_data_frame["Dt_FeIn"] : 0.0;
+                dblRetained = cModel.rpt082_data_frame.ContainsKey("An_Fe_prod") ? cModel.rpt082_data_frame["An_Fe_prod"] : 0.0;
+                dblExcreted = cModel.rpt082_data_frame.ContainsKey("Man_Fe_out") ? cModel.rpt082_data_frame["Man_Fe_out"] : 0.0;
+                dblRetainedPerIntake = cModel.rpt082_data_frame.ContainsKey("FeProd_FeIn") ? cModel.rpt082_data_frame["FeProd_FeIn"] : 0.0;
 
-                strcell02 = CPackage.ToStringNoDecimals(X0.ToString());
-                strcell03 = CPackage.ToStringNoDecimals(X1.ToString());
-                strcell04 = CPackage.ToStringNoDecimals(X2.ToString());
-                strcell05 = CPackage.ToString2Decimals(X3.ToString());
+                strcell02 = CPackage.ToStringNoDecimals(dblIntake.ToString());
+                strcell03 = CPackage.ToStringNoDecimals(dblRetained.ToString());
+                strcell04 = CPackage.ToStringNoDecimals(dblExcreted.ToString());
+                strcell05 = CPackage.ToString2Decimals(dblRetainedPerIntake.ToString());
                 
                 celadj[0].strCellContent = strcell01;
                 celadj[1].strCellContent = strcell02;
@@ -553,15 +553,15 @@ namespace TelbeVan
                 // Mn
 
                 strcell01 = "Mn";
-                X0 = cModel.rpt082_data_frame.ContainsKey("Dt_MnIn") ? cModel.rpt082_data_frame["Dt_MnIn"] : 0.0;
-                X1 = cModel.rpt082_data_frame.ContainsKey("An_Mn_prod") ? cModel.rpt082_data_frame["An_Mn_prod"] : 0.0;
-                X2 = cModel.rpt082_data_frame.ContainsKey("Man_Mn_out") ? cModel.rpt082_data_frame["Man_Mn_out"] : 0.0;
-                X3 = cModel.rpt082_data_frame.ContainsKey("MnProd_MnIn") ? cModel.rpt082_data_frame["MnProd_MnIn"] : 0.0;
+                dblIntake = cModel.rpt082_data_frame.ContainsKey("Dt_MnIn") ? cModel.rpt082_data_frame["Dt_MnIn"] : 0.0;
+                dblRetained = cModel.rpt082_data_frame.ContainsKey("An_Mn_prod") ? cModel.rpt082_data_frame["An_Mn_prod"] : 0.0;
+                dblExcreted = cModel.rpt082_data_frame.ContainsKey("Man_Mn_out") ? cModel.rpt082_data_frame["Man_Mn_out"] : 0.0;
+                dblRetainedPerIntake = cModel.rpt082_data_frame.ContainsKey("MnProd_MnIn") ? cModel.rpt082_data_frame["MnProd_MnIn"] : 0.0;
 
-                strcell02 = CPackage.ToStringNoDecimals(X0.ToString());
-                strcell03 = CPackage.ToStringNoDecimals(X1.ToString());
-                strcell04 = CPackage.ToStringNoDecimals(X2.ToString());
-                strcell05 = CPackage.ToString2Decimals(X3.ToString());
+                strcell02 = CPackage.ToStringNoDecimals(dblIntake.ToString());
+                strcell03 = CPackage.ToStringNoDecimals(dblRetained.ToString());
+                strcell04 = CPackage.ToStringNoDecimals(dblExcreted.ToString());
+                strcell05 = CPackage.ToString2Decimals(dblRetainedPerIntake.ToString());
                 
                 celadj[0].strCellContent = strcell01;
                 celadj[1].strCellContent = strcell02;
@@ -574,15 +574,15 @@ namespace TelbeVan
                 // Zn
 
                 strcell01 = "Zn";
-                X0 = cModel.rpt082_data_frame.ContainsKey("Dt_ZnIn") ? cModel.rpt082_data_frame["Dt_ZnIn"] : 0.0;
-                X1 = cModel.rpt082_data_frame.ContainsKey("An_Zn_prod") ? cModel.rpt082_data_frame["An_Zn_prod"] : 0.0;
-                X2 = cModel.rpt082_data_frame.ContainsKey("Man_Zn_out") ? cModel.rpt082_data_frame["Man_Zn_out"] : 0.0;
-                X3 = cModel.rpt082_data_frame.ContainsKey("ZnProd_ZnIn") ? cModel.rpt082_data_frame["ZnProd_ZnIn"] : 0.0;
+                dblIntake = cModel.rpt082_data_frame.ContainsKey("Dt_ZnIn") ? cModel.rpt082_data_frame["Dt_ZnIn"] : 0.0;
+                dblRetained = cModel.rpt082_data_frame.ContainsKey("An_Zn_prod") ? cModel.rpt082_data_frame["An_Zn_prod"] : 0.0;
+                dblExcreted = cModel.rpt082_data_frame.ContainsKey("Man_Zn_out") ? cModel.rpt082_data_frame["Man_Zn_out"] : 0.0;
+                dblRetainedPerIntake = cModel.rpt082_data_frame.ContainsKey("ZnProd_ZnIn") ? cModel.rpt082_data_frame["ZnProd_ZnIn"] : 0.0;
 
-                strcell02 = CPackage.ToStringNoDecimals(X0.ToString());
-                strcell03 = CPackage.ToStringNoDecimals(X1.ToString());
-                strcell04 = CPackage.ToStringNoDecimals(X2.ToString());
-                strcell05 = CPackage.ToString2Decimals(X3.ToString());
+                strcell02 = CPackage.ToStringNoDecimals(dblIntake.ToString());
+                strcell03 = CPackage.ToStringNoDecimals(dblRetained.ToString());
+                strcell04 = CPackage.ToStringNoDecimals(dblExcreted.ToString());
+                strcell05 = CPackage.ToString2Decimals(dblRetainedPerIntake.ToString());
                 
                 celadj[0].strCellContent = strcell01;
                 celadj[1].strCellContent = strcell02;
@@ -606,7 +606,7 @@ namespace TelbeVan
             }
             // The fixed count is returned even after an error, so the caller's line bookkeeping
             // does not change when the table fails partway.
-            return return_lin_count;
+            return intReturn;
         }
 
         private void BtnRememberRationResults_Click(object sender, EventArgs e)

@@ -14,7 +14,7 @@ namespace TelbeVan
         /// </summary>
         private int Report_01_x_Body(StreamWriter sw)
         {
-            const int Code_Line_No = 65;
+            const int intReturnCode = 65;
             int i_Report_Page_line_no = 0;
             try
             {
@@ -66,24 +66,24 @@ namespace TelbeVan
                     // Resetting to 0 here keeps the heading border from carrying over onto the
                     // data rows.
                     CPackage.RTf_Border(cRTf_Cell, Constants.RTF_BORDER_NONE);
-                    int n_Ingredent = CPackage.dataTable_Infusion.Tables[0].Rows.Count;
-                    for (int i_Ingredient = 0; i_Ingredient < n_Ingredent; i_Ingredient++)
+                    int n_Infusions = CPackage.dataTable_Infusion.Tables[0].Rows.Count;
+                    for (int i_Infusion = 0; i_Infusion < n_Infusions; i_Infusion++)
                     {
                         // Only the last data row gets the closing border. An empty infusion table
                         // writes the heading and no closing row.
-                        if (i_Ingredient == n_Ingredent - 1)
+                        if (i_Infusion == n_Infusions - 1)
                         {
                             CPackage.RTf_Border(cRTf_Cell, Constants.RTF_BORDER_BOTTOM);
                         }
-                        strCell0 = CPackage.dataTable_Infusion.Tables[0].Rows[i_Ingredient].ItemArray[0].ToString();
-                        strCell1 = CPackage.dataTable_Infusion.Tables[0].Rows[i_Ingredient].ItemArray[1].ToString();
+                        strCell0 = CPackage.dataTable_Infusion.Tables[0].Rows[i_Infusion].ItemArray[0].ToString();
+                        strCell1 = CPackage.dataTable_Infusion.Tables[0].Rows[i_Infusion].ItemArray[1].ToString();
                         // Column 2 holds the numeric value and is shown with two decimals. Columns
                         // 0, 1 and 3 are written as their plain text.
-                        strCell2 = CPackage.ToString2Decimals(CPackage.dataTable_Infusion.Tables[0].Rows[i_Ingredient].ItemArray[2].ToString());
+                        strCell2 = CPackage.ToString2Decimals(CPackage.dataTable_Infusion.Tables[0].Rows[i_Infusion].ItemArray[2].ToString());
                         // The leading spaces put a gap between the value column and the
                         // description column, because the description is left-aligned next to a
                         // right-aligned number.
-                        strCell3 = "   " + CPackage.dataTable_Infusion.Tables[0].Rows[i_Ingredient].ItemArray[3].ToString();
+                        strCell3 = "   " + CPackage.dataTable_Infusion.Tables[0].Rows[i_Infusion].ItemArray[3].ToString();
                         cRTf_Cell[0].strCellContent = strCell0;
                         cRTf_Cell[1].strCellContent = strCell1;
                         cRTf_Cell[2].strCellContent = strCell2;
@@ -108,7 +108,7 @@ namespace TelbeVan
                 string strMsgType_Error = "Error";
                 CPackage.MessageBox_OK_Error(strMsg, strMsgType_Error);
             }
-            return Code_Line_No;
+            return intReturnCode;
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace TelbeVan
         /// </summary>
         private int Report_01_y_Body(StreamWriter sw)
         {
-            const int Code_Line_No = 66;
+            const int intReturnCode = 66;
             int i_Report_Page_line_no = 0;
             try
             {
@@ -310,7 +310,7 @@ namespace TelbeVan
                 string strMsgType_Error = "Error";
                 CPackage.MessageBox_OK_Error(strMsg, strMsgType_Error);
             }
-            return Code_Line_No;
+            return intReturnCode;
         }
 
         /// <summary>
@@ -576,11 +576,11 @@ namespace TelbeVan
                 // The date and time in the name make each report file distinct, down to the
                 // second, when unique names are turned on. Two runs within the same second still
                 // get the same name.
-                string strDateJunk = curDate.ToString("yyyy-MM-ddxHH-mm-ss");
+                string strTimestamp = curDate.ToString("yyyy-MM-ddxHH-mm-ss");
                 string strFileName = "";
                 if(CPackage.Uninque_Report_Name_flg)
                 {
-                     strFileName = "report-" + strDateJunk + ".rtf";
+                     strFileName = "report-" + strTimestamp + ".rtf";
                 }
                 else
                 {
@@ -1048,7 +1048,7 @@ namespace TelbeVan
             CModel cModel
             )
         {
-            const int Code_Line_No = 25;
+            const int intReturnCode = 25;
 
             try
             {
@@ -1102,7 +1102,7 @@ namespace TelbeVan
                 string strMsgType_Error = "Error";
                 CPackage.MessageBox_OK_Error(strMsg, strMsgType_Error);
             }
-            return Code_Line_No;
+            return intReturnCode;
         }
         /// <summary>
         /// Copies the body of a finished section file into the open report writer, leaving out its
