@@ -42,8 +42,8 @@ namespace TelbeVan
 
                 string str;
 
-                int Lower_left_X = 20;
-                int Lower_left_Y = 100;
+                int Column_Left_X = 20;
+                int Row_Top_Y = 100;
                 int Lbl_Txt_Height = 20;
 
                 int Lbl_Width = 200;
@@ -65,7 +65,7 @@ namespace TelbeVan
                     ArrLabels[i].AutoSize = false;
                     ArrLabels[i].Size = new Size(Lbl_Width, Lbl_Txt_Height);
                     ArrLabels[i].TextAlign = ContentAlignment.MiddleRight;
-                    ArrLabels[i].Location = new Point(Lower_left_X, Lower_left_Y);
+                    ArrLabels[i].Location = new Point(Column_Left_X, Row_Top_Y);
                     ArrLabels[i].Tag = "" + (i).ToString();
                     ArrLabels[i].TabIndex = i;
 
@@ -76,7 +76,7 @@ namespace TelbeVan
                     ArrTextBoxes[i].AutoSize = false;
                     ArrTextBoxes[i].Size = new Size(Txt_Width, Lbl_Txt_Height);
                     ArrTextBoxes[i].TextAlign = HorizontalAlignment.Right;
-                    ArrTextBoxes[i].Location = new Point(Lower_left_X + IncrXLocation, Lower_left_Y);
+                    ArrTextBoxes[i].Location = new Point(Column_Left_X + IncrXLocation, Row_Top_Y);
                     ArrTextBoxes[i].Tag = "" + (i).ToString();
                     ArrTextBoxes[i].TabIndex = i;
 
@@ -87,7 +87,7 @@ namespace TelbeVan
                     ArrUnits[i].AutoSize = false;
                     ArrUnits[i].Size = new Size(Unt_Width, Lbl_Txt_Height);
                     ArrUnits[i].TextAlign = ContentAlignment.MiddleLeft;
-                    ArrUnits[i].Location = new Point(Lower_left_X + UntXLocation, Lower_left_Y);
+                    ArrUnits[i].Location = new Point(Column_Left_X + UntXLocation, Row_Top_Y);
                     ArrUnits[i].Tag = "" + (i).ToString();
                     ArrUnits[i].TabIndex = i;
 
@@ -95,12 +95,12 @@ namespace TelbeVan
 
                     ArrTextBoxes[i].Leave += Nut_Leave;
 
-                    Lower_left_Y += IncrYLocation;
+                    Row_Top_Y += IncrYLocation;
 
                     if ((i == 9) || (i == 19) || (i == 29))
                     {
-                        Lower_left_Y = 100;
-                        Lower_left_X = Lower_left_X + UntXLocation + Unt_Width;
+                        Row_Top_Y = 100;
+                        Column_Left_X = Column_Left_X + UntXLocation + Unt_Width;
                     }
                 }
 

@@ -179,9 +179,9 @@ namespace TelbeVan
             {
                 string strMessage = string.Format("{0} {1}", "Error! Equation Flags: MyInitializeComponent(): ", ex.Message);
 
-                string strMsg_Date = "Error";
+                string strCaption = "Error";
 
-                CPackage.MessageBox_OK_Error(strMessage, strMsg_Date);
+                CPackage.MessageBox_OK_Error(strMessage, strCaption);
                 flgHalt_Calculation = false;
             }
         }
@@ -193,10 +193,10 @@ namespace TelbeVan
         {
 
             string strMessage = "Are you sure you want to discard changes?";
-            string strMsg_Date = "Cancel?";
+            string strCaption = "Cancel?";
 
             // Answering No keeps the form open with the edits intact.
-            if (CPackage.MessageBox_YesNo_Warning(strMessage, strMsg_Date) == DialogResult.Yes)
+            if (CPackage.MessageBox_YesNo_Warning(strMessage, strCaption) == DialogResult.Yes)
             {
 
                 // Cleared before Close so the closing handler does not ask a second time.
@@ -221,9 +221,9 @@ namespace TelbeVan
             }
             
             string strMessage = "Are you sure you want to save changes?";
-            string strMsg_Date = "Save";
+            string strCaption = "Save";
 
-            if (CPackage.MessageBox_YesNo_Warning(strMessage, strMsg_Date) == DialogResult.Yes)
+            if (CPackage.MessageBox_YesNo_Warning(strMessage, strCaption) == DialogResult.Yes)
             {
 
                 WriteFlags();
@@ -502,9 +502,9 @@ namespace TelbeVan
             {
 
                 string strMessage = "Are you sure you want to close the form and discard changes?";
-                string strMsg_Date = "Cancel?";
+                string strCaption = "Cancel?";
 
-                if (CPackage.MessageBox_YesNo_Warning(strMessage, strMsg_Date) != DialogResult.Yes)
+                if (CPackage.MessageBox_YesNo_Warning(strMessage, strCaption) != DialogResult.Yes)
                 {
 
                     this.X_Clicked = true;
@@ -527,9 +527,9 @@ namespace TelbeVan
             {
 
                 string strMessage = "Are you sure you want to close the form and discard changes?";
-                string strMsg_Date = "Cancel?";
+                string strCaption = "Cancel?";
 
-                if (CPackage.MessageBox_YesNo_Warning(strMessage, strMsg_Date) != DialogResult.Yes)
+                if (CPackage.MessageBox_YesNo_Warning(strMessage, strCaption) != DialogResult.Yes)
                 {
 
                     this.X_Clicked = true;

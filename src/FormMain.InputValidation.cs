@@ -377,8 +377,8 @@ namespace TelbeVan
         /// </summary>
         private void DataGridView_Ration_TotalIntake_NonLiquid_Changed()
         {
-            double dblNew_Val = 0;
-            double dblOld_Val = 0;
+            double dblNew_Amount = 0;
+            double dblNew_Pct = 0;
 
             try
             {
@@ -396,22 +396,22 @@ namespace TelbeVan
                 // r of the ration grid.
                 for (int i = DataGridView_Ration.Rows.Count - 1, r = 0; r < i; r += 1)
                 {
-                    dblNew_Val =  CPackage.ConvertToDouble(DataGridView_Ration.Rows[r].Cells[2].Value.ToString());
+                    dblNew_Amount =  CPackage.ConvertToDouble(DataGridView_Ration.Rows[r].Cells[2].Value.ToString());
                     // A row counts as liquid when column 4 of the matching GridFeeds_Con row
                     // contains "Calf Liquid Feed". Those rows keep their entered amount.
                     if (!CPackage.GridFeeds_Con.Rows[r].Cells[4].Value.ToString().Contains(strFeeds_Con_Liquid))
                     {
                         // SafeDiv guards the case where the old non-liquid total is zero. The
                         // scale factor then comes from SafeDiv instead of a raw division by zero.
-                        dblNew_Val = dblTotal_Intake_NonLiquid * CPackage.SafeDiv(dblNew_Val, dblTotal_Intake_NonLiquid_old);
+                        dblNew_Amount = dblTotal_Intake_NonLiquid * CPackage.SafeDiv(dblNew_Amount, dblTotal_Intake_NonLiquid_old);
                     }
 
-                    // This holds the row's new percentage of total intake, despite the variable's
-                    // name. Example: 3.0 of a total of 15 gives 20.
-                    dblOld_Val = 100 * CPackage.SafeDiv(dblNew_Val, dblTotal_Intake);
+                    // The row's new percentage of total intake. Example: 3.0 of a total of 15
+                    // gives 20.
+                    dblNew_Pct = 100 * CPackage.SafeDiv(dblNew_Amount, dblTotal_Intake);
 
-                    DataGridView_Ration.Rows[r].Cells[2].Value = CPackage.ToString6Decimals(dblNew_Val);
-                    DataGridView_Ration.Rows[r].Cells[3].Value = CPackage.ToString6Decimals(dblOld_Val);
+                    DataGridView_Ration.Rows[r].Cells[2].Value = CPackage.ToString6Decimals(dblNew_Amount);
+                    DataGridView_Ration.Rows[r].Cells[3].Value = CPackage.ToString6Decimals(dblNew_Pct);
                 }
 
                 // Row totals are recomputed only after every row has been rewritten, so the totals
@@ -546,8 +546,8 @@ namespace TelbeVan
         {
             if (CPackage.RdoDry_Matter != "true")
             {
-                double dblTemp = DataGridView_Calc_DietDM();
-                dblVal = dblVal * CPackage.SafeDiv(100, dblTemp);
+                double dblDietDM = DataGridView_Calc_DietDM();
+                dblVal = dblVal * CPackage.SafeDiv(100, dblDietDM);
             }
 
             if (CPackage.RdoMetric != "true")
@@ -569,11 +569,11 @@ namespace TelbeVan
                 return;
             }
 
-            double vbl = CPackage.ConvertToDouble(TxtTotal_Intake_NonLiquid.Text);
+            double dblTotal_Intake_NonLiquid = CPackage.ConvertToDouble(TxtTotal_Intake_NonLiquid.Text);
             // Negative non-liquid intake is clamped to zero instead of rejected.
-            if (vbl < 0) vbl = 0;
+            if (dblTotal_Intake_NonLiquid < 0) dblTotal_Intake_NonLiquid = 0;
 
-            TxtTotal_Intake_NonLiquid.Text = CPackage.ToString3Decimals(vbl);
+            TxtTotal_Intake_NonLiquid.Text = CPackage.ToString3Decimals(dblTotal_Intake_NonLiquid);
         }
 
         /// <summary>
@@ -625,9 +625,9 @@ namespace TelbeVan
             for (int r = 0; r < DataGridView_Ration.Rows.Count - 1; r += 1)
             {
                 string strFeeds_Con = @"Calf Liquid Feed";
-                double vbl = CPackage.ConvertToDouble(DataGridView_Ration.Rows[r].Cells[2].Value.ToString());
+                double dblAmount = CPackage.ConvertToDouble(DataGridView_Ration.Rows[r].Cells[2].Value.ToString());
                 if (CPackage.GridFeeds_Con.Rows[r].Cells[4].Value.ToString()
-                                                                     .Contains(strFeeds_Con) && vbl > 0)
+                                                                     .Contains(strFeeds_Con) && dblAmount > 0)
                 {
                     num += 1;
                 }

@@ -70,8 +70,8 @@ namespace TelbeVan
             try
             {
                 string strDirectoryName = CPackage.strCurDirectoryName;
-                string strConversion = strDirectoryName + Path.DirectorySeparatorChar + strSimulationFileName + CPackage.SimulationFileNameExtension;
-                if (!File.Exists(strConversion))
+                string strSimulationPath = strDirectoryName + Path.DirectorySeparatorChar + strSimulationFileName + CPackage.SimulationFileNameExtension;
+                if (!File.Exists(strSimulationPath))
                 {
                     return false;
                 }
@@ -81,7 +81,7 @@ namespace TelbeVan
                 String strLine_02 = " ";
                 String strLine_03 = " ";
                 String strLine_04 = " ";
-                using (StreamReader streamReader = new StreamReader(strConversion))
+                using (StreamReader streamReader = new StreamReader(strSimulationPath))
                 {
                     int intIndex = 0;
                     string strLine;
@@ -137,7 +137,7 @@ namespace TelbeVan
                 // The XML reader walks the file forward only, so the sections below must be
                 // visited in exactly the order they were written. Moving one step out of order
                 // makes later XmlMoveToElement calls miss their targets.
-                XmlTextReader textReader = new XmlTextReader(strConversion);
+                XmlTextReader textReader = new XmlTextReader(strSimulationPath);
                 // External resources are not resolved while the simulation file is parsed.
                 textReader.XmlResolver = null;
 
@@ -347,19 +347,19 @@ namespace TelbeVan
                 // loading; only the untitled one is also hidden.
                 if (strSimulationFileName == CPackage.SimulationFileName_Untitled)
                 {
-                    if (File.Exists(strConversion))
+                    if (File.Exists(strSimulationPath))
                     {
                         // Make a file read-only and hidden.
-                        File.SetAttributes(strConversion, File.GetAttributes(strConversion) | FileAttributes.ReadOnly | FileAttributes.Hidden | FileAttributes.System);
+                        File.SetAttributes(strSimulationPath, File.GetAttributes(strSimulationPath) | FileAttributes.ReadOnly | FileAttributes.Hidden | FileAttributes.System);
                     }
                 }
 
                 if (strSimulationFileName == CPackage.SimulationFileName_Default)
                 {
-                    if (File.Exists(strConversion))
+                    if (File.Exists(strSimulationPath))
                     {
                         // Make a file read-only and NOT hidden.
-                        File.SetAttributes(strConversion, File.GetAttributes(strConversion) | FileAttributes.ReadOnly | FileAttributes.System);
+                        File.SetAttributes(strSimulationPath, File.GetAttributes(strSimulationPath) | FileAttributes.ReadOnly | FileAttributes.System);
                     }
                 }
 
@@ -1170,33 +1170,33 @@ namespace TelbeVan
             {
                 using (StreamWriter sw = new StreamWriter(strFullPath))
                 {
-                    string F = @"<?xml version=""1.0"" standalone=""yes""?>";
-                    sw.WriteLine(F);
+                    string strLine = @"<?xml version=""1.0"" standalone=""yes""?>";
+                    sw.WriteLine(strLine);
 
-                    F = @"<DataTable_Feeds>";
-                    sw.WriteLine(F);
+                    strLine = @"<DataTable_Feeds>";
+                    sw.WriteLine(strLine);
 
                     // Rows are written only up to the smaller of the ration row count and the grid
                     // table row count. Every row gets all 87 heading fields, so the grid table
                     // must have at least 87 columns.
                     for (int i = 0; i < CPackage.DataTable_Ration.Rows.Count && i < dS.Tables[0].Rows.Count; i++)
                     {
-                        F = @"<Table>";
-                        sw.WriteLine(F);
+                        strLine = @"<Table>";
+                        sw.WriteLine(strLine);
 
                         for (int j = 0; j < 87; j++)
                         {
                             // Cell text is escaped so characters such as < and & in feed names
                             // keep the file well-formed.
-                            F = string.Format("<{0}>{1}</{0}>", CPackage.ArrFdHeadings[j].Fld_Name.ToString(), System.Security.SecurityElement.Escape(dS.Tables[0].Rows[i][j].ToString()));
-                            sw.WriteLine(F);
+                            strLine = string.Format("<{0}>{1}</{0}>", CPackage.ArrFdHeadings[j].Fld_Name.ToString(), System.Security.SecurityElement.Escape(dS.Tables[0].Rows[i][j].ToString()));
+                            sw.WriteLine(strLine);
                         }
 
-                        F = @"</Table>";
-                        sw.WriteLine(F);
+                        strLine = @"</Table>";
+                        sw.WriteLine(strLine);
                     }
-                    F = @"</DataTable_Feeds>";
-                    sw.WriteLine(F);
+                    strLine = @"</DataTable_Feeds>";
+                    sw.WriteLine(strLine);
                     sw.Close();
                 }
                 return true;
