@@ -1052,7 +1052,7 @@ namespace TelbeVan
 
             try
             {
-                bool bLactatingCow = CPackage.CboAnimal_Type == "Young Calf";
+                bool bYoungCalf = CPackage.CboAnimal_Type == "Young Calf";
                 CRtfCell[] cRTf_Cell;
                 cRTf_Cell = Report_02_1_Body_Heading(sw);
                 Report_02_1_Body_Other("DT_DRY_MATTER_PCT", sw, cModel, cRTf_Cell);
