@@ -365,19 +365,20 @@ namespace TelbeVan
             double bw_gain_target = CPackage.ConvertToMetric_StrVal(CPackage.TxtGrowth_Rate, "kg/d");           // For spreadsheet until form edits allow it
             double reserves_fat_dy = CPackage.ConvertToMetric_StrVal(CPackage.TxtBody_Reserve_Replenishment_Rate, "kg/d");   // body reserve replenishment rate
 
-            // Target efficiencies of absorbed amino acid to net protein; each key must match the
-            // name the model looks up, and Arg has no entry.
+            // Target efficiencies of absorbed amino acid to net protein, from the efficiency table
+            // (Edit Efficiency; its defaults when the research module is off); each key must match
+            // the name the model looks up, and Arg has no entry.
             IDictionary<string, Double> Arg_Met_Lys_thr = new Dictionary<string, Double>();
-            Arg_Met_Lys_thr.Add("Trg_AbsHis_NPHis", 0.75);  // this is final/overall apparent intestinal digestibility
-            Arg_Met_Lys_thr.Add("Trg_AbsIle_NPIle", 0.71);  // this is 99% * overall apparent intestinal digestibility
-            Arg_Met_Lys_thr.Add("Trg_AbsLeu_NPLeu", 0.73);
-            Arg_Met_Lys_thr.Add("Trg_AbsLys_NPLys", 0.72);
-            Arg_Met_Lys_thr.Add("Trg_AbsMet_NPMet", 0.73);
-            Arg_Met_Lys_thr.Add("Trg_AbsPhe_NPPhe", 0.60);
-            Arg_Met_Lys_thr.Add("Trg_AbsThr_NPThr", 0.64);
-            Arg_Met_Lys_thr.Add("Trg_AbsTrp_NPTrp", 0.86);
-            Arg_Met_Lys_thr.Add("Trg_AbsVal_NPVal", 0.74);
-            Arg_Met_Lys_thr.Add("Trg_MP_NP", 0.69);
+            Arg_Met_Lys_thr.Add("Trg_AbsHis_NPHis", CPackage.GetValueDataTable_Efficiency("Trg_AbsHis_NPHis"));  // this is final/overall apparent intestinal digestibility
+            Arg_Met_Lys_thr.Add("Trg_AbsIle_NPIle", CPackage.GetValueDataTable_Efficiency("Trg_AbsIle_NPIle"));  // this is 99% * overall apparent intestinal digestibility
+            Arg_Met_Lys_thr.Add("Trg_AbsLeu_NPLeu", CPackage.GetValueDataTable_Efficiency("Trg_AbsLeu_NPLeu"));
+            Arg_Met_Lys_thr.Add("Trg_AbsLys_NPLys", CPackage.GetValueDataTable_Efficiency("Trg_AbsLys_NPLys"));
+            Arg_Met_Lys_thr.Add("Trg_AbsMet_NPMet", CPackage.GetValueDataTable_Efficiency("Trg_AbsMet_NPMet"));
+            Arg_Met_Lys_thr.Add("Trg_AbsPhe_NPPhe", CPackage.GetValueDataTable_Efficiency("Trg_AbsPhe_NPPhe"));
+            Arg_Met_Lys_thr.Add("Trg_AbsThr_NPThr", CPackage.GetValueDataTable_Efficiency("Trg_AbsThr_NPThr"));
+            Arg_Met_Lys_thr.Add("Trg_AbsTrp_NPTrp", CPackage.GetValueDataTable_Efficiency("Trg_AbsTrp_NPTrp"));
+            Arg_Met_Lys_thr.Add("Trg_AbsVal_NPVal", CPackage.GetValueDataTable_Efficiency("Trg_AbsVal_NPVal"));
+            Arg_Met_Lys_thr.Add("Trg_MP_NP", CPackage.GetValueDataTable_Efficiency("Trg_MP_NP"));
 
 
             // Arguments are positional and many share the double type, so the order here must

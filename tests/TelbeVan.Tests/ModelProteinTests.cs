@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 using static TelbeVan.Tests.Fixture;
 
@@ -171,6 +173,36 @@ namespace TelbeVan.Tests
                 AllFinite(calf);
                 Assert.Empty(Ui.Messages.Where(s => s.Contains("Error")));
             });
+        }
+
+        [Fact]
+        public void A_target_MP_efficiency_saved_in_Edit_Efficiency_reaches_the_MP_use_for_milk()
+        {
+            string research = Path.Combine(Fixture.Dir, "research", "Reserach_Module_On.txt");
+            File.WriteAllText(research, "");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    FormMain form = Fixture.StartNew();
+                    Fixture.Ration(form, "Lactating Cow", Diet);
+                    var before = Fixture.RunModel(form).Tbl6_2_data_frame;
+                    Ui.OnDialog<FormEfficiency>(dialog =>
+                    {
+                        Ui.Get<TextBox[]>(dialog, "ArrTextBoxes")[9].Text = "0.5";        // Trg_MP_NP
+                        dialog.BeginInvoke(new Action(() => Ui.Click(dialog, "BtnSave")));
+                    });
+                    Ui.Click(form, "BtnEdit_Efficiency");
+                    var after = Fixture.RunModel(form).Tbl6_2_data_frame;
+                    Near(before["Mlk_MPUse_g_Trg"] * 0.69 / 0.5, after["Mlk_MPUse_g_Trg"]);
+                    Assert.True(after["An_MPBal_g_Trg"] < before["An_MPBal_g_Trg"]);
+                });
+            }
+            finally
+            {
+                File.Delete(research);
+                File.Delete(Path.Combine(Fixture.Dir, "research", "DataTable_Efficiency.xml"));
+            }
         }
     }
 }
