@@ -78,15 +78,11 @@ namespace TelbeVan
                 dblCol7 = cModel.Tbl6_5_data_frame.ContainsKey("Trg_Mlk_Arg_g") ? cModel.Tbl6_5_data_frame["Trg_Mlk_Arg_g"] : 0;//row1;col7
                 dblCol8 = cModel.Tbl6_5_data_frame.ContainsKey("An_ArgUse_g") ? cModel.Tbl6_5_data_frame["An_ArgUse_g"] : 0;//row1;col8
                 dblCol9 = cModel.Tbl6_5_data_frame.ContainsKey("Trg_ArgUse_g") ? cModel.Tbl6_5_data_frame["Trg_ArgUse_g"] : 0;//row1;col9
-                // For Arg, columns 10 and 12 both read the key "cs_NA" instead of a per-amino-acid
-                // target key. This matches footnote (b), which says no target efficiency is
-                // estimated for Arg. The value printed is whatever that key holds, or 0 if it is
-                // absent.
+                // For Arg, column 10 reads the key "cs_NA" instead of a per-amino-acid target key.
+                // This matches footnote (b), which says no target efficiency is estimated for Arg.
                 dblCol10 = cModel.Tbl6_5_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_5_data_frame["cs_NA"] : 0;//row1;col10
                 dblCol11 = cModel.Tbl6_5_data_frame.ContainsKey("AnNPxArg_AbsArg") ? cModel.Tbl6_5_data_frame["AnNPxArg_AbsArg"] : 0;//row1;col11
-                // This is the same key as column 10, so both Arg target columns always show the
-                // same number.
-                dblCol12 = cModel.Tbl6_5_data_frame.ContainsKey("cs_NA") ? cModel.Tbl6_5_data_frame["cs_NA"] : 0;//row1;col12
+                dblCol12 = cModel.Tbl6_5_data_frame.ContainsKey("AnNPxArgUser_AbsArg") ? cModel.Tbl6_5_data_frame["AnNPxArgUser_AbsArg"] : 0;//row1;col12
 
                 // Columns 1 to 9 are amounts in grams per day and are printed with no decimals.
                 // The double is first turned into text using the current culture before CPackage

@@ -1,6 +1,8 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using Xunit;
 using static TelbeVan.Tests.Fixture;
 
@@ -21,7 +23,10 @@ namespace TelbeVan.Tests
         /// On a new simulation (File > New): enters the ration, sets the animal's inputs given as CPackage field/value pairs
         /// and runs the model as Reports > Generate does.
         /// </summary>
-        private static CModel Run(params string[] inputs)
+        private static CModel Run(params string[] inputs) => Run(null, inputs);
+
+        /// <summary>The same, and then hands the form and the model to a report writer.</summary>
+        private static CModel Run(Action<FormMain, CModel> report, params string[] inputs)
         {
             CModel model = null;
             Ui.Run(() =>
@@ -32,6 +37,7 @@ namespace TelbeVan.Tests
                 for (int i = 0; i + 1 < inputs.Length; i += 2)
                     typeof(CPackage).GetField(inputs[i]).SetValue(null, inputs[i + 1]);
                 model = Fixture.RunModel(form);
+                report?.Invoke(form, model);
                 Assert.Empty(Ui.Messages.Where(s => s.Contains("Error")));
             });
             return model;
@@ -104,6 +110,15 @@ namespace TelbeVan.Tests
                 else
                     Assert.True(t5["Mlk_Lys_g"] == 0 && t5["Trg_Mlk_Lys_g"] == 0 && t5["Gest_Lys_g"] > 2, t5["Gest_Lys_g"].ToString());
             }
+        }
+
+        [Fact]
+        public void Report_6_5_shows_Args_user_entered_efficiency_and_no_target()
+        {
+            CModel m = Run((form, model) => typeof(FormMain).GetMethod("Report_06", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { model }));
+            string report = File.ReadAllText(Path.Combine(Fixture.Dir, "output", "Report_06_5.rtf"));
+            string[] arg = Regex.Split(report.Substring(report.IndexOf(" Arg\\cell")), @"\\cell").Skip(10).Take(3).Select(c => c.Split(' ').Last()).ToArray();
+            Assert.Equal(new[] { "N/A", CPackage.ToString2Decimals(m.Tbl6_5_data_frame["AnNPxArg_AbsArg"]), CPackage.ToString2Decimals(m.Tbl6_5_data_frame["AnNPxArgUser_AbsArg"]) }, arg);
         }
     }
 }
