@@ -187,8 +187,8 @@ namespace TelbeVan
                     }
                 case 4:
                     {
-                        // Example: TFA 85 and FatDigest 73 give 85 × 0.73 × 0.094 − 0.381 = 5.45.
-                        EstimatedValue = TFA * FatDigest / 100 * 0.094 - 0.381;
+                        // Example: TFA 85 and FatDigest 73 give 85 × 0.73 × 0.094 − 0.318 = 5.51.
+                        EstimatedValue = TFA * FatDigest / 100 * 0.094 - 0.318;
                         if (EstimatedValue >= 0)                                                                               // If the estimated DE value is negative, use the original DE value.
                         {
                             DE = EstimatedValue;

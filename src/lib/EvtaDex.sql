@@ -529,7 +529,7 @@ INSERT INTO Library VALUES (
 -- 17 Calcium Salts of Palm Fatty Acids (Fatty Acid Supplement)
 INSERT INTO Library VALUES (
   'Standard', 'STD-017', 17, 'Calcium Salts of Palm Fatty Acids', 'Fatty Acid Supplement', 'Concentrate', 96, 100, 1,  -- library, UID, index, name, category, type, DM, conc., locked
-  5.246, 0, 0, 65, 0, 0, 0, 0, 0,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
+  5.309, 0, 0, 65, 0, 0, 0, 0, 0,  -- DE, ADF, NDF, dNDF48, lignin, CP, starch, dcStarch, WSC
   0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- CP A, B, C, dRUP, sol. CP, Kd, RUP, NPN, NDICP, ADICP
   0, 0, 0, 0, 0, 0, 0, 0, 0, 0,  -- Arg His Ile Leu Lys Met Phe Thr Trp Val (% CP)
   84, 73, 82, 15,  -- EE, dcFA, FA, ash

@@ -106,6 +106,19 @@ namespace TelbeVan.Tests
         }
 
         [Fact]
+        public void A_fatty_acid_supplement_gets_the_DE_of_its_digestible_fatty_acids()
+        {
+            Ui.Run(() =>
+            {
+                FormMain form = Fixture.Start();
+                Ui.Click(form, "BtnFeeds");
+                Fixture.AddFeeds(form, "Calcium Salts of Palm Fatty Acids");
+                Feeds(form).SelectedIndex = 0;
+                Assert.Equal("5.309", Component(form, Headings_Index.FD_DE_BASE));            // 82 % FA x 73 % digested x 0.094 - 0.318
+            });
+        }
+
+        [Fact]
         public void Editing_a_feed_recomputes_RUP_and_DE_and_Save_writes_it_back()
         {
             Ui.Run(() =>
