@@ -574,9 +574,9 @@ namespace TelbeVan
         public static string DIET_TOTAL_DM_PCT_UNIT = "%";
 
         // Conversion Factors
-        public static double dblConversion_Factor_L_gal = 0.219969;
+        public static double dblConversion_Factor_L_gal = 0.264172;
         /// <summary>
-        /// Reciprocal of the factor above. Example: 1 / 0.219969 ≈ 4.546.
+        /// Reciprocal of the factor above. Example: 1 / 0.264172 ≈ 3.785.
         /// </summary>
         public static double dblConversion_Factor_gal_L = (1 / dblConversion_Factor_L_gal);
 

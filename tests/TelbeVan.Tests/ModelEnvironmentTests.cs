@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -63,6 +64,22 @@ namespace TelbeVan.Tests
                 CModel more = Fixture.RunModel(form);
                 Assert.Equal(t81["An_WaIn"] + 9, more.rpt081_data_frame["An_WaIn"], 6);
                 Assert.True(more.rpt081_data_frame["CH4g_Milk"] < t81["CH4g_Milk"]);
+            });
+        }
+
+        [Fact]
+        public void In_English_units_report_8_1_gives_the_methane_volume_in_US_gallons()
+        {
+            Ui.Run(() =>
+            {
+                FormMain form = Fixture.Start();
+                Fixture.Ration(form, "Lactating Cow", Diet);
+                Ui.Get<RadioButton>(form, "RdoEnglish").Checked = true;
+                CModel m = Fixture.RunModel(form);
+                typeof(FormMain).GetMethod("Report_08_1", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { m });
+                string report = File.ReadAllText(Path.Combine(Fixture.Dir, "output", "Report_08_1.rtf"));
+                string gallons = CPackage.ToStringNoDecimals((m.rpt081_data_frame["CH4out_L"] * 0.264172).ToString());
+                Assert.Matches(@"Enteric Methane Production\\cell\s*\\intbl\\qr " + gallons + @"\\cell\s*\\intbl\\q. gal/d\\cell", report);
             });
         }
 
