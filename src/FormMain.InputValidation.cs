@@ -560,10 +560,9 @@ namespace TelbeVan
 
         private void TxtTotal_Intake_NonLiquid_Validating(object sender, CancelEventArgs e)
         {
-            // This checks TxtTotal_Intake, not the non-liquid box being validated. Focus stays put
-            // while the total intake box is blank.
-            if (string.IsNullOrEmpty(TxtTotal_Intake.Text)
-               || string.IsNullOrWhiteSpace(TxtTotal_Intake.Text))
+            // Focus stays put while the non-liquid box is blank.
+            if (string.IsNullOrEmpty(TxtTotal_Intake_NonLiquid.Text)
+               || string.IsNullOrWhiteSpace(TxtTotal_Intake_NonLiquid.Text))
             {
                 e.Cancel = true;
                 return;
