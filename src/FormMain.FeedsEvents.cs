@@ -320,8 +320,10 @@ namespace TelbeVan
             if (ChkCompute_Mature_Weight.Checked == true)
             {
                 // Mature weight is only overwritten while the compute box is checked. Otherwise
-                // the value the user typed stays.
+                // the value the user typed stays. While a file loads, the box still shows the
+                // previous state: the value is kept only when the loaded state computes it too.
                 TxtMature_Weight.Text = CPackage.Breed2Mature_Weight(strBreed);
+                if (CPackage.ChkCompute_Mature_Weight == "true") CPackage.TxtMature_Weight = TxtMature_Weight.Text;
             }
 
             MyChkCompute_Milk_Components_CheckedChanged();

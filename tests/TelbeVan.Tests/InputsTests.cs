@@ -372,6 +372,25 @@ namespace TelbeVan.Tests
         }
 
         [Fact]
+        public void A_breeds_computed_mature_weight_reaches_the_intake_estimate_at_once()
+        {
+            Ui.Run(() =>
+            {
+                FormMain form = Fixture.Start();
+                Fixture.Ration(form, "Replacement Heifer", ("Corn Silage, Typical", 6), ("Soybean Meal, Solvent, 48% CP", 1));
+                string holstein = Text(form, "TxtEstimated_Intake_Animal");
+                Ui.Menu(form, "animalDescriptionToolStripMenuItem");
+                Pick(form, "CboAnimal_Breed", "Jersey");
+                Ui.Menu(form, "RationToolStripMenuItem");
+                string atOnce = Text(form, "TxtEstimated_Intake_Animal");
+                Ui.Menu(form, "animalDescriptionToolStripMenuItem");                                // revisiting the page stores it too
+                Ui.Menu(form, "RationToolStripMenuItem");
+                Assert.Equal(Text(form, "TxtEstimated_Intake_Animal"), atOnce);
+                Assert.NotEqual(holstein, atOnce);
+            });
+        }
+
+        [Fact]
         public void Help_opens_the_help_page_and_the_about_dialogs_show_FormAbout_text()
         {
             string viewer = Path.Combine(NewFolder(), "viewer");
